@@ -33,14 +33,14 @@ namespace Modulo_ControlPresencia
 
         public override string Grupo
         {
-            get { return Modulo_ControlPresencia.Properties.Resources.Modulo_ControlPresencia_Perfiles; }
+            get { return global::Modulo_ControlPresencia.Properties.Resources.Modulo_ControlPresencia_Perfiles; }
         }
 
         public override string Nombre
         {
             get
             {
-                return Modulo_ControlPresencia.Properties.Resources.Entidad_PerfilDePresencia;
+                return global::Modulo_ControlPresencia.Properties.Resources.Entidad_PerfilDePresencia;
             }
         }
 
@@ -48,7 +48,7 @@ namespace Modulo_ControlPresencia
         {
             get
             {
-                return Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_AsignaODesasignaUnPerfilDePresenciaALaPersonaS_Etc;
+                return global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_AsignaODesasignaUnPerfilDePresenciaALaPersonaS_Etc;
             }
         }
 
@@ -81,13 +81,13 @@ namespace Modulo_ControlPresencia
             // worker surfaces as that exception.
             TRA_Trabajador trabajador = bd.TRA_Trabajadors.First(x => x.IDPersona == idEntidad.Value);
             if (trabajador == null)
-                throw new PGExcepcion_ElementoNoEncontrado(Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_NoSeHaPodidoEncontrarAlTrabajadorIndicadoEnLaB_Etc);
+                throw new PGExcepcion_ElementoNoEncontrado(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_NoSeHaPodidoEncontrarAlTrabajadorIndicadoEnLaB_Etc);
 
             // An empty list of groups the user is responsible for means no rights at all.
             List<PREA_Grupo> grupos = PermisosPresencia.DaListaGruposResponsabilidad(bd);
             if (grupos.Count == 0)
             {
-                PGMessageBox.Avisar(Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ElUsuarioQueHaAbiertoSesionNoTienePermisosSobr_Etc);
+                PGMessageBox.Avisar(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ElUsuarioQueHaAbiertoSesionNoTienePermisosSobr_Etc);
                 return;
             }
 
@@ -97,7 +97,7 @@ namespace Modulo_ControlPresencia
             {
                 if (!grupos.Select(x => x.ID).Contains(trabajador.PREA_Grupo_Trabajador.IDGrupo))
                 {
-                    PGMessageBox.Avisar(Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ElUsuarioQueHaAbiertoSesionNoTienePermisosSobr_Etc);
+                    PGMessageBox.Avisar(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ElUsuarioQueHaAbiertoSesionNoTienePermisosSobr_Etc);
                     return;
                 }
             }
@@ -114,16 +114,16 @@ namespace Modulo_ControlPresencia
             }
 
             GestorClase gc = new GestorClase();
-            GestorClase.CampoCombo cc = new GestorClase.CampoCombo(Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_PerfilDe, "IDPerfil", Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_SeleccioneElPerfilDePresenciaDeseadoOEliminelo_Etc, bd.PREA_Perfils, "Nombre", "", false);
+            GestorClase.CampoCombo cc = new GestorClase.CampoCombo(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_PerfilDe, "IDPerfil", global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_SeleccioneElPerfilDePresenciaDeseadoOEliminelo_Etc, bd.PREA_Perfils, "Nombre", "", false);
             gc.Configuracion.Add(cc);
-            cc = new GestorClase.CampoCombo(Modulo_ControlPresencia.Properties.Resources.Entidad_PerfilPresencia_Sede, "IDSede", Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_SeleccioneLaSedeDelTrabajador, bd.PREA_Sedes, "Nombre", "", false);
+            cc = new GestorClase.CampoCombo(global::Modulo_ControlPresencia.Properties.Resources.Entidad_PerfilPresencia_Sede, "IDSede", global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_SeleccioneLaSedeDelTrabajador, bd.PREA_Sedes, "Nombre", "", false);
             // Site goes to the top of the form, above the profile it filters.
             gc.Configuracion.Insert(0, cc);
 
-            cc = new GestorClase.CampoCombo(Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_Grupo, "IDGrupo", Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_SeleccioneElGrupoDeseadoOElimineloPulsandoSupr_Etc, grupos.ToList(), "Nombre", "", false);
+            cc = new GestorClase.CampoCombo(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_Grupo, "IDGrupo", global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_SeleccioneElGrupoDeseadoOElimineloPulsandoSupr_Etc, grupos.ToList(), "Nombre", "", false);
             gc.Configuracion.Add(cc);
 
-            GestorClase.CampoCheck ch = new GestorClase.CampoCheck(Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_EsResponsableDeGrupo, "EsResponsable", Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_MarqueEstaOpcionParaIndicarQueElTrabajadorSera_Etc, false);
+            GestorClase.CampoCheck ch = new GestorClase.CampoCheck(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_EsResponsableDeGrupo, "EsResponsable", global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_MarqueEstaOpcionParaIndicarQueElTrabajadorSera_Etc, false);
             gc.Configuracion.Add(ch);
             gc.ValorCambiado += new GestorClase.Delegate_ValorCambiado(gc_ValorCambiado);
             // Repainting is held while the site is set, then released before the profile is set,
@@ -158,8 +158,8 @@ namespace Modulo_ControlPresencia
 
             PGDialogoModal dialogo = new PGDialogoModal();
             dialogo.OnAceptar += new PGDialogoModal.Delegate_General(AsignarPerfil_OnAceptar);
-            bool resultado = dialogo.Mostrar(Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_GestionDelPerfilDePresenciaDeLaPersona,
-                Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_SeleccioneAquiElPerfilDePresenciaDeLaPersonaSe_Etc, gc);
+            bool resultado = dialogo.Mostrar(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_GestionDelPerfilDePresenciaDeLaPersona,
+                global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_SeleccioneAquiElPerfilDePresenciaDeLaPersonaSe_Etc, gc);
 
             PREA_Perfil novoPerfil = null;
             if(resultado)
@@ -186,16 +186,16 @@ namespace Modulo_ControlPresencia
                         if (!VentanaSeleccionFecha.SeleccionarFechaCambioPerfil(out _FechaCambioPerfil))
                         {
                             PGMessageBox.Avisar(
-                                Modulo_ControlPresencia.Properties.Resources.FEntidad_PerfilPresencia_LaEliminacionDeLaAsignacionDelPerfilHaSidoCanc_Etc);
+                                global::Modulo_ControlPresencia.Properties.Resources.FEntidad_PerfilPresencia_LaEliminacionDeLaAsignacionDelPerfilHaSidoCanc_Etc);
                             return;
                         }
                         // Shown end is the last second of the chosen day, e.g. 5 March gives 05/03
                         // 23:59:59.
                         if (
                             !PGMessageBox.Preguntar(
-                                Modulo_ControlPresencia.Properties.Resources.FEntidad_PerfilPresencia_ElPerfilDejaraDeTenerValidezEnLaFechaSiguiente +
+                                global::Modulo_ControlPresencia.Properties.Resources.FEntidad_PerfilPresencia_ElPerfilDejaraDeTenerValidezEnLaFechaSiguiente +
                                 ": " + _FechaCambioPerfil.AddDays(1).AddSeconds(-1) + "\n" +
-                                Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_DeseaContiuar))
+                                global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_DeseaContiuar))
                         {
                             return;
                         }
@@ -214,13 +214,13 @@ namespace Modulo_ControlPresencia
                     if (!VentanaSeleccionFecha.SeleccionarFechaCambioPerfil(out _FechaCambioPerfil))
                     {
                         PGMessageBox.Avisar(
-                            Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ElCambioDePerfilHaSidoCanceladoPorElUsuario);
+                            global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ElCambioDePerfilHaSidoCanceladoPorElUsuario);
                         return;
                     }
 
                     // The date confirmation is skipped when the same profile is kept.
-                    if (novoPerfil.ID != _IDPerfil && !PGMessageBox.Preguntar(Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ElCambioDePerfilTendraLugarEnLaFechaSiguiente + ": " +
-                        _FechaCambioPerfil.ToString() + "\n" + Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_DeseaContiuar))
+                    if (novoPerfil.ID != _IDPerfil && !PGMessageBox.Preguntar(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ElCambioDePerfilTendraLugarEnLaFechaSiguiente + ": " +
+                        _FechaCambioPerfil.ToString() + "\n" + global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_DeseaContiuar))
                     {
                         return;
                     }
@@ -229,7 +229,7 @@ namespace Modulo_ControlPresencia
                     // it, i.e. would overlap.
                     if (trabajador.DaListaAsignacionPerfiles(_FechaCambioPerfil, DateTime.Today.AddDays(2), false).Any(x => x.FechaInicio.Date >= _FechaCambioPerfil.Date || (x.FechaFin != null && x.FechaFin >= _FechaCambioPerfil)) &&
                         !PGMessageBox.Preguntar(
-                            Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_LaNuevaAsignacionDePerfilSeSolapaConAsignacion_Etc))
+                            global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_LaNuevaAsignacionDePerfilSeSolapaConAsignacion_Etc))
                     {
                         return;
                     }
@@ -283,7 +283,7 @@ namespace Modulo_ControlPresencia
             GestorClase gc = (sender as PGDialogoModal).Control as GestorClase;
             if (gc["IDPerfil"].Valor != null && gc["IDGrupo"].Valor == null)
             {
-                PGMessageBox.Avisar(Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_CuandoSeAsignaUnPerfilAUnTrabajadorHayQueAsign_Etc);
+                PGMessageBox.Avisar(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_CuandoSeAsignaUnPerfilAUnTrabajadorHayQueAsign_Etc);
                 return false;
             }
 

@@ -27,14 +27,14 @@ namespace Modulo_ControlPresencia
 
         public override string Grupo
         {
-            get { return Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_CalendarioYFichajes; }
+            get { return global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_CalendarioYFichajes; }
         }
 
         public override string Nombre
         {
             get
             {
-                return Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_CalendarioDelTrabajador;
+                return global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_CalendarioDelTrabajador;
             }
         }
 
@@ -42,7 +42,7 @@ namespace Modulo_ControlPresencia
         {
             get
             {
-                return Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_PermiteModificarElCalendarioDelTrabajador;
+                return global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_PermiteModificarElCalendarioDelTrabajador;
             }
         }
 
@@ -78,14 +78,14 @@ namespace Modulo_ControlPresencia
 
                 if (trabajador == null)
                 {
-                    PGMessageBox.Avisar(Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_NoSeHaPodidoEncontrarAlTrabajadorIndicadoEnLaB_Etc);
+                    PGMessageBox.Avisar(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_NoSeHaPodidoEncontrarAlTrabajadorIndicadoEnLaB_Etc);
                     return;
                 }
 
                 PGLog.LogInfo("Comprobando si tiene permisos");
                 if (!PermisosPresencia.TienePermisoSobreTrabajador(null, trabajador.IDPersona))
                 {
-                    PGMessageBox.Avisar(Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ElUsuarioQueHaAbiertoSesionNoTienePermisosSobr_Etc);
+                    PGMessageBox.Avisar(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ElUsuarioQueHaAbiertoSesionNoTienePermisosSobr_Etc);
                     return;
                 }
 
@@ -109,7 +109,7 @@ namespace Modulo_ControlPresencia
 
                 PGDialogoModal dialogo = new PGDialogoModal();
                 PGLog.LogInfo("Mostrando ventana de calendario");
-                if (dialogo.Mostrar(Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_GestionDelCalendarioDePresenciaDe + " " + trabajador.PAC_Persona.NombreCompleto, "", fCal))
+                if (dialogo.Mostrar(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_GestionDelCalendarioDePresenciaDe + " " + trabajador.PAC_Persona.NombreCompleto, "", fCal))
                 {
                     // Only accepted dialogs save; the form stores its own changes.
                     fCal.GuardarCambios();

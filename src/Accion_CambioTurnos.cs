@@ -27,14 +27,14 @@ namespace Modulo_ControlPresencia
 
         public override string Grupo
         {
-            get { return Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_CalendarioYFichajes; }
+            get { return global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_CalendarioYFichajes; }
         }
 
         public override string Nombre
         {
             get
             {
-                return Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_IntercambioDeTurnos;
+                return global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_IntercambioDeTurnos;
             }
         }
 
@@ -42,7 +42,7 @@ namespace Modulo_ControlPresencia
         {
             get
             {
-                return Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_PermiteIntercambiarUnTurnoDelTrabajadorPorElDe_Etc;
+                return global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_PermiteIntercambiarUnTurnoDelTrabajadorPorElDe_Etc;
             }
         }
 
@@ -76,7 +76,7 @@ namespace Modulo_ControlPresencia
 
                 if (trabajador == null)
                 {
-                    PGMessageBox.Avisar(Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_NoSeHaPodidoEncontrarAlTrabajadorIndicadoEnLaB_Etc);
+                    PGMessageBox.Avisar(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_NoSeHaPodidoEncontrarAlTrabajadorIndicadoEnLaB_Etc);
                     return;
                 }
 
@@ -84,14 +84,14 @@ namespace Modulo_ControlPresencia
                 // still learns the worker has no profile.
                 if (trabajador.PerfilPresenciaAsociado == null)
                 {
-                    PGMessageBox.Avisar(Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ElTrabajadorNoTieneNingpnPerfilDePresenciaAsoc_Etc 
-                        + " " + Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ParaPoderModificarSusTurnosDebeAsociarleUnPerf_Etc);
+                    PGMessageBox.Avisar(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ElTrabajadorNoTieneNingpnPerfilDePresenciaAsoc_Etc 
+                        + " " + global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ParaPoderModificarSusTurnosDebeAsociarleUnPerf_Etc);
                     return;
                 }
 
                 if (!PermisosPresencia.TienePermisoSobreTrabajador(null, trabajador.IDPersona))
                 {
-                    PGMessageBox.Avisar(Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ElUsuarioQueHaAbiertoSesionNoTienePermisosSobr_Etc);
+                    PGMessageBox.Avisar(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ElUsuarioQueHaAbiertoSesionNoTienePermisosSobr_Etc);
                     return;
                 }
 
@@ -102,7 +102,7 @@ namespace Modulo_ControlPresencia
                 fTur.DC = bd;                
 
                 PGDialogoModal dialogo = new PGDialogoModal();                
-                if (dialogo.Mostrar(Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_IntercambioDeTurnosDe + " " + trabajador.PAC_Persona.NombreCompleto, "", fTur))
+                if (dialogo.Mostrar(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_IntercambioDeTurnosDe + " " + trabajador.PAC_Persona.NombreCompleto, "", fTur))
                 {
                     bd.SubmitChanges();
                 }

@@ -22,13 +22,13 @@ namespace Modulo_ControlPresencia
     {
         public override string Grupo
         {
-            get { return Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_LectoresDeHuellaIbernex; }
+            get { return global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_LectoresDeHuellaIbernex; }
         }
         public override string Nombre
         {
             get
             {
-                return Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ConfiguracionDeLectores;
+                return global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ConfiguracionDeLectores;
             }
         }
 
@@ -36,7 +36,7 @@ namespace Modulo_ControlPresencia
         {
             get
             {
-                return Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_IntroducirTodaLaInformacionNecesariaParaQueTra_Etc;
+                return global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_IntroducirTodaLaInformacionNecesariaParaQueTra_Etc;
             }
         }
 
@@ -44,7 +44,7 @@ namespace Modulo_ControlPresencia
         {
             get
             {
-                return ContenedorCliente.CrearIconoCompuesto(Modulo_ControlPresencia.Properties.Resources.Kimaldi_Lector, PGTipoIcono.Anadir, TamañoImagenPorDefecto);
+                return ContenedorCliente.CrearIconoCompuesto(global::Modulo_ControlPresencia.Properties.Resources.Kimaldi_Lector, PGTipoIcono.Anadir, TamañoImagenPorDefecto);
             }
         }
 
@@ -65,7 +65,7 @@ namespace Modulo_ControlPresencia
             // exception.
             if (persona == null)
             {
-                PGMessageBox.Avisar(Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ErrorBuscandoALaPersonaSeleccionada);
+                PGMessageBox.Avisar(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ErrorBuscandoALaPersonaSeleccionada);
                 return;
             }
 
@@ -74,14 +74,14 @@ namespace Modulo_ControlPresencia
             {
                 if (persona.TRA_Trabajador.PerfilPresenciaAsociado == null)
                 {
-                    PGMessageBox.Avisar(Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ElTrabajadorNoTieneNingpnPerfilDePresenciaAsoc_Etc + " " + 
-                        Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ParaEditarLaInformacionDeConfiguracionDeLosLec_Etc);
+                    PGMessageBox.Avisar(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ElTrabajadorNoTieneNingpnPerfilDePresenciaAsoc_Etc + " " + 
+                        global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ParaEditarLaInformacionDeConfiguracionDeLosLec_Etc);
                     return;
                 }
 
                 if (!PermisosPresencia.TienePermisoSobreTrabajador(null, persona.ID))
                 {
-                    PGMessageBox.Avisar(Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ElUsuarioQueHaAbiertoSesionNoTienePermisosSobr_Etc);
+                    PGMessageBox.Avisar(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ElUsuarioQueHaAbiertoSesionNoTienePermisosSobr_Etc);
                     return;
                 }
             }
@@ -98,8 +98,8 @@ namespace Modulo_ControlPresencia
             // read from invalid controls.
             dialogo.OnAceptar+=new PGDialogoModal.Delegate_General(d_OnAceptar);
 
-            bool resultado = dialogo.Mostrar(Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ConfiguracionDeLectoresDeHuellaDeIbernex + " " + persona.NombreCompleto,
-                Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_IntroduzcaLosParametrosDeConfiguracionParaLosL_Etc, fLector);
+            bool resultado = dialogo.Mostrar(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ConfiguracionDeLectoresDeHuellaDeIbernex + " " + persona.NombreCompleto,
+                global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_IntroduzcaLosParametrosDeConfiguracionParaLosL_Etc, fLector);
             dialogo.Dispose();
 
             // Cancelling leaves the tracked changes unsaved; the context is simply abandoned.

@@ -20,14 +20,14 @@ namespace Modulo_ControlPresencia
 
         public override string Grupo
         {
-            get { return Modulo_ControlPresencia.Properties.Resources.Modulo_ControlPresencia_Perfiles; }
+            get { return global::Modulo_ControlPresencia.Properties.Resources.Modulo_ControlPresencia_Perfiles; }
         }
 
         public override string Nombre
         {
             get
             {
-                return Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_HistoricoDePerfiles;
+                return global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_HistoricoDePerfiles;
             }
         }
 
@@ -35,7 +35,7 @@ namespace Modulo_ControlPresencia
         {
             get
             {
-                return Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_MuestraUnListadoConElHistoricoDeLaAsignacionDe_Etc;
+                return global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_MuestraUnListadoConElHistoricoDeLaAsignacionDe_Etc;
             }
         }
 
@@ -68,12 +68,12 @@ namespace Modulo_ControlPresencia
                 TRA_Trabajador trabajador = bd.TRA_Trabajadors.First(x => x.IDPersona == idEntidad.Value);
 
                 if (trabajador == null)
-                    throw new PGExcepcion_ElementoNoEncontrado(Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_NoSeHaPodidoEncontrarAlTrabajadorIndicadoEnLaB_Etc);
+                    throw new PGExcepcion_ElementoNoEncontrado(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_NoSeHaPodidoEncontrarAlTrabajadorIndicadoEnLaB_Etc);
 
                 // Permission is checked before anything about the worker is shown.
                 if (!PermisosPresencia.TienePermisoSobreTrabajador(null, trabajador.IDPersona))
                 {
-                    PGMessageBox.Avisar(Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ElUsuarioQueHaAbiertoSesionNoTienePermisosSobr_Etc);
+                    PGMessageBox.Avisar(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ElUsuarioQueHaAbiertoSesionNoTienePermisosSobr_Etc);
                     return;
                 }
 

@@ -26,7 +26,7 @@ namespace Modulo_ControlPresencia
             if (_DGVTipoHora.CurrentRow.Index < 0)
                 return;
             
-            if (!PGMessageBox.Preguntar(Modulo_ControlPresencia.Properties.Resources.FConfiguracion_EstaAccionEliminaraElTipoDeHoraSeleccionadoDes_Etc))
+            if (!PGMessageBox.Preguntar(global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_EstaAccionEliminaraElTipoDeHoraSeleccionadoDes_Etc))
                 return;
 
             BD.PREA_TipoHora tipoHora = _DGVTipoHora.CurrentRow.Tag as BD.PREA_TipoHora;
@@ -36,13 +36,13 @@ namespace Modulo_ControlPresencia
             // removed only if all three pass.
             if (!tipoHora.Eliminable)
             {
-                PGMessageBox.Avisar(Modulo_ControlPresencia.Properties.Resources.FConfiguracion_ElTipoDeHoraSeleccionadoNoSePuedeEliminarPorqu_Etc);
+                PGMessageBox.Avisar(global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_ElTipoDeHoraSeleccionadoNoSePuedeEliminarPorqu_Etc);
                 return;
             }
 
             if (tipoHora.EstaEnUso())
             {
-                PGMessageBox.Avisar(Modulo_ControlPresencia.Properties.Resources.FConfiguracion_ElTipoDeHoraSeleccionadoEstaSiendoUtilizadoYNo_Etc);
+                PGMessageBox.Avisar(global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_ElTipoDeHoraSeleccionadoEstaSiendoUtilizadoYNo_Etc);
                 return;
             }
 
@@ -89,7 +89,7 @@ namespace Modulo_ControlPresencia
             // read-only in the dialog.
             if (!tipoHora.Modificable)
             {
-                PGMessageBox.Avisar(Modulo_ControlPresencia.Properties.Resources.FConfiguracion_ElTipoDeHoraSeleccionadoEsUnTipoDeSistemaAlgun_Etc);
+                PGMessageBox.Avisar(global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_ElTipoDeHoraSeleccionadoEsUnTipoDeSistemaAlgun_Etc);
             }
 
             if (MostrarVentanaEdicionTipoHora(tipoHora, false))
@@ -103,9 +103,9 @@ namespace Modulo_ControlPresencia
         {
             string titulo;
             if (nuevo)
-                titulo = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_NuevoTipoDeHora;
+                titulo = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_NuevoTipoDeHora;
             else
-                titulo = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_EditandoTipoDeHora;
+                titulo = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_EditandoTipoDeHora;
 
             PGNucleo.GestorClase gc = new PGNucleo.GestorClase();
 
@@ -116,19 +116,19 @@ namespace Modulo_ControlPresencia
 
             gc["ID"].Visible = false;
 
-            gc["Nombre"].Etiqueta = Modulo_ControlPresencia.Properties.Resources.Entidad_PerfilPresencia_Nombre;
-            gc["Nombre"].TextoAyuda = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_NombreConElQueSeIdentificaraAlTipoDeHora;
+            gc["Nombre"].Etiqueta = global::Modulo_ControlPresencia.Properties.Resources.Entidad_PerfilPresencia_Nombre;
+            gc["Nombre"].TextoAyuda = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_NombreConElQueSeIdentificaraAlTipoDeHora;
 
-            gc["Descripcion"].Etiqueta = Modulo_ControlPresencia.Properties.Resources.Entidad_PerfilPresencia_Descripcion;
-            gc["Descripcion"].TextoAyuda = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_DescripcionDelTipoDeHora;
+            gc["Descripcion"].Etiqueta = global::Modulo_ControlPresencia.Properties.Resources.Entidad_PerfilPresencia_Descripcion;
+            gc["Descripcion"].TextoAyuda = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_DescripcionDelTipoDeHora;
 
-            gc["Codigo"].Etiqueta = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_Codigo;
-            gc["Codigo"].TextoAyuda = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_CodigoCortoMaximoDe3CaracteresParaIdentificarE_Etc;
+            gc["Codigo"].Etiqueta = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_Codigo;
+            gc["Codigo"].TextoAyuda = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_CodigoCortoMaximoDe3CaracteresParaIdentificarE_Etc;
             gc["Codigo"].Obligatorio = true;
             ((GestorClase.CampoTexto)gc["Codigo"]).Tamano = 5;
 
-            gc["FactorCorreccion"].Etiqueta = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_FactorDeCorreccion;
-            gc["FactorCorreccion"].TextoAyuda = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_IndicaUnFactorDeEquivalenciaEntreEsteTipoDeHor_Etc;
+            gc["FactorCorreccion"].Etiqueta = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_FactorDeCorreccion;
+            gc["FactorCorreccion"].TextoAyuda = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_IndicaUnFactorDeEquivalenciaEntreEsteTipoDeHor_Etc;
             gc["FactorCorreccion"].Obligatorio = true;
             ((gc["FactorCorreccion"] as GestorClase.CampoNumero)).PermitirNegativos = false;
 
@@ -138,8 +138,8 @@ namespace Modulo_ControlPresencia
             gc["Posicion"].Visible = false;
 
             GestorClase.CampoColor campoColor = new GestorClase.CampoColor(gc["Color"]);
-            campoColor.Etiqueta = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_Color;
-            campoColor.TextoAyuda = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_ColorConElQueSeIdentificaraElTipoDeHoraEnElMod_Etc;
+            campoColor.Etiqueta = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_Color;
+            campoColor.TextoAyuda = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_ColorConElQueSeIdentificaraElTipoDeHoraEnElMod_Etc;
             gc.Configuracion.Replace(gc["Color"], campoColor);
 
             if (!t.Modificable)
@@ -147,9 +147,9 @@ namespace Modulo_ControlPresencia
                 gc["Nombre"].SoloLectura = true;
             }
 
-            gc.Configuracion.Add(new GestorClase.CampoRotulo(Modulo_ControlPresencia.Properties.Resources.FConfiguracion_Contador));
+            gc.Configuracion.Add(new GestorClase.CampoRotulo(global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_Contador));
 
-            GestorClase.CampoTexto campoTexto = new GestorClase.CampoTexto(Modulo_ControlPresencia.Properties.Resources.Entidad_PerfilPresencia_Nombre, "Cont_Nombre", Modulo_ControlPresencia.Properties.Resources.FConfiguracion_NombreDelContadorAsociado, false);
+            GestorClase.CampoTexto campoTexto = new GestorClase.CampoTexto(global::Modulo_ControlPresencia.Properties.Resources.Entidad_PerfilPresencia_Nombre, "Cont_Nombre", global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_NombreDelContadorAsociado, false);
             // When editing, the hour type must already have a counter, because First() throws on
             // an empty set.
             if (!nuevo) 
@@ -157,7 +157,7 @@ namespace Modulo_ControlPresencia
             campoTexto.Obligatorio = true;
             gc.Configuracion.Add(campoTexto);
 
-            campoTexto = new GestorClase.CampoTexto(Modulo_ControlPresencia.Properties.Resources.FConfiguracion_Codigo, "Cont_Codigo", Modulo_ControlPresencia.Properties.Resources.FConfiguracion_CodigoDelContadorAsociadoAlTipoDeHora, false);
+            campoTexto = new GestorClase.CampoTexto(global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_Codigo, "Cont_Codigo", global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_CodigoDelContadorAsociadoAlTipoDeHora, false);
             if (!nuevo) 
                 campoTexto.Valor = t.PREA_Contadors.First().Codigo;
             campoTexto.Obligatorio = true;
@@ -188,7 +188,7 @@ namespace Modulo_ControlPresencia
             // clash. A null name on an existing hour type would throw here.
             if (_ListaTipoHora.Exists(x => (x != t && x.Nombre.ToUpper() == gc["Nombre"].Valor.ToString().ToUpper())))
             {
-                gc["Nombre"].Error = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_YaExisteUnTipoDeHoraConEseNombre;
+                gc["Nombre"].Error = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_YaExisteUnTipoDeHoraConEseNombre;
                 return false;
             }
 
@@ -251,11 +251,11 @@ namespace Modulo_ControlPresencia
             else
                 info.Descripcion = t.Descripcion;
 
-            info.AñadirApartado("", Modulo_ControlPresencia.Properties.Resources.FConfiguracion_TipoDeHora, t.PREA_TipoHora != null ? t.PREA_TipoHora.Nombre : "");
+            info.AñadirApartado("", global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_TipoDeHora, t.PREA_TipoHora != null ? t.PREA_TipoHora.Nombre : "");
             // Assumes every incident type has an action; the hour type, by contrast, may be null.
-            info.AñadirApartado("", Modulo_ControlPresencia.Properties.Resources.FConfiguracion_TipoDeAccion, t.PREA_TipoAccion.Nombre);
-            info.AñadirApartado("", Modulo_ControlPresencia.Properties.Resources.FConfiguracion_PermitirAcceso, t.ActivarSalida ? Modulo_ControlPresencia.Properties.Resources.FConfiguracion_Si : Modulo_ControlPresencia.Properties.Resources.FConfiguracion_No);
-            info.AñadirApartado("", Modulo_ControlPresencia.Properties.Resources.FConfiguracion_MarcaOpcional, t.IncidenciaOptativa ? Modulo_ControlPresencia.Properties.Resources.FConfiguracion_Si : Modulo_ControlPresencia.Properties.Resources.FConfiguracion_No);
+            info.AñadirApartado("", global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_TipoDeAccion, t.PREA_TipoAccion.Nombre);
+            info.AñadirApartado("", global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_PermitirAcceso, t.ActivarSalida ? global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_Si : global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_No);
+            info.AñadirApartado("", global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_MarcaOpcional, t.IncidenciaOptativa ? global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_Si : global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_No);
             r.Cells["Col_TipoIncidencia1_Info"].Value = info;
 
             r.Cells["Col_TipoIncidencia1_Codigo"].Value = string.IsNullOrEmpty(t.Codigo) ? "" : t.Codigo;
@@ -280,13 +280,13 @@ namespace Modulo_ControlPresencia
 
             if (!tipoIncidencia.Eliminable)
             {
-                PGMessageBox.Avisar(Modulo_ControlPresencia.Properties.Resources.FConfiguracion_ElTipoDeIncidenciaSeleccionadoNoSePuedeElimina_Etc);
+                PGMessageBox.Avisar(global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_ElTipoDeIncidenciaSeleccionadoNoSePuedeElimina_Etc);
                 return;
             }
 
             // Unlike hour types, the system flag is checked before asking the user, and there is
             // no in-use check.
-            if (PGMessageBox.Preguntar(Modulo_ControlPresencia.Properties.Resources.FConfiguracion_EstaAccionEliminaraDeFormaDefinitivaElTipoDeIn_Etc))
+            if (PGMessageBox.Preguntar(global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_EstaAccionEliminaraDeFormaDefinitivaElTipoDeIn_Etc))
             {
                 _DGVTipoIncidencia.Rows.Remove(_DGVTipoIncidencia.CurrentRow);
 
@@ -330,9 +330,9 @@ namespace Modulo_ControlPresencia
         {
             string titulo;
             if (nuevo)
-                titulo = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_NuevoTipoDeIncidencia;
+                titulo = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_NuevoTipoDeIncidencia;
             else
-                titulo = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_EditandoTipoDeIncidencia;
+                titulo = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_EditandoTipoDeIncidencia;
 
             // The handler is attached on every opening of the dialog and is not detached here, so
             // one entity edited several times ends up with several subscriptions.
@@ -352,21 +352,21 @@ namespace Modulo_ControlPresencia
             gc["Eliminable"].Visible = false;
             gc["Modificable"].Visible = false;
 
-            gc["Nombre"].Etiqueta = Modulo_ControlPresencia.Properties.Resources.Entidad_PerfilPresencia_Nombre;
-            gc["Nombre"].TextoAyuda = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_TextoIdentificativoDeLaIncidenciaDebeSerUnico;
+            gc["Nombre"].Etiqueta = global::Modulo_ControlPresencia.Properties.Resources.Entidad_PerfilPresencia_Nombre;
+            gc["Nombre"].TextoAyuda = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_TextoIdentificativoDeLaIncidenciaDebeSerUnico;
 
-            gc["Descripcion"].Etiqueta = Modulo_ControlPresencia.Properties.Resources.Entidad_PerfilPresencia_Descripcion;
-            gc["Descripcion"].TextoAyuda = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_TextoDescriptivoDeLaIncidencia;
+            gc["Descripcion"].Etiqueta = global::Modulo_ControlPresencia.Properties.Resources.Entidad_PerfilPresencia_Descripcion;
+            gc["Descripcion"].TextoAyuda = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_TextoDescriptivoDeLaIncidencia;
             ((GestorClase.CampoTexto)gc["Descripcion"]).MultiLinea = true;
             gc["Descripcion"].Altura = 60;
 
-            gc["ActivarSalida"].Etiqueta = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_PermitirAcceso;
-            gc["ActivarSalida"].TextoAyuda = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_SiElDispositivoSePuedeConfigurarComoDeAccesosY_Etc;
+            gc["ActivarSalida"].Etiqueta = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_PermitirAcceso;
+            gc["ActivarSalida"].TextoAyuda = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_SiElDispositivoSePuedeConfigurarComoDeAccesosY_Etc;
 
             GestorClase.CampoCombo campoCombo = new PGNucleo.GestorClase.CampoCombo(gc["IDTipoHora"]);
             campoCombo.Nombre = "PREA_TipoHora";
-            campoCombo.Etiqueta = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_TipoDeHora;
-            campoCombo.TextoAyuda = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_IndiqueElTipoDeHoraQueSeIniciaraCuandoSeGenere_Etc;
+            campoCombo.Etiqueta = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_TipoDeHora;
+            campoCombo.TextoAyuda = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_IndiqueElTipoDeHoraQueSeIniciaraCuandoSeGenere_Etc;
 
             // The list is sorted by name for display only; _ListaTipoHora keeps its own order.
             campoCombo.SetDataSource(_ListaTipoHora.OrderBy(x => x.Nombre).ToList(), "Nombre", "");
@@ -376,8 +376,8 @@ namespace Modulo_ControlPresencia
 
             campoCombo = new PGNucleo.GestorClase.CampoCombo(gc["IDTipoAccion"]);
             campoCombo.Nombre = "PREA_TipoAccion";
-            campoCombo.Etiqueta = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_TipoDeAccion;
-            campoCombo.TextoAyuda = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_SeleccioneLaAccionQueIndicaUnaIncidenciaDeEste_Etc;
+            campoCombo.Etiqueta = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_TipoDeAccion;
+            campoCombo.TextoAyuda = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_SeleccioneLaAccionQueIndicaUnaIncidenciaDeEste_Etc;
             campoCombo.SetDataSource(_DC.PREA_TipoAccions.ToList(), "Nombre", "");
             campoCombo.Obligatorio = true;
 
@@ -388,18 +388,18 @@ namespace Modulo_ControlPresencia
             gc.Configuracion.Insert(gc.Configuracion.IndexOf(gc["PREA_TipoHora"]), campoCombo);
 
             GestorClase.CampoColor campoColor = new GestorClase.CampoColor(gc["Color"]);
-            campoColor.Etiqueta = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_Color;
-            campoColor.TextoAyuda = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_ColorConQueSeMostraranLosFichajesQueTienenAsoc_Etc;
+            campoColor.Etiqueta = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_Color;
+            campoColor.TextoAyuda = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_ColorConQueSeMostraranLosFichajesQueTienenAsoc_Etc;
             gc.Configuracion.Replace(gc["Color"], campoColor);
 
             gc.ValorCambiado += new GestorClase.Delegate_ValorCambiado(gcTipoIncidencia_ValorCambiado);
 
-            gc["IncidenciaOptativa"].Etiqueta = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_MarcaOpcional;
-            gc["IncidenciaOptativa"].TextoAyuda = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_IndicaSiEstaIncidenciaIndicaElComienzoDeUnPeri_Etc;
+            gc["IncidenciaOptativa"].Etiqueta = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_MarcaOpcional;
+            gc["IncidenciaOptativa"].TextoAyuda = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_IndicaSiEstaIncidenciaIndicaElComienzoDeUnPeri_Etc;
 
             GestorClase.CampoNumero campoNumero = new GestorClase.CampoNumero(gc["Codigo"]);
-            campoNumero.Etiqueta = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_CodigoParaNX941015;
-            campoNumero.TextoAyuda = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_CodigoQueHayQueIntroducirEnLosLectoresDeLaGama_Etc;
+            campoNumero.Etiqueta = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_CodigoParaNX941015;
+            campoNumero.TextoAyuda = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_CodigoQueHayQueIntroducirEnLosLectoresDeLaGama_Etc;
             ((GestorClase.CampoTexto)campoNumero).Tamano = _TamCodigo;
             int iCodigo = gc.Configuracion.IndexOf(gc["Codigo"]);
             gc.Configuracion.Remove(gc["Codigo"]);
@@ -410,8 +410,8 @@ namespace Modulo_ControlPresencia
 
             campoCodigoVirdi.Nombre = "CodigoVirdi";
 
-            campoCodigoVirdi.Etiqueta = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_CodigoParaNX941621;
-            campoCodigoVirdi.TextoAyuda = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_CodigoQueHayQueIntroducirEnLosLectoresDeLaGamaNX9410;
+            campoCodigoVirdi.Etiqueta = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_CodigoParaNX941621;
+            campoCodigoVirdi.TextoAyuda = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_CodigoQueHayQueIntroducirEnLosLectoresDeLaGamaNX9410;
 
             List<PGNucleo.ParCombo> listaCodigoVirdi = new List<PGNucleo.ParCombo>();
 
@@ -453,8 +453,8 @@ namespace Modulo_ControlPresencia
             campoCodigoVirdi.Valor = t.CodigoVirdi;
 
             campoNumero = new GestorClase.CampoNumero(gc["CodigoZKTeco"]);
-            campoNumero.Etiqueta = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_CodigoZKTeco;
-            campoNumero.TextoAyuda = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_CodigoZKTeco_Estado_Fichaje;
+            campoNumero.Etiqueta = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_CodigoZKTeco;
+            campoNumero.TextoAyuda = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_CodigoZKTeco_Estado_Fichaje;
 
             gc.Configuracion.Remove(gc["CodigoZKTeco"]);
             gc.Configuracion.Insert(gc.Configuracion.IndexOf(gc["CodigoVirdi"]) + 1, campoNumero);
@@ -501,7 +501,7 @@ namespace Modulo_ControlPresencia
 
             if (_ListaTipoIncidencia.Exists(x => (x != t && x.Nombre.ToUpper() == gc["Nombre"].Valor.ToString().ToUpper())))
             {
-                gc["Nombre"].Error = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_YaExisteUnTipoDeIncidenciaConEseNombre;
+                gc["Nombre"].Error = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_YaExisteUnTipoDeIncidenciaConEseNombre;
                 return false;
             }
 
@@ -510,7 +510,7 @@ namespace Modulo_ControlPresencia
             // length check and the uniqueness check below.
             if (gc["Codigo"].Valor != null && gc["Codigo"].Valor.ToString().Length != _TamCodigo)
             {
-                gc["Codigo"].Error = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_SiQuiereRellenarElCampoCodigoTieneQueIntroduci_Etc + _TamCodigo.ToString();
+                gc["Codigo"].Error = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_SiQuiereRellenarElCampoCodigoTieneQueIntroduci_Etc + _TamCodigo.ToString();
                 return false;
             }
 
@@ -519,20 +519,20 @@ namespace Modulo_ControlPresencia
             // LeerDatosDeControles, so a rejected dialog leaves the entity unchanged.
             if (_ListaTipoIncidencia.Exists(x => (x != t && gc["Codigo"].Valor != null && x.Codigo == gc["Codigo"].Valor.ToString())))
             {
-                gc["Codigo"].Error = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_YaExisteUnTipoDeIncidenciaConEseCodigoParaNX94_Etc;
+                gc["Codigo"].Error = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_YaExisteUnTipoDeIncidenciaConEseCodigoParaNX94_Etc;
                 return false;
             }
 
             if (_ListaTipoIncidencia.Exists(x => (gc["CodigoVirdi"].Valor != null && x != t && x.CodigoVirdi == gc["CodigoVirdi"].Valor.ToString())))
             {
-                gc["CodigoVirdi"].Error = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_YaExisteUnTipoDeIncidenciaConEseCodigoParaNX9416;
+                gc["CodigoVirdi"].Error = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_YaExisteUnTipoDeIncidenciaConEseCodigoParaNX9416;
                 return false;
             }
 
             // Convert.ToInt32 throws if the field holds text that is not an integer.
             if (_ListaTipoIncidencia.Exists(x => (gc["CodigoZKTeco"].Valor != null && x != t && x.CodigoZKTeco == Convert.ToInt32(gc["CodigoZKTeco"].Valor))))
             {
-                gc["CodigoZKTeco"].Error = Modulo_ControlPresencia.Properties.Resources.FConfiguracion_YaExisteUnTipoDeIncidenciaConEseCodigoParaZKTeco;
+                gc["CodigoZKTeco"].Error = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_YaExisteUnTipoDeIncidenciaConEseCodigoParaZKTeco;
                 return false;
             }
 

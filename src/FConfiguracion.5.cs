@@ -29,10 +29,10 @@ namespace Modulo_ControlPresencia
 
             // Group changes are checked first and mark changes only if no group changed. The date
             // window is shown only when something actually changed.
-            cambiosEnMarcas = lCambiosGrupo.Any(x => x.Accion != CambiosMarca.TipoAccion.NoModificado);
+            cambiosEnMarcas = lCambiosGrupo.Any(x => x.Accion != CambiosMarca.TipoAccion.NoAccion);
             if (!cambiosEnMarcas)
             {
-                cambiosEnMarcas = lCambiosMarcas.Any(x => x.Accion != CambiosMarca.TipoAccion.NoModificado);
+                cambiosEnMarcas = lCambiosMarcas.Any(x => x.Accion != CambiosMarca.TipoAccion.NoAccion);
             }
 
 
@@ -114,14 +114,14 @@ namespace Modulo_ControlPresencia
                 }
 
 
-                // Marks are matched to the current group through the group object held by each
-                // change, not through CG.Identificador.
-                foreach (CambiosMarca cambios in lCambiosMarcas.Where(x => x.Grupo.Identificador == CG.Grupo.Identificador))
+                // Marks are matched to the current group through the group identifier held by each
+                // change.
+                foreach (CambiosMarca cambios in lCambiosMarcas.Where(x => x.IdGrupo == CG.Identificador))
                 {
                     switch (cambios.Accion)
                     {
                         case CambiosMarca.TipoAccion.Eliminar:
-                            MiMarcaTipoJornada marca = _ListaMiMarcaTipoJornada.FirstOrDefault(x => x.Marca.Identificador == cambios.Marca.Identificador);
+                            MiMarcaTipoJornada marca = _ListaMiMarcaTipoJornada.FirstOrDefault(x => x.Identificador == cambios.Identificador);
 
                             if (marca != null)
                             {
@@ -137,7 +137,7 @@ namespace Modulo_ControlPresencia
                             break;
 
                         case CambiosMarca.TipoAccion.Modificar:
-                            MiMarcaTipoJornada mMarca = _ListaMiMarcaTipoJornada.FirstOrDefault(x => x.Marca.Identificador == cambios.Marca.Identificador);
+                            MiMarcaTipoJornada mMarca = _ListaMiMarcaTipoJornada.FirstOrDefault(x => x.Identificador == cambios.Identificador);
 
                             if (mMarca != null)
                             {

@@ -8,7 +8,7 @@ using PAComun;
 using PAComun.Controles;
 using PGNucleo;
 using PGNucleo.Controles;
-using PGNucleo.PGVentana;
+using static PGNucleo.PGVentana;
 
 namespace Modulo_ControlPresencia
 {

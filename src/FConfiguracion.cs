@@ -2,7 +2,7 @@ using BD;
 using ComponentFactory.Krypton.Toolkit;
 using PAComun;
 using PAComun.Clases;
-using PAComun.Clases.ProcesamientoFichajes;
+using static PAComun.Clases.ProcesamientoFichajes;
 using PAComun.Controles;
 using PAComun.Controles.LocalizacionPunto;
 using PGNucleo;
@@ -457,7 +457,7 @@ namespace Modulo_ControlPresencia
             if (_DGVVacaciones.CurrentRow != null)
             {
                 PREA_VacacionesCentro pREA_VacacionesCentro = _DGVVacaciones.CurrentRow.Tag as PREA_VacacionesCentro;
-                if (MostrarVentanaVacaciones($"{global::Modulo_ControlPresencia.Properties.Resources.FEntidad_PerfilPresencia_EditandoVacacionesDelAno}{pREA_VacacionesCentro.Anyo}", nuevo: false, pREA_VacacionesCentro))
+                if (MostrarVentanaVacaciones($"{(global::Modulo_ControlPresencia.Properties.Resources.FEntidad_PerfilPresencia_EditandoVacacionesDelAno)}{pREA_VacacionesCentro.Anyo}", nuevo: false, pREA_VacacionesCentro))
                 {
                     // The row is redrawn in place, so its index and Tag stay tied to the same
                     // entity.

@@ -10,7 +10,7 @@ using Modulo_ControlPresencia.Properties;
 using PAComun;
 using PAComun.Buscadores;
 using PAComun.Clases;
-using PAComun.Clases.ProcesamientoFichajes;
+using static PAComun.Clases.ProcesamientoFichajes;
 using PAComun.Controles;
 using PGNucleo;
 using PGNucleo.Clases;

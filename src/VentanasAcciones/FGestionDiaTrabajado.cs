@@ -1,7 +1,7 @@
 using BD;
 using PGNucleo;
 using PGNucleo.Controles;
-using PGNucleo.PGFContenedorCliente;
+using static PGNucleo.PGFContenedorCliente;
 using ProcesadorFichajesLib;
 using System;
 using System.Collections.Generic;

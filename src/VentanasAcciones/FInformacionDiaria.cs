@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 using ProcesadorFichajesLib;
 using PGNucleo;
-using PGNucleo.PGFContenedorCliente;
+using static PGNucleo.PGFContenedorCliente;
 using BD;
 
 namespace Modulo_ControlPresencia.VentanasAcciones
@@ -145,20 +145,20 @@ namespace Modulo_ControlPresencia.VentanasAcciones
             // A processed clock-in with no theoretical match is shown as outside the schedule.
             if (procesado.Teorico != null)
             {
-                InfoFichaje.Titulo = String.Format(Modulo_ControlPresencia.Properties.Resources.FGestionDiaTrabajado_FichajePor
-                                                + " {0} " + Modulo_ControlPresencia.Properties.Resources.FGestionDiaTrabajado_EsperadoALas
+                InfoFichaje.Titulo = String.Format(global::Modulo_ControlPresencia.Properties.Resources.FGestionDiaTrabajado_FichajePor
+                                                + " {0} " + global::Modulo_ControlPresencia.Properties.Resources.FGestionDiaTrabajado_EsperadoALas
                                                 + " {1} ",
                                                 procesado.TipoIncidencia.Nombre,
                                                 ((FichajeReal)procesado.Teorico).Fecha.ToString("dd/MM/yyyy HH:mm"));
             }
             else
             {
-                InfoFichaje.Titulo = Modulo_ControlPresencia.Properties.Resources.FGestionDiaTrabajado_FichajeFueraDePrograma;
+                InfoFichaje.Titulo = global::Modulo_ControlPresencia.Properties.Resources.FGestionDiaTrabajado_FichajeFueraDePrograma;
             }
 
             if (procesado.Real != null)
             {
-                InfoFichaje.AñadirApartado("", Modulo_ControlPresencia.Properties.Resources.FGestionDiaTrabajado_Realizado,
+                InfoFichaje.AñadirApartado("", global::Modulo_ControlPresencia.Properties.Resources.FGestionDiaTrabajado_Realizado,
                                             procesado.Fecha.ToString("dd/MM/yyyy HH:mm"));
 
                 // For a specific hour type, the hour type it switches to is shown instead of an
@@ -170,37 +170,37 @@ namespace Modulo_ControlPresencia.VentanasAcciones
                 }
                 else if (procesado.TipoIncidencia != null)
                 {
-                    InfoFichaje.AñadirApartado("", Modulo_ControlPresencia.Properties.Resources.FGestionDiaTrabajado_Incidencia,
+                    InfoFichaje.AñadirApartado("", global::Modulo_ControlPresencia.Properties.Resources.FGestionDiaTrabajado_Incidencia,
                                             procesado.TipoIncidencia.Nombre);
                 }
                 else
                 {
-                    InfoFichaje.AñadirApartado("", Modulo_ControlPresencia.Properties.Resources.FGestionDiaTrabajado_Incidencia,
-                                            Modulo_ControlPresencia.Properties.Resources.FGestionDiaTrabajado_NoSeHaIntroducido);
+                    InfoFichaje.AñadirApartado("", global::Modulo_ControlPresencia.Properties.Resources.FGestionDiaTrabajado_Incidencia,
+                                            global::Modulo_ControlPresencia.Properties.Resources.FGestionDiaTrabajado_NoSeHaIntroducido);
                 }
 
                 // Comparing with true treats null the same as false.
                 if (procesado.Real.EsManual == true)
                 {
-                    InfoFichaje.AñadirApartado("", Modulo_ControlPresencia.Properties.Resources.FGestionDiaTrabajado_IntroducidoDesdeLaAplicacion,
-                                            Modulo_ControlPresencia.Properties.Resources.FConfiguracion_Si);
+                    InfoFichaje.AñadirApartado("", global::Modulo_ControlPresencia.Properties.Resources.FGestionDiaTrabajado_IntroducidoDesdeLaAplicacion,
+                                            global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_Si);
                 }
                 else
                 {
-                    InfoFichaje.AñadirApartado("", Modulo_ControlPresencia.Properties.Resources.FGestionDiaTrabajado_IntroducidoDesdeLaAplicacion,
-                                            Modulo_ControlPresencia.Properties.Resources.FConfiguracion_No);
+                    InfoFichaje.AñadirApartado("", global::Modulo_ControlPresencia.Properties.Resources.FGestionDiaTrabajado_IntroducidoDesdeLaAplicacion,
+                                            global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_No);
                 }
 
                 if (procesado.Real.Deshabilitado == true)
                 {
-                    InfoFichaje.AñadirApartado("", Modulo_ControlPresencia.Properties.Resources.FGestionDiaTrabajado_ElFichajeEstaDeshabilitado,
-                                            Modulo_ControlPresencia.Properties.Resources.FConfiguracion_Si);
+                    InfoFichaje.AñadirApartado("", global::Modulo_ControlPresencia.Properties.Resources.FGestionDiaTrabajado_ElFichajeEstaDeshabilitado,
+                                            global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_Si);
                 }
             }
             else
             {
-                InfoFichaje.AñadirApartado("", Modulo_ControlPresencia.Properties.Resources.FGestionDiaTrabajado_Realizado,
-                                            Modulo_ControlPresencia.Properties.Resources.FConfiguracion_No);
+                InfoFichaje.AñadirApartado("", global::Modulo_ControlPresencia.Properties.Resources.FGestionDiaTrabajado_Realizado,
+                                            global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_No);
             }
 
             return InfoFichaje;
@@ -316,7 +316,7 @@ namespace Modulo_ControlPresencia.VentanasAcciones
 
             // Saving and recalculating only happen when the dialog returns true, after
             // OnPulsadoAceptarNuevoFichaje has passed.
-            if (DialogoModal.Mostrar(Modulo_ControlPresencia.Properties.Resources.FGestionPeriodosTrabajados_GestionDeFichajes, "",
+            if (DialogoModal.Mostrar(global::Modulo_ControlPresencia.Properties.Resources.FGestionPeriodosTrabajados_GestionDeFichajes, "",
                                     CtrlNuevo) == true)
             {
                 // Se agrega el registro
@@ -432,7 +432,7 @@ namespace Modulo_ControlPresencia.VentanasAcciones
             DialogoModal.OnAceptar += new PGDialogoModal.Delegate_General(OnPulsadoAceptarGestionFichaje);
 
             // Lo mostramos
-            if (DialogoModal.Mostrar(Modulo_ControlPresencia.Properties.Resources.FGestionPeriodosTrabajados_GestionDeFichajes, "",
+            if (DialogoModal.Mostrar(global::Modulo_ControlPresencia.Properties.Resources.FGestionPeriodosTrabajados_GestionDeFichajes, "",
                                     CtrlFichajeProcesado) == true)
             {
                 // Se envían a la base de datos
@@ -459,14 +459,14 @@ namespace Modulo_ControlPresencia.VentanasAcciones
             // Primero hay que comprobar que la fecha se corresponde con un día que está incluido en el periodo que se está visualizando
             if (FechaFichaje.Date < this._FechaInicialMostrada || FechaFichaje.Date > this._FechaFinalMostrada)
             {
-                PGMessageBox.Avisar(Modulo_ControlPresencia.Properties.Resources.FGestionPeriodosTrabajados_IntroduceUnaFechaIncluidaDentroDelPeriodoMostr_Etc);
+                PGMessageBox.Avisar(global::Modulo_ControlPresencia.Properties.Resources.FGestionPeriodosTrabajados_IntroduceUnaFechaIncluidaDentroDelPeriodoMostr_Etc);
                 return false;
             }
 
             // Se comprueba que se haya seleccionado un tipo de incidencia válida
             if (Control.GetTipoIncidencia() == null)
             {
-                PGMessageBox.Avisar(Modulo_ControlPresencia.Properties.Resources.Clases_SeleccioneUnTipoDeIncidencia);
+                PGMessageBox.Avisar(global::Modulo_ControlPresencia.Properties.Resources.Clases_SeleccioneUnTipoDeIncidencia);
                 return false;
             }
 
