@@ -228,9 +228,9 @@ namespace BD
 
     public partial class BDDataContext : IDisposable
     {
-        /// <summary>The connection string: the PRESENCIA_CONEXION environment variable, else the local database "presencia".</summary>
+        /// <summary>The connection string: the PRESENCIA_CONEXION environment variable, else the database "presencia" on this machine.</summary>
         public static string CadenaConexion = Environment.GetEnvironmentVariable("PRESENCIA_CONEXION")
-            ?? "Host=localhost;Username=postgres;Database=presencia";
+            ?? "Host=localhost;Username=postgres;Password=postgres;Database=presencia";
 
         readonly Dictionary<Type, Dictionary<string, EntidadBD>> _Filas = new Dictionary<Type, Dictionary<string, EntidadBD>>();
         readonly List<EntidadBD> _Inserciones = new List<EntidadBD>();

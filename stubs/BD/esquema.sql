@@ -354,3 +354,25 @@ CREATE TABLE SUP_Persona (
     IDPersona integer NOT NULL,
     ModoIdentificacion integer
 );
+
+-- Rows the module expects to exist.
+INSERT INTO PGT_Usuario (ID, Nombre) VALUES (-1, 'Administrador');
+INSERT INTO PGT_Modulo (ID, Nombre, Configuracion) VALUES (11000, 'Control de presencia', NULL);
+INSERT INTO PREA_TipoHora (ID, Nombre, Descripcion, Codigo, FactorCorreccion, Color, Eliminable, Modificable, Posicion)
+    VALUES (-1, 'Horas normales', 'Tipo de hora del sistema', 'HN', 1, 'FF4472C4', false, true, 1);
+INSERT INTO PREA_TipoVacacione (ID, Nombre) VALUES (-2, 'Tipo calendario');
+INSERT INTO PREA_TipoAccion (ID, Nombre) VALUES (0, 'Inicio de periodo'), (1, 'Fin de subperiodo optativo'), (2, 'Inicio de subperiodo optativo'), (3, 'Cambio de tipo de hora'), (4, 'Fin de periodo');
+INSERT INTO PREA_TipoIncidencia (ID, Nombre, Descripcion, Codigo, CodigoVirdi, Color, ActivarSalida, IncidenciaOptativa, IDTipoAccion, IDTipoHora, Eliminable, Modificable)
+    VALUES (-1, 'Entrada', 'Entrada al trabajo', '0001', NULL, 'FF00B050', false, false, 0, -1, false, false),
+           (-2, 'Salida', 'Salida del trabajo', '0002', NULL, 'FFC00000', true, false, 4, NULL, false, false),
+           (-3, 'Fichaje del sistema', 'Incidencia del sistema, fuera de las reglas', '0003', NULL, 'FF808080', false, true, 3, NULL, false, false);
+INSERT INTO PREA_TipoJornada (ID, Nombre, Descripcion, Codigo, Color, IDTipoHora, DiaCompleto, JornadaLaboral, JornadaFlexible, IgnorarMarcasOptativas, Eliminable, Modificable)
+    VALUES (-1, 'Vacaciones', 'Día de vacaciones', 'V', 'FF00B0F0', NULL, true, false, false, false, false, true),
+           (-3, 'Festivo', 'Día festivo', 'F', 'FFFF0000', NULL, true, false, false, false, false, true),
+           (-4, 'Baja', 'Baja laboral', 'B', 'FFFFC000', NULL, true, false, false, false, false, true);
+INSERT INTO PREA_TipoEventoNotificacion (ID, Nombre, Descripcion) VALUES (1, 'Fichaje pendiente', 'Falta un fichaje esperado'), (2, 'Incidencia', 'Se ha producido una incidencia');
+INSERT INTO PREA_Calendario (ID, Descripcion, IDCalendarioPadre, IDTrabajador) VALUES (-1, 'Calendario de empresa', NULL, NULL), (-2, 'Sede del sistema', -1, NULL), (-3, 'Horario libre', -2, NULL);
+INSERT INTO PREA_Sede (ID, Nombre, Descripcion, IDCalendario) VALUES (-1, 'Sede del sistema', 'Sede del sistema', -2);
+INSERT INTO PREA_Perfil (ID, Nombre, Descripcion, EsHorarioLibre, TiempoNotificacionFichajePendiente, IDTipoHora, IDCalendario)
+    VALUES (-2, 'Horario libre', 'Perfil de horario libre de la sede del sistema', true, 10, -1, -3);
+INSERT INTO PREA_Perfil_Sede (ID, IDPerfil, IDSede) VALUES (-1, -2, -1);
