@@ -183,7 +183,7 @@ namespace PGNucleo.Clases.Areas.PGBuscador
             Rejilla = new DataGridView
             {
                 ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false,
-                SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells, BackgroundColor = Color.White
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, BackgroundColor = Color.White
             };
             Rejilla.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) Evento_OnSeleccionAbierta?.Invoke(this); };
             Rejilla.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) Evento_OnSeleccionMenu?.Invoke(this); };

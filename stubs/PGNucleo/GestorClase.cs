@@ -99,6 +99,8 @@ namespace PGNucleo
                 }
                 campo.AplicarEstado();
             }
+            _Tabla.RowCount++;
+            _Tabla.RowStyles.Add(new RowStyle(SizeType.Percent, 100));
             _Tabla.ResumeLayout(true);
         }
 
@@ -311,7 +313,7 @@ namespace PGNucleo
             }
             internal Label ObtenerEtiqueta()
             {
-                if (_Etiqueta == null) _Etiqueta = new Label { Text = Etiqueta, AutoSize = true, Anchor = AnchorStyles.Left, Margin = new Padding(3, 6, 3, 3) };
+                if (_Etiqueta == null) _Etiqueta = new Label { Text = Etiqueta, AutoSize = true, Anchor = AnchorStyles.Left | AnchorStyles.Top, Margin = new Padding(3, 6, 3, 3) };
                 return _Etiqueta;
             }
             internal void AplicarEstado()
