@@ -28,6 +28,7 @@ namespace Host
         static void Main()
         {
             Application.EnableVisualStyles();
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("es-ES");
             Application.Run(new Anfitrion(new Modulo_ControlPresencia.Modulo_ControlPresencia()));
         }
 

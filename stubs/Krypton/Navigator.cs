@@ -12,8 +12,10 @@ namespace ComponentFactory.Krypton.Navigator
     public enum ButtonDisplayLogic { None, Context, NextPrevious }
     public enum CloseButtonAction { None, RemovePage }
 
-    public class KryptonPage : TabPage
+    public class KryptonPage : TabPage, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public int Flags { get; set; }
         public bool LastVisibleSet { get; set; }
         public string UniqueName { get; set; }
@@ -21,8 +23,10 @@ namespace ComponentFactory.Krypton.Navigator
         public string TextTitle { get => Text; set => Text = value; }
     }
 
-    public class KryptonNavigator : TabControl
+    public class KryptonNavigator : TabControl, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public KryptonNavigator() { Pages = new ColeccionPaginas(this); }
         public ColeccionPaginas Pages { get; }
         public OpcionesBarra Bar { get; } = new OpcionesBarra();

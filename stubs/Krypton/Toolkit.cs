@@ -124,8 +124,10 @@ namespace ComponentFactory.Krypton.Toolkit
     }
 
     /// <summary>A panel with a heading line on top and an inner Panel that holds the children.</summary>
-    public class KryptonHeaderGroup : UserControl
+    public class KryptonHeaderGroup : UserControl, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         readonly Label _Cabecera = new Label { Dock = DockStyle.Top, Height = 24, TextAlign = ContentAlignment.MiddleLeft, ImageAlign = ContentAlignment.MiddleLeft, Font = new Font(SystemFonts.DefaultFont, FontStyle.Bold), BackColor = SystemColors.ControlLight };
         public KryptonHeaderGroup()
         {
@@ -147,8 +149,10 @@ namespace ComponentFactory.Krypton.Toolkit
         public EstiloPaleta StateCommon { get; } = new EstiloPaleta();
     }
 
-    public class KryptonGroupBox : GroupBox
+    public class KryptonGroupBox : GroupBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public KryptonGroupBox()
         {
             Panel = new KryptonPanel { Dock = DockStyle.Fill };
@@ -188,7 +192,7 @@ namespace ComponentFactory.Krypton.Toolkit
         public void BeginInit() { }
         public void EndInit() { }
     }
-    public class KryptonComboBox : ComboBox { }
+    public class KryptonComboBox : ComboBox, ISupportInitialize { public void BeginInit() { } public void EndInit() { } }
     public class KryptonMonthCalendar : MonthCalendar { }
     public class KryptonDateTimePicker : DateTimePicker { }
 

@@ -105,7 +105,7 @@ namespace PAComun.Controles
             _Menu.Opening += (s, e) => ConstruirMenu(e);
             _Dias.CellMouseDown += (s, e) => { if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0 && !_Dias[e.ColumnIndex, e.RowIndex].Selected) { _Dias.ClearSelection(); _Dias[e.ColumnIndex, e.RowIndex].Selected = true; } };
             for (int d = 1; d <= 31; d++) _Dias.Columns.Add("D" + d, d.ToString());
-            foreach (DataGridViewColumn c in _Dias.Columns) { c.Width = 34; c.SortMode = DataGridViewColumnSortMode.NotSortable; }
+            foreach (DataGridViewColumn c in _Dias.Columns) { c.Width = 26; c.SortMode = DataGridViewColumnSortMode.NotSortable; }
         }
 
         void CapaCambiada(int capa, bool mostrar)
