@@ -22,16 +22,17 @@ INSERT INTO PREA_MarcaPeriodoTipoJornada (ID, IDGrupoMarca, Minutos, MinutosAsig
 INSERT INTO PREA_RuedaTurno (ID, Nombre, Descripcion) VALUES (1, 'Semana laboral', 'Cinco días de jornada normal');
 INSERT INTO PREA_RuedaTurnosJornada (ID, IDRuedaTurnos, IDTipoJornada, Posicion) VALUES (1, 1, 1, 0), (2, 1, 1, 1), (3, 1, 1, 2), (4, 1, 1, 3), (5, 1, 1, 4);
 INSERT INTO PREA_VacacionesCentro (ID, Anyo, Dias, IDTipoVacaciones) VALUES (1, EXTRACT(YEAR FROM CURRENT_DATE), 22, -2);
--- Workers 1 and 2 have the profile General since the first of the month, with calendars of their own under it.
+-- Workers 1 and 2 have the profile General since the first of last month, with calendars of their own under it.
 INSERT INTO PREA_Perfil_Trabajador (ID, IDTrabajador, IDPerfil) VALUES (1, 1, 1), (2, 2, 1);
 INSERT INTO PREA_HistoricoPerfilTrabajador (ID, IDTrabajador, IDPerfil, FechaInicio, FechaFin)
-    VALUES (1, 1, 1, date_trunc('month', CURRENT_DATE), NULL), (2, 2, 1, date_trunc('month', CURRENT_DATE), NULL);
+    VALUES (1, 1, 1, date_trunc('month', CURRENT_DATE) - interval '1 month', NULL), (2, 2, 1, date_trunc('month', CURRENT_DATE) - interval '1 month', NULL);
 INSERT INTO PREA_Calendario (ID, Descripcion, IDCalendarioPadre, IDTrabajador) VALUES (4, 'Calendario de García López, Ana', 2, 1), (5, 'Calendario de Martín Pérez, Luis', 2, 2);
--- The profile's weekdays of the current month are normal working days.
+-- The profile's weekdays of the last and the current month are normal working days.
 INSERT INTO PREA_DiasCalendario (IDCalendario, Fecha, IDTipoJornada, AplicarATrabajadores)
-    SELECT 2, d, 1, false FROM generate_series(date_trunc('month', CURRENT_DATE), date_trunc('month', CURRENT_DATE) + interval '1 month - 1 day', interval '1 day') d
+    SELECT 2, d, 1, false FROM generate_series(date_trunc('month', CURRENT_DATE) - interval '1 month', date_trunc('month', CURRENT_DATE) + interval '1 month - 1 day', interval '1 day') d
     WHERE EXTRACT(ISODOW FROM d) < 6;
--- Expected punches of both workers for the working days up to today, and their real punches: Luis forgot to clock out on the first working day.
+-- Expected punches of both workers for the working days up to today, and their real punches: Luis forgot to clock out
+-- on the last working day before today.
 INSERT INTO PREA_FichajeTeorico (IDTrabajador, Fecha, Minutos, IDMarca)
     SELECT t, d.Fecha + m.Minutos * interval '1 minute', m.Minutos, m.ID
     FROM (VALUES (1), (2)) w(t) CROSS JOIN PREA_DiasCalendario d CROSS JOIN PREA_MarcaPeriodoTipoJornada m
@@ -39,7 +40,15 @@ INSERT INTO PREA_FichajeTeorico (IDTrabajador, Fecha, Minutos, IDMarca)
 INSERT INTO PREA_Fichaje (IDTrabajador, Fecha, EsFichajeManual, Deshabilitado, IDTipoIncidencia)
     SELECT f.IDTrabajador, f.Fecha + ((f.IDTrabajador * 3 + EXTRACT(DAY FROM f.Fecha)::int) % 11 - 5) * interval '1 minute', false, false, m.IDTipoIncidencia
     FROM PREA_FichajeTeorico f JOIN PREA_MarcaPeriodoTipoJornada m ON m.ID = f.IDMarca
-    WHERE f.Fecha < now() AND NOT (f.IDTrabajador = 2 AND m.Minutos = 1020 AND f.Fecha::date = (SELECT MIN(Fecha) FROM PREA_DiasCalendario WHERE IDCalendario = 2));
+    WHERE f.Fecha < now() AND NOT (f.IDTrabajador = 2 AND m.Minutos = 1020 AND f.Fecha::date = (SELECT MAX(Fecha) FROM PREA_DiasCalendario WHERE IDCalendario = 2 AND Fecha < CURRENT_DATE));
+-- Ana took the last working day of last week as vacations; Marta, without a profile yet, clocked in today; a supervisor
+-- (Ana) entered one of her own punches by hand; Marta is waiting for her deferred registration on the Virdi reader.
+INSERT INTO PREA_DiasCalendario (IDCalendario, Fecha, IDTipoJornada, AplicarATrabajadores)
+    SELECT 4, MAX(Fecha), -1, false FROM PREA_DiasCalendario WHERE IDCalendario = 2 AND Fecha < date_trunc('week', CURRENT_DATE);
+INSERT INTO PREA_Fichaje (IDTrabajador, Fecha, EsFichajeManual, Deshabilitado, IDTipoIncidencia) VALUES (3, CURRENT_DATE + interval '1 minute', false, false, -1);
+INSERT INTO VIR_Persona (IDPersona, AltaDiferida, EsAdministradorVirdi, FichajeConHuella, FichajeConPIN, FichajeConTarjeta, UsarTodosMecanismos)
+    VALUES (3, true, false, true, false, false, false);
+UPDATE PREA_Fichaje SET EsFichajeManual = true, IDTrabajadorSupervisor = 1 WHERE ID = (SELECT MIN(ID) FROM PREA_Fichaje WHERE IDTrabajador = 1);
 
 -- Sequences continue after the rows given here.
 DO $$

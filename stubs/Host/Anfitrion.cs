@@ -36,7 +36,7 @@ namespace Host
         {
             Modulo = modulo;
             Text = modulo.Nombre;
-            Size = new Size(1100, 650);
+            Size = new Size(1200, 780);
             var tabla = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 3 };
             for (int i = 0; i < 3; i++) tabla.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33));
             tabla.Controls.Add(Grupo("Apartados", _Apartados), 0, 0);
