@@ -187,6 +187,7 @@ namespace PGNucleo.Clases.Areas.PGBuscador
             };
             Rejilla.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) Evento_OnSeleccionAbierta?.Invoke(this); };
             Rejilla.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) Evento_OnSeleccionMenu?.Invoke(this); };
+            Rejilla.DataBindingComplete += (s, e) => AplicarColumnas();
             return Rejilla;
         }
 
@@ -194,12 +195,20 @@ namespace PGNucleo.Clases.Areas.PGBuscador
         public void ActualizarControl(DataTable resultados, PGConfigBuscador config)
         {
             if (Rejilla == null) return;
+            _Config = config;
             Rejilla.DataSource = resultados;
-            if (resultados == null) return;
+            AplicarColumnas();
+        }
+
+        PGConfigBuscador _Config;
+
+        void AplicarColumnas()
+        {
+            if (_Config == null) return;
             foreach (DataGridViewColumn c in Rejilla.Columns)
             {
-                var r = config.CamposResultado.FirstOrDefault(x => string.Equals(x.Campo, c.DataPropertyName, StringComparison.OrdinalIgnoreCase));
-                c.Visible = config.CamposResultado.Count == 0 || (r != null && r.Visible);
+                var r = _Config.CamposResultado.FirstOrDefault(x => string.Equals(x.Campo, c.DataPropertyName, StringComparison.OrdinalIgnoreCase));
+                c.Visible = _Config.CamposResultado.Count == 0 || (r != null && r.Visible);
                 if (r != null) c.HeaderText = r.Titulo;
             }
         }

@@ -155,8 +155,10 @@ namespace PGNucleo
         public bool MostrarBuscador { get => _Control.Visible; set => _Control.Visible = value; }
         public bool PermitirCambiarDeInforme { get; set; }
         public bool MostrarCabecera { get => _Cabecera.Visible; set => _Cabecera.Visible = value; }
-        public string Titulo { get => Text; set { Text = value; _Cabecera.Text = value + Environment.NewLine + Descripcion; } }
-        public string Descripcion { get; set; }
+        public string Titulo { get => Text; set { Text = value; MostrarCabeceraTexto(); } }
+        string _Descripcion;
+        public string Descripcion { get => _Descripcion; set { _Descripcion = value; MostrarCabeceraTexto(); } }
+        void MostrarCabeceraTexto() { _Cabecera.Text = Text + Environment.NewLine + _Descripcion; }
         public DataTable Resultados { get; private set; }
 
         public void CargarInforme(PGConfigBuscador config, object informe)
