@@ -294,10 +294,11 @@ namespace Modulo_ControlPresencia
             else
                 _Sede = MiEntidad.PerfilActual.PREA_Perfil_Sedes.First().PREA_Sede;
 
-            // If no site was chosen, either because there is only one site or because the dialog
-            // was not accepted, the first site is used.
+            // If no site was chosen, either because there is only one site, because the dialog
+            // was not accepted or because the new profile is a copy, the profile's own site is
+            // used, and the first site when it has none.
             if (_Sede == null) //en caso de que sólo haya una sede
-                _Sede = DC.PREA_Sedes.First();
+                _Sede = MiEntidad.PerfilActual.SedeAsociada ?? DC.PREA_Sedes.First();
         }
 
         /// <summary>
@@ -764,7 +765,8 @@ namespace Modulo_ControlPresencia
         private bool PuedeGestionarATrabajador(TRA_Trabajador trab)
         {
             List<PREA_Grupo> lG = PAComun.Clases.PermisosPresencia.DaListaGruposResponsabilidad(DC);
-            return lG.Contains(trab.PREA_Grupo_Trabajador.PREA_Grupo);
+            // A worker without a group belongs to no responsible's group, so any responsible may manage them.
+            return trab.PREA_Grupo_Trabajador == null || lG.Contains(trab.PREA_Grupo_Trabajador.PREA_Grupo);
         }
 
         private void _PanelTrabajadores_BotonEliminarPulsado(object sender)
@@ -815,8 +817,9 @@ namespace Modulo_ControlPresencia
                 List<TRA_Trabajador> lTTabbb = DC.TRA_Trabajadors.Where(x => lTrab.Contains(x.IDPersona)).ToList();
                 // A single confirmation covers every selected worker that already has another
                 // profile. If it is declined, no one is assigned.
-                if (lTTabbb.Any(x => x.PREA_Perfil_Trabajador != null && x.PREA_Perfil_Trabajador.IDPerfil != MiEntidad.ID))
-                    if (!PGMessageBox.Preguntar(Resources.FEntidad_PerfilPresencia_ElTrabajador0EstaAsociadoAlPerfil1DeseaContinu_Etc))
+                TRA_Trabajador conOtroPerfil = lTTabbb.FirstOrDefault(x => x.PREA_Perfil_Trabajador != null && x.PREA_Perfil_Trabajador.IDPerfil != MiEntidad.ID);
+                if (conOtroPerfil != null)
+                    if (!PGMessageBox.Preguntar(string.Format(Resources.FEntidad_PerfilPresencia_ElTrabajador0EstaAsociadoAlPerfil1DeseaContinu_Etc, conOtroPerfil.NombreCompleto, conOtroPerfil.PerfilPresenciaAsociado?.Nombre)))
                         return;
 
                 foreach (TRA_Trabajador tr in lTTabbb)

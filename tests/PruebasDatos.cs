@@ -26,11 +26,11 @@ namespace Pruebas
             {
                 var sede = dc.PREA_Sedes.Single(s => s.Nombre == "Sevilla");
                 Assert.True(sede.CalendarioAsociado.ID > 0);
-                Assert.Equal(-1, sede.CalendarioAsociado.IDCalendarioPadre);
+                Assert.Equal(-1, sede.CalendarioAsociado.CalendarioPadre.ID);
                 var perfil = sede.PREA_Perfil_Sedes.Single().PREA_Perfil;
                 Assert.True(perfil.EsHorarioLibre);
                 Assert.Equal("Horario libre Sevilla", perfil.Nombre);
-                Assert.Same(sede.CalendarioAsociado, perfil.CalendarioAsociado.IDCalendarioPadrePREA_Calendario);
+                Assert.Same(sede.CalendarioAsociado, perfil.CalendarioAsociado.CalendarioPadre);
                 Assert.Same(perfil, dc.PREA_Perfils.First(p => p.ID == perfil.ID));
             }
         }

@@ -256,9 +256,7 @@ namespace BD
     {
         [Clave] public int ID { get; set; }
         public string Descripcion { get; set; }
-        public int? IDCalendarioPadre { get; set; }
         public int? IDTrabajador { get; set; }
-        [Asociacion("IDCalendarioPadre")] public PREA_Calendario IDCalendarioPadrePREA_Calendario { get => Ref<PREA_Calendario>(); set => SetRef(value); }
         [Asociacion("IDTrabajador")] public TRA_Trabajador TrabajadorAsociado { get => Ref<TRA_Trabajador>(); set => SetRef(value); }
         [Asociacion("IDCalendario")] public ConjuntoEntidades<PREA_DiasCalendario> PREA_DiasCalendarios => Set<PREA_DiasCalendario>();
     }

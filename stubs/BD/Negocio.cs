@@ -37,8 +37,7 @@ namespace BD
         public static List<DateTime> DiasGastados(PREA_Calendario calendario, int anyo)
         {
             var fechas = new Dictionary<DateTime, bool>();
-            var cadena = new List<PREA_Calendario>();
-            for (var c = calendario; c != null && !cadena.Contains(c); c = c.IDCalendarioPadrePREA_Calendario) cadena.Add(c);
+            var cadena = calendario?.Cadena() ?? new List<PREA_Calendario>();
             foreach (var grupo in cadena.SelectMany((c, nivel) => c.PREA_DiasCalendarios.Where(d => d.Fecha.Year == anyo).Select(d => new { d, nivel })).GroupBy(x => x.d.Fecha.Date))
             {
                 var prioridad = grupo.Where(x => x.d.AplicarATrabajadores && x.nivel > 0).OrderByDescending(x => x.nivel).FirstOrDefault();
@@ -81,13 +80,16 @@ namespace BD
             if (PREA_Perfil_Trabajador == null) PREA_Perfil_Trabajador = new PREA_Perfil_Trabajador { PREA_Perfil = perfil };
             else PREA_Perfil_Trabajador.PREA_Perfil = perfil;
             var calendario = CalendarioPresenciaAsociado;
-            if (calendario == null) PREA_Calendarios.Add(calendario = new PREA_Calendario { Descripcion = "Calendario de " + NombreCompleto });
-            calendario.IDCalendarioPadrePREA_Calendario = perfil.CalendarioAsociado;
+            if (calendario == null) PREA_Calendarios.Add(new PREA_Calendario { Descripcion = "Calendario de " + NombreCompleto });
         }
 
-        /// <summary>Ends the current assignment at that moment and removes the link to the profile.</summary>
-        public void DesasignarPerfilPresencia(BDDataContext dc, DateTime hasta)
+        /// <summary>
+        /// Ends the current assignment and removes the link to the profile. The callers pass the end of the day after the
+        /// last valid day (and tell the person the end of the last valid day), so the assignment ends one day earlier.
+        /// </summary>
+        public void DesasignarPerfilPresencia(BDDataContext dc, DateTime limite)
         {
+            var hasta = limite.AddDays(-1);
             foreach (var h in PREA_HistoricoPerfilTrabajadors.Where(h => h.FechaFin == null || h.FechaFin > hasta).ToList()) h.FechaFin = hasta;
             var enlace = PREA_Perfil_Trabajador;
             if (enlace != null) { dc.PREA_Perfil_Trabajadors.DeleteOnSubmit(enlace); PREA_Perfil_Trabajador = null; }
@@ -140,12 +142,32 @@ namespace BD
     {
         public bool EsCalendarioTrabajador => IDTrabajador != null;
 
+        /// <summary>The calendar this one inherits from: a worker's from their profile's, a profile's from its site's, a site's from the centre's (-1).</summary>
+        public PREA_Calendario CalendarioPadre
+        {
+            get
+            {
+                var dc = Contexto;
+                if (ID == -1 || dc == null) return null;
+                var centro = dc.PREA_Calendarios.FirstOrDefault(c => c.ID == -1);
+                if (TrabajadorAsociado != null) return TrabajadorAsociado.PerfilPresenciaAsociado?.CalendarioAsociado ?? centro;
+                if (dc.PREA_Sedes.Any(s => s.CalendarioAsociado == this)) return centro;
+                return dc.PREA_Perfils.FirstOrDefault(p => p.CalendarioAsociado == this)?.SedeAsociada?.CalendarioAsociado ?? centro;
+            }
+        }
+
+        /// <summary>This calendar and those it inherits from, nearest first.</summary>
+        public List<PREA_Calendario> Cadena()
+        {
+            var cadena = new List<PREA_Calendario>();
+            for (var c = this; c != null && !cadena.Contains(c); c = c.CalendarioPadre) cadena.Add(c);
+            return cadena;
+        }
+
         /// <summary>The day types of a date, following the calendar and its parents (a parent's day with priority wins).</summary>
         public List<PREA_TipoJornada> TiposJornadaDia(DateTime dia)
         {
-            var cadena = new List<PREA_Calendario>();
-            for (var c = this; c != null && !cadena.Contains(c); c = c.IDCalendarioPadrePREA_Calendario) cadena.Add(c);
-            var dias = cadena.Select((c, nivel) => new { nivel, dias = c.PREA_DiasCalendarios.Where(d => d.Fecha.Date == dia.Date).ToList() }).Where(x => x.dias.Count > 0).ToList();
+            var dias = Cadena().Select((c, nivel) => new { nivel, dias = c.PREA_DiasCalendarios.Where(d => d.Fecha.Date == dia.Date).ToList() }).Where(x => x.dias.Count > 0).ToList();
             var elegido = dias.Where(x => x.nivel > 0 && x.dias.Any(d => d.AplicarATrabajadores)).OrderByDescending(x => x.nivel).FirstOrDefault() ?? dias.FirstOrDefault();
             return elegido?.dias.Where(d => d.PREA_TipoJornada != null).Select(d => d.PREA_TipoJornada).ToList() ?? new List<PREA_TipoJornada>();
         }
@@ -176,7 +198,7 @@ namespace BD
         {
             var lista = new List<PREA_Calendario> { this };
             for (int i = 0; i < lista.Count; i++)
-                lista.AddRange(dc.PREA_Calendarios.Where(c => c.IDCalendarioPadrePREA_Calendario == lista[i] && !lista.Contains(c)));
+                lista.AddRange(dc.PREA_Calendarios.Where(c => c.CalendarioPadre == lista[i] && !lista.Contains(c)));
             return lista;
         }
 
@@ -216,7 +238,6 @@ namespace BD
         internal void EnlazarSede(PREA_Sede sede)
         {
             PREA_Perfil_Sedes.Add(new PREA_Perfil_Sede { PREA_Sede = sede });
-            CalendarioAsociado.IDCalendarioPadrePREA_Calendario = sede.CalendarioAsociado;
         }
 
         /// <summary>An unsaved copy of the profile with its calendar days and vacation allowances, linked to the destination site.</summary>
@@ -265,7 +286,7 @@ namespace BD
         /// <summary>A new site with its calendar (hanging from the centre's) and its free-schedule profile.</summary>
         public static PREA_Sede CrearSede(BDDataContext dc, string nombre, string nombrePerfilHorarioLibre, string descripcionPerfil)
         {
-            var sede = new PREA_Sede { Nombre = nombre, CalendarioAsociado = new PREA_Calendario { Descripcion = nombre, IDCalendarioPadrePREA_Calendario = dc.PREA_Calendarios.FirstOrDefault(c => c.ID == -1) } };
+            var sede = new PREA_Sede { Nombre = nombre, CalendarioAsociado = new PREA_Calendario { Descripcion = nombre } };
             var perfil = PREA_Perfil.CrearPerfil(nombrePerfilHorarioLibre, descripcionPerfil, true, 10, dc.PREA_TipoHoras.FirstOrDefault(t => t.ID == -1), null);
             perfil.EnlazarSede(sede);
             return sede;

@@ -8,7 +8,7 @@ INSERT INTO PGT_Usuario (ID, Nombre) VALUES (1, 'ana');
 INSERT INTO TRA_Trabajador (IDPersona, IDUsuario) VALUES (1, 1), (2, NULL), (3, NULL);
 INSERT INTO PREA_Grupo (ID, Nombre, Descripcion, IDGrupoPadre) VALUES (1, 'Oficina', 'Personal de oficina', NULL), (2, 'Almacén', 'Personal de almacén', NULL);
 INSERT INTO PREA_Grupo_Trabajador (ID, IDTrabajador, IDGrupo, EsResponsable) VALUES (1, 1, 1, true), (2, 2, 1, false), (3, 3, 2, false);
-INSERT INTO PREA_Calendario (ID, Descripcion, IDCalendarioPadre, IDTrabajador) VALUES (1, 'Sede Madrid', -1, NULL), (2, 'General', 1, NULL), (3, 'Horario libre Madrid', 1, NULL);
+INSERT INTO PREA_Calendario (ID, Descripcion, IDTrabajador) VALUES (1, 'Sede Madrid', NULL), (2, 'General', NULL), (3, 'Horario libre Madrid', NULL);
 INSERT INTO PREA_Sede (ID, Nombre, Descripcion, IDCalendario) VALUES (1, 'Madrid', 'Oficinas de Madrid', 1);
 INSERT INTO PREA_Perfil (ID, Nombre, Descripcion, EsHorarioLibre, TiempoNotificacionFichajePendiente, MinutosInicioJornada, MinutosFinJornada, MinutosFlexibilidad, IDTipoHora, IDCalendario)
     VALUES (1, 'General', 'Jornada de 9:00 a 17:00', false, 10, 540, 1020, 15, -1, 2),
@@ -26,7 +26,7 @@ INSERT INTO PREA_VacacionesCentro (ID, Anyo, Dias, IDTipoVacaciones) VALUES (1, 
 INSERT INTO PREA_Perfil_Trabajador (ID, IDTrabajador, IDPerfil) VALUES (1, 1, 1), (2, 2, 1);
 INSERT INTO PREA_HistoricoPerfilTrabajador (ID, IDTrabajador, IDPerfil, FechaInicio, FechaFin)
     VALUES (1, 1, 1, date_trunc('month', CURRENT_DATE) - interval '1 month', NULL), (2, 2, 1, date_trunc('month', CURRENT_DATE) - interval '1 month', NULL);
-INSERT INTO PREA_Calendario (ID, Descripcion, IDCalendarioPadre, IDTrabajador) VALUES (4, 'Calendario de García López, Ana', 2, 1), (5, 'Calendario de Martín Pérez, Luis', 2, 2);
+INSERT INTO PREA_Calendario (ID, Descripcion, IDTrabajador) VALUES (4, 'Calendario de García López, Ana', 1), (5, 'Calendario de Martín Pérez, Luis', 2);
 -- The profile's weekdays of the last and the current month are normal working days.
 INSERT INTO PREA_DiasCalendario (IDCalendario, Fecha, IDTipoJornada, AplicarATrabajadores)
     SELECT 2, d, 1, false FROM generate_series(date_trunc('month', CURRENT_DATE) - interval '1 month', date_trunc('month', CURRENT_DATE) + interval '1 month - 1 day', interval '1 day') d

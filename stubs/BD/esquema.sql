@@ -154,7 +154,6 @@ CREATE TABLE PREA_Vacaciones_Trabajador (
 CREATE TABLE PREA_Calendario (
     ID serial PRIMARY KEY,
     Descripcion text,
-    IDCalendarioPadre integer,
     IDTrabajador integer
 );
 CREATE TABLE PREA_DiasCalendario (
@@ -371,7 +370,7 @@ INSERT INTO PREA_TipoJornada (ID, Nombre, Descripcion, Codigo, Color, IDTipoHora
            (-3, 'Festivo', 'Día festivo', 'F', 'FFFF0000', NULL, true, false, false, false, false, true),
            (-4, 'Baja', 'Baja laboral', 'B', 'FFFFC000', NULL, true, false, false, false, false, true);
 INSERT INTO PREA_TipoEventoNotificacion (ID, Nombre, Descripcion) VALUES (1, 'Fichaje pendiente', 'Falta un fichaje esperado'), (2, 'Incidencia', 'Se ha producido una incidencia');
-INSERT INTO PREA_Calendario (ID, Descripcion, IDCalendarioPadre, IDTrabajador) VALUES (-1, 'Calendario de empresa', NULL, NULL), (-2, 'Sede del sistema', -1, NULL), (-3, 'Horario libre', -2, NULL);
+INSERT INTO PREA_Calendario (ID, Descripcion, IDTrabajador) VALUES (-1, 'Calendario de empresa', NULL), (-2, 'Sede del sistema', NULL), (-3, 'Horario libre', NULL);
 INSERT INTO PREA_Sede (ID, Nombre, Descripcion, IDCalendario) VALUES (-1, 'Sede del sistema', 'Sede del sistema', -2);
 INSERT INTO PREA_Perfil (ID, Nombre, Descripcion, EsHorarioLibre, TiempoNotificacionFichajePendiente, IDTipoHora, IDCalendario)
     VALUES (-2, 'Horario libre', 'Perfil de horario libre de la sede del sistema', true, 10, -1, -3);

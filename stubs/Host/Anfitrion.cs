@@ -112,14 +112,7 @@ namespace Host
             {
                 configuracion.Cargar();
                 ventana.Load += (s, e) => configuracion.EscribirDatosEnControles();
-                AnadirGuardar(ventana, () =>
-                {
-                    if (!configuracion.ValidarControles()) return false;
-                    configuracion.LeerDatosDeControles();
-                    configuracion.Validar();
-                    configuracion.Guardar();
-                    return true;
-                });
+                AnadirGuardar(ventana, () => GuardarConfiguracion(configuracion));
             }
             ventana.ShowDialog(this);
         }
@@ -135,26 +128,46 @@ namespace Host
             ventana.Controls.Add(boton);
         }
 
-        /// <summary>Opens an entity window: a new element when id is null, otherwise the element with that id.</summary>
-        public void AbrirVentanaEntidad(Type claseFormulario, int? id, Action alCerrar = null)
+        /// <summary>The settings window's save: validate the controls, read them back, validate the settings and store them.</summary>
+        public static bool GuardarConfiguracion(PGIFormularioConfiguracion configuracion)
+        {
+            if (!configuracion.ValidarControles()) return false;
+            configuracion.LeerDatosDeControles();
+            configuracion.Validar();
+            configuracion.Guardar();
+            return true;
+        }
+
+        /// <summary>An entity window over a new element (id null) or the element with that id; its Load writes the entity to the controls.</summary>
+        public PGVentanaEntidad PrepararVentanaEntidad(Type claseFormulario, int? id)
         {
             var ventana = (PGVentanaEntidad)Activator.CreateInstance(claseFormulario);
-            var formulario = (PGIFormularioEntidad)ventana;
             var entidad = (PGEntidadBD)Activator.CreateInstance(ClaseEntidadDe(claseFormulario));
             ventana.ContenedorCliente = this;
             if (id == null) entidad.NuevoBD(); else entidad.CargarBD(id.Value);
             ventana.Entidad = entidad;
             ventana.Text = entidad.NombreTipo;
-            ventana.Load += (s, e) => formulario.EscribirDatosEnControles();
-            AnadirGuardar(ventana, () =>
-            {
-                if (!formulario.ValidarControles()) return false;
-                formulario.LeerDatosDeControles();
-                entidad.Validar();
-                entidad.GuardarBD();
-                return true;
-            });
-            ventana.FormClosed += (s, e) => { entidad.Dispose(); alCerrar?.Invoke(); };
+            ventana.Load += (s, e) => ((PGIFormularioEntidad)ventana).EscribirDatosEnControles();
+            ventana.FormClosed += (s, e) => entidad.Dispose();
+            return ventana;
+        }
+
+        /// <summary>The entity window's save: validate the controls, read them back, validate the entity and store it.</summary>
+        public static bool GuardarEntidad(PGVentanaEntidad ventana)
+        {
+            var formulario = (PGIFormularioEntidad)ventana;
+            if (!formulario.ValidarControles()) return false;
+            formulario.LeerDatosDeControles();
+            ventana.Entidad.Validar();
+            ventana.Entidad.GuardarBD();
+            return true;
+        }
+
+        public void AbrirVentanaEntidad(Type claseFormulario, int? id, Action alCerrar = null)
+        {
+            var ventana = PrepararVentanaEntidad(claseFormulario, id);
+            AnadirGuardar(ventana, () => GuardarEntidad(ventana));
+            ventana.FormClosed += (s, e) => alCerrar?.Invoke();
             ventana.ShowDialog(this);
         }
 
@@ -204,10 +217,12 @@ namespace Host
             else AbrirVentanaEntidad(formulario, id);
         }
 
+        /// <summary>The search in a modal dialog; accepting returns the IDs of the selected rows.</summary>
         public List<int> BuscarElementosModal(PGConfigBuscador configuracion)
         {
-            using (var lista = new ListaEntidades(this, configuracion.Titulo, null, configuracion))
-                return lista.ShowDialog(this) == DialogResult.OK ? lista.Seleccionados : null;
+            var lista = new ListaEntidades(this, configuracion.Titulo, null, configuracion);
+            using (var dialogo = new PGDialogoModal())
+                return dialogo.Mostrar(configuracion.Titulo, configuracion.Descripcion, lista) ? lista.Seleccionados : null;
         }
 
         public void ComenzarProgresoAccion(string texto) { _Estado.Text = texto; _Progreso.Value = 0; _Progreso.Visible = true; }
@@ -225,7 +240,7 @@ namespace Host
         readonly PGNucleo.Controles.PGControlBusqueda _Busqueda = new PGNucleo.Controles.PGControlBusqueda { Dock = DockStyle.Top, Height = 150 };
         readonly PGModoVisualizacionBuscador_Grid _Modo = new PGModoVisualizacionBuscador_Grid();
         DataTable _Resultados;
-        public List<int> Seleccionados { get; private set; } = new List<int>();
+        public List<int> Seleccionados => _Modo.LeerDataRowsSeleccionados(_Resultados).Select(r => Convert.ToInt32(r[_Config.CampoID])).ToList();
 
         public ListaEntidades(Anfitrion anfitrion, string titulo, Type formulario, PGConfigBuscador config)
         {
@@ -239,13 +254,12 @@ namespace Host
                 Boton(barra, "Abrir", () => { if (Id != null) _Anfitrion.AbrirVentanaEntidad(_Formulario, Id, Buscar); });
                 Boton(barra, "Eliminar", Eliminar);
             }
-            else Boton(barra, "Aceptar", () => { Seleccionados = _Modo.LeerDataRowsSeleccionados(_Resultados).Select(r => Convert.ToInt32(r[_Config.CampoID])).ToList(); DialogResult = DialogResult.OK; });
             var filas = _Modo.CrearControl(config);
             filas.Dock = DockStyle.Fill;
             Controls.Add(filas); Controls.Add(barra); Controls.Add(_Busqueda);
             _Busqueda.EscribirConfiguracion(config);
             _Modo.Evento_OnSeleccionAbierta += s => { if (_Formulario != null && Id != null) _Anfitrion.AbrirVentanaEntidad(_Formulario, Id, Buscar); };
-            Load += (s, e) => Buscar();
+            Buscar();
         }
 
         void Boton(Control barra, string texto, Action accion)

@@ -36,14 +36,6 @@ namespace PAComun.Clases
             return TipoCalendario.Perfil;
         }
 
-        /// <summary>The calendar and its parents, nearest first.</summary>
-        static List<PREA_Calendario> Cadena(PREA_Calendario c)
-        {
-            var lista = new List<PREA_Calendario>();
-            for (; c != null && !lista.Contains(c); c = c.IDCalendarioPadrePREA_Calendario) lista.Add(c);
-            return lista;
-        }
-
         /// <summary>One day per date with types in the calendar or its parents: the nearest calendar's types, unless a parent gives its day priority.</summary>
         static List<PACalendarioPresencia.Jornada> Combinar(BDDataContext dc, List<PREA_Calendario> cadena, TipoCalendario tipoPropio, int anyo, int numAnyos)
         {
@@ -68,14 +60,12 @@ namespace PAComun.Clases
 
         /// <summary>The days of a profile, site or centre calendar merged with its parents; its own days are tagged Personalizado.</summary>
         public static List<PACalendarioPresencia.Jornada> CrearListaJornadasPerfilSedeCentro(BDDataContext dc, PREA_Calendario calendario, int anyo, int numAnyos)
-            => Combinar(dc, Cadena(calendario), TipoCalendario.Personalizado, anyo, numAnyos);
+            => Combinar(dc, calendario.Cadena(), TipoCalendario.Personalizado, anyo, numAnyos);
 
         /// <summary>The worker's days merged with the profile's, site's and centre's.</summary>
         public static List<PACalendarioPresencia.Jornada> CrearListaJornadasTrabajador(BDDataContext dc, TRA_Trabajador trabajador, int anyo, int numAnyos)
         {
-            var cadena = trabajador.CalendarioPresenciaAsociado != null ? Cadena(trabajador.CalendarioPresenciaAsociado)
-                : new List<PREA_Calendario>();
-            if (cadena.Count == 0) cadena = Cadena(trabajador.PerfilPresenciaAsociado?.CalendarioAsociado ?? dc.PREA_Calendarios.FirstOrDefault(c => c.ID == -1));
+            var cadena = (trabajador.CalendarioPresenciaAsociado ?? trabajador.PerfilPresenciaAsociado?.CalendarioAsociado ?? dc.PREA_Calendarios.First(c => c.ID == -1)).Cadena();
             var tipoPropio = trabajador.CalendarioPresenciaAsociado != null ? TipoCalendario.Trabajador : TipoCalendario.Perfil;
             return Combinar(dc, cadena, tipoPropio, anyo, numAnyos);
         }

@@ -66,10 +66,14 @@ namespace PGNucleo
         public void BeginInit() { }
         public void EndInit() { }
 
+        /// <summary>The first time the fields are shown, each field with a value raises ValorCambiado, as when a person fills it.</summary>
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
-            if (!_Construido) Construir();
+            if (_Construido) return;
+            Construir();
+            foreach (var campo in Configuracion.Where(c => c.Valor != null).ToList()) Cambiado(campo);
+            DatosModificados = false;
         }
 
         /// <summary>Lays out one row per field, in the order of Configuracion.</summary>
@@ -416,6 +420,12 @@ namespace PGNucleo
             }
 
             object ValorDe(object item) => string.IsNullOrEmpty(ValueMember) ? item : item?.GetType().GetProperty(ValueMember)?.GetValue(item);
+            /// <summary>Equal values; numbers and enum values compare by their number.</summary>
+            static bool Iguales(object a, object b)
+            {
+                bool Numero(object o) => o is Enum || o is int || o is long || o is short || o is byte || o is decimal;
+                return Numero(a) && Numero(b) ? Convert.ToDecimal(a) == Convert.ToDecimal(b) : Equals(a, b);
+            }
             string TextoDe(object item) => string.IsNullOrEmpty(DisplayMember) ? Convert.ToString(item) : Convert.ToString(item?.GetType().GetProperty(DisplayMember)?.GetValue(item));
 
             void Rellenar()
@@ -441,7 +451,7 @@ namespace PGNucleo
                 if (ControlCampo == null) return;
                 var c = (ComboBox)ControlCampo;
                 _Mostrando = true;
-                c.SelectedIndex = _Elementos.FindIndex(i => Equals(ValorDe(i), Valor));
+                c.SelectedIndex = _Elementos.FindIndex(i => Iguales(ValorDe(i), Valor));
                 _Mostrando = false;
             }
         }

@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using PGNucleo;
+
+namespace Pruebas
+{
+    /// <summary>What a person does in a window: find a control, raise a control's event, answer the dialogs and messages.</summary>
+    static class Interfaz
+    {
+        public static T Buscar<T>(Control raiz, string nombre = null) where T : Control => Todos<T>(raiz).First(c => nombre == null || c.Name == nombre);
+
+        public static IEnumerable<T> Todos<T>(Control raiz) where T : Control
+        {
+            foreach (Control c in raiz.Controls)
+            {
+                if (c is T t) yield return t;
+                foreach (var h in Todos<T>(c)) yield return h;
+            }
+        }
+
+        /// <summary>Raises an event of a control as the control itself does when a person uses it.</summary>
+        public static void Lanzar(object fuente, string evento, params object[] argumentos)
+        {
+            var campo = fuente.GetType().GetField(evento, BindingFlags.Instance | BindingFlags.NonPublic);
+            ((Delegate)campo.GetValue(fuente))?.DynamicInvoke(new[] { fuente }.Concat(argumentos).ToArray());
+        }
+
+        /// <summary>Runs the action answering each dialog and each message; the messages shown are returned.</summary>
+        public static List<string> Con(Func<PGDialogoModal, bool> dialogo, Func<string, bool> pregunta, Action accion)
+        {
+            var mensajes = new List<string>();
+            PGDialogoModal.RespuestaPrueba = dialogo;
+            PGMessageBox.RespuestaPrueba = (tipo, texto) => { mensajes.Add(texto); return tipo != "Preguntar" || pregunta(texto); };
+            try { accion(); }
+            finally { PGDialogoModal.RespuestaPrueba = null; PGMessageBox.RespuestaPrueba = null; }
+            return mensajes;
+        }
+
+        public static GestorClase Campos(PGDialogoModal d) => (GestorClase)d.Control;
+
+        /// <summary>Chooses, in a drop-down field, the item whose text is the one given.</summary>
+        public static void Elegir(GestorClase.Campo campo, string texto)
+        {
+            var combo = (GestorClase.CampoCombo)campo;
+            var item = ((IEnumerable<object>)combo.DataSource).First(i => Convert.ToString(string.IsNullOrEmpty(combo.DisplayMember) ? i : i.GetType().GetProperty(combo.DisplayMember).GetValue(i)) == texto);
+            combo.Valor = string.IsNullOrEmpty(combo.ValueMember) ? item : item.GetType().GetProperty(combo.ValueMember).GetValue(item);
+        }
+    }
+}
