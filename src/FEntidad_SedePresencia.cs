@@ -334,7 +334,7 @@ namespace Modulo_ControlPresencia
         private void ActualizarDiasCalendario()
         {
             List<PACalendarioPresencia.Jornada> lista = new List<PACalendarioPresencia.Jornada>();
-            // Showing the site includes the inherited days, and those marked Perfil are removed if
+            // Showing the site includes the inherited days, and those of the centre are removed if
             // the centre is hidden. Showing only the centre loads calendar -1. With both hidden,
             // the list stays empty.
             if (_CalendarioSedeVisible)
@@ -344,7 +344,7 @@ namespace Modulo_ControlPresencia
 
                 if (!_CalendarioCentroVisible)
                 {
-                    lista.RemoveAll(x => x.Calendario == BD_Calendario.TipoCalendario.Perfil);
+                    lista.RemoveAll(x => x.Calendario == BD_Calendario.TipoCalendario.Centro);
                 }
             }
             else if (_CalendarioCentroVisible)

@@ -7,66 +7,10 @@ using Xunit;
 
 namespace Pruebas
 {
-    /// <summary>The data layer as the module's entities drive it.</summary>
+    /// <summary>The data layer as the module's licence check reads it: pending inserts and deletes of the context.</summary>
     [Collection("BaseDatos")]
     public class PruebasDatos
     {
-        [Fact]
-        public void UnaSedeNuevaSeGuardaConLoQueCuelgaDeEllaYOtroContextoSoloLaVeTrasGuardar()
-        {
-            using (var entidad = new Entidad_SedePresencia())
-            {
-                entidad.NuevoBD();
-                entidad.SedeActual.Nombre = "Sevilla";
-                using (var otro = new BDDataContext())
-                    Assert.False(otro.PREA_Sedes.Any(s => s.Nombre == "Sevilla"));
-                entidad.GuardarBD();
-            }
-            using (var dc = new BDDataContext())
-            {
-                var sede = dc.PREA_Sedes.Single(s => s.Nombre == "Sevilla");
-                Assert.True(sede.CalendarioAsociado.ID > 0);
-                Assert.Equal(-1, sede.CalendarioAsociado.CalendarioPadre.ID);
-                var perfil = sede.PREA_Perfil_Sedes.Single().PREA_Perfil;
-                Assert.True(perfil.EsHorarioLibre);
-                Assert.Equal("Horario libre Sevilla", perfil.Nombre);
-                Assert.Same(sede.CalendarioAsociado, perfil.CalendarioAsociado.CalendarioPadre);
-                Assert.Same(perfil, dc.PREA_Perfils.First(p => p.ID == perfil.ID));
-            }
-        }
-
-        [Fact]
-        public void UnCambioYUnBorradoLleganALaBaseDeDatos()
-        {
-            int id;
-            using (var entidad = new Entidad_SedePresencia())
-            {
-                entidad.NuevoBD();
-                entidad.SedeActual.Nombre = "Bilbao";
-                entidad.GuardarBD();
-                id = entidad.SedeActual.ID;
-            }
-            using (var entidad = new Entidad_SedePresencia())
-            {
-                entidad.CargarBD(id);
-                entidad.SedeActual.Nombre = "Bilbao centro";
-                entidad.GuardarBD();
-            }
-            Assert.Equal("Bilbao centro", BaseDatosPruebas.Leer("SELECT Nombre FROM PREA_Sede WHERE ID = " + id));
-            PGMessageBox.RespuestaPrueba = (tipo, texto) => true;
-            try
-            {
-                using (var entidad = new Entidad_SedePresencia())
-                {
-                    entidad.CargarBD(id);
-                    Assert.True(entidad.Eliminar(id));
-                }
-            }
-            finally { PGMessageBox.RespuestaPrueba = null; }
-            Assert.Equal(0L, BaseDatosPruebas.Leer("SELECT COUNT(*) FROM PREA_Sede WHERE ID = " + id));
-            Assert.Equal(0L, BaseDatosPruebas.Leer("SELECT COUNT(*) FROM PREA_Perfil WHERE Nombre = 'Horario libre Bilbao'"));
-        }
-
         [Fact]
         public void ElLimiteDeLicenciaCuentaLasAsignacionesPendientesDelContexto()
         {

@@ -12,7 +12,7 @@ INSERT INTO PREA_Calendario (ID, Descripcion, IDTrabajador) VALUES (1, 'Sede Mad
 INSERT INTO PREA_Sede (ID, Nombre, Descripcion, IDCalendario) VALUES (1, 'Madrid', 'Oficinas de Madrid', 1);
 INSERT INTO PREA_Perfil (ID, Nombre, Descripcion, EsHorarioLibre, TiempoNotificacionFichajePendiente, MinutosInicioJornada, MinutosFinJornada, MinutosFlexibilidad, IDTipoHora, IDCalendario)
     VALUES (1, 'General', 'Jornada de 9:00 a 17:00', false, 10, 540, 1020, 15, -1, 2),
-           (2, 'Horario libre', 'Horario libre de Madrid', true, 10, NULL, NULL, NULL, -1, 3);
+           (2, 'Horario libre Madrid', 'Horario libre de Madrid', true, 10, NULL, NULL, NULL, -1, 3);
 INSERT INTO PREA_Perfil_Sede (ID, IDPerfil, IDSede) VALUES (1, 1, 1), (2, 2, 1);
 INSERT INTO PREA_TipoJornada (ID, Nombre, Descripcion, Codigo, Color, IDTipoHora, DiaCompleto, JornadaLaboral, JornadaFlexible, IgnorarMarcasOptativas, Eliminable, Modificable)
     VALUES (1, 'Jornada normal', 'De 9:00 a 17:00', 'N', 'FF92D050', -1, false, true, false, false, true, true);

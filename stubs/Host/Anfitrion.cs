@@ -163,12 +163,14 @@ namespace Host
             return true;
         }
 
-        public void AbrirVentanaEntidad(Type claseFormulario, int? id, Action alCerrar = null)
+        /// <summary>Opens an entity window beside the others, with its Save button.</summary>
+        public PGVentanaEntidad AbrirVentanaEntidad(Type claseFormulario, int? id, Action alCerrar = null)
         {
             var ventana = PrepararVentanaEntidad(claseFormulario, id);
             AnadirGuardar(ventana, () => GuardarEntidad(ventana));
             ventana.FormClosed += (s, e) => alCerrar?.Invoke();
-            ventana.ShowDialog(this);
+            ventana.Show(this);
+            return ventana;
         }
 
         /// <summary>The entity class an entity window edits, read from a bare instance of the window.</summary>
@@ -214,7 +216,7 @@ namespace Host
         {
             var formulario = FormularioDeEntidad(claseEntidad);
             if (formulario == null) PGMessageBox.Informar("La ficha de " + claseEntidad?.Name + " pertenece a otro módulo, que no está cargado.");
-            else AbrirVentanaEntidad(formulario, id);
+            else AbrirVentanaEntidad(formulario, (int?)id);
         }
 
         /// <summary>The search in a modal dialog; accepting returns the IDs of the selected rows.</summary>
