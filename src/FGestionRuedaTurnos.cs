@@ -26,8 +26,8 @@ namespace Modulo_ControlPresencia.Clases
         public FGestionRuedaTurnos()
         {
             Size = new System.Drawing.Size(520, 420);
-            _GC.Configuracion.Add(new GestorClase.CampoTexto(Properties.Resources.Entidad_PerfilPresencia_Nombre, "Nombre", Properties.Resources.FConfiguracion_NombreDelElementoAEditar, true) { Tamano = 100 });
-            _GC.Configuracion.Add(new GestorClase.CampoTexto(Properties.Resources.FGestionRuedaTurnos_Descripcion, "Descripcion", "", false));
+            _GC.Configuracion.Add(new GestorClase.CampoTexto(Properties.Resources.Entidad_PerfilPresencia_Nombre, "Nombre", Properties.Resources.FConfiguracion_NombreDelElementoAEditar, true) { Tamano = 100, EnOrigenDatos = true });
+            _GC.Configuracion.Add(new GestorClase.CampoTexto(Properties.Resources.FGestionRuedaTurnos_Descripcion, "Descripcion", "", false) { EnOrigenDatos = true });
             _ColTipoJornada.HeaderText = Properties.Resources.FGestionRuedaTurnos_TipoDeJornada;
             _DGVJornadas.Columns.Add(_ColTipoJornada);
             _PanelJornadas.Titulo = Properties.Resources.FGestionRuedaTurnos_JornadasDeLaRueda;

@@ -28,6 +28,9 @@ namespace Pruebas
             ((Delegate)campo.GetValue(fuente))?.DynamicInvoke(new[] { fuente }.Concat(argumentos).ToArray());
         }
 
+        /// <summary>Clicks a button, shown or not.</summary>
+        public static void Pulsar(ButtonBase boton) => typeof(ButtonBase).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(boton, new object[] { EventArgs.Empty });
+
         /// <summary>Runs the action answering each dialog and each message; the messages shown are returned.</summary>
         public static List<string> Con(Func<PGDialogoModal, bool> dialogo, Func<string, bool> pregunta, Action accion)
         {

@@ -106,15 +106,22 @@ namespace Host
                     new ListaEntidades(this, apartado.Nombre, apartado.ClaseFormulario, e.ConfiguracionBuscador).ShowDialog(this);
                 return;
             }
-            var ventana = (Form)Activator.CreateInstance(apartado.ClaseFormulario);
+            var ventana = PrepararVentana(apartado.ClaseFormulario);
+            if (ventana is PGIFormularioConfiguracion configuracion) AnadirGuardar(ventana, () => GuardarConfiguracion(configuracion));
+            ventana.ShowDialog(this);
+        }
+
+        /// <summary>A section window; a settings window is loaded, and its Load writes the settings to the controls.</summary>
+        public Form PrepararVentana(Type claseFormulario)
+        {
+            var ventana = (Form)Activator.CreateInstance(claseFormulario);
             if (ventana is PGVentana v) v.ContenedorCliente = this;
             if (ventana is PGIFormularioConfiguracion configuracion)
             {
                 configuracion.Cargar();
                 ventana.Load += (s, e) => configuracion.EscribirDatosEnControles();
-                AnadirGuardar(ventana, () => GuardarConfiguracion(configuracion));
             }
-            ventana.ShowDialog(this);
+            return ventana;
         }
 
         internal static void AnadirGuardar(Form ventana, Func<bool> guardar)

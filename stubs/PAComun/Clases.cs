@@ -168,23 +168,21 @@ namespace PAComun.Clases
         }
     }
 
-    /// <summary>One action of a notification rule: whom to tell, and how.</summary>
+    /// <summary>One action of a notification rule: whom to tell, and what.</summary>
     public class AccionNotificacion
     {
-        public string Destinatario { get; set; }
-        public string Mensaje { get; set; }
+        [DisplayName("Destinatario"), GestorClase.Obligatorio(true)] public string Destinatario { get; set; }
+        [DisplayName("Mensaje")] public string Mensaje { get; set; }
         public override string ToString() => "Notificar a " + Destinatario + (string.IsNullOrEmpty(Mensaje) ? "" : ": " + Mensaje);
     }
 
+    /// <summary>The actions of a notification rule, stored as XML on the rule.</summary>
     public class ConfiguracionAccionesNotificacion : PGConfiguracion
     {
-        [DisplayName("Destinatario")] public string Destinatario { get; set; }
-        [DisplayName("Mensaje")] public string Mensaje { get; set; }
-        [Browsable(false)] public List<AccionNotificacion> Acciones => string.IsNullOrEmpty(Destinatario) ? new List<AccionNotificacion>()
-            : new List<AccionNotificacion> { new AccionNotificacion { Destinatario = Destinatario, Mensaje = Mensaje } };
+        [DisplayName("Acciones")] public List<AccionNotificacion> Acciones { get; set; } = new List<AccionNotificacion>();
         public void Validar()
         {
-            if (string.IsNullOrWhiteSpace(Destinatario)) throw new Exception("Indique a quién se notifica.");
+            if (Acciones.Any(a => string.IsNullOrWhiteSpace(a.Destinatario))) throw new Exception("Todas las acciones deben indicar a quién se notifica.");
         }
     }
 

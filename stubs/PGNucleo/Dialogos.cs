@@ -56,7 +56,9 @@ namespace PGNucleo
             if (RespuestaPrueba != null)
             {
                 CreateControl();
-                if (contenido is Form f) f.Show();
+                contenido.CreateControl();
+                if (contenido is Form f && !f.IsHandleCreated)
+                    typeof(Form).GetMethod("OnLoad", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { EventArgs.Empty });
                 OnLoad(EventArgs.Empty);
                 return RespuestaPrueba(this) && Aceptar();
             }

@@ -24,7 +24,7 @@ namespace PGNucleo
         readonly Label _Cabecera = new Label { Dock = DockStyle.Top, Height = 28, Font = new Font(SystemFonts.DefaultFont, FontStyle.Bold), TextAlign = ContentAlignment.MiddleLeft, ImageAlign = ContentAlignment.MiddleLeft, Visible = false };
         internal readonly ToolTip Ayuda = new ToolTip();
         internal readonly ErrorProvider Errores = new ErrorProvider();
-        bool _Construido, _Silencio, _SoloLectura;
+        bool _Construido, _SoloLectura;
 
         public GestorClase()
         {
@@ -110,7 +110,6 @@ namespace PGNucleo
 
         internal void Cambiado(Campo campo)
         {
-            if (_Silencio) return;
             DatosModificados = true;
             campo.AvisarCambio(this);
             ValorCambiado?.Invoke(this, campo, EventArgs.Empty);
@@ -120,23 +119,18 @@ namespace PGNucleo
 
         Type TipoOrigen => OrigenDatos?.Tipo ?? Objeto?.GetType();
 
-        /// <summary>Copies the bound object's properties into the fields marked EnOrigenDatos.</summary>
+        /// <summary>Copies the bound object's properties into the fields marked EnOrigenDatos; each field whose value changes raises ValorCambiado.</summary>
         public void EscribirDatosEnControles()
         {
             var objeto = Objeto;
             if (objeto != null)
-            {
-                _Silencio = true;
-                try
+                foreach (var campo in Configuracion.Where(c => c.EnOrigenDatos && c.Nombre != null).ToList())
                 {
-                    foreach (var campo in Configuracion.Where(c => c.EnOrigenDatos && c.Nombre != null))
-                    {
-                        var p = objeto.GetType().GetProperty(campo.Nombre);
-                        if (p != null && p.CanRead && p.GetIndexParameters().Length == 0) campo.Valor = p.GetValue(objeto);
-                    }
+                    var p = objeto.GetType().GetProperty(campo.Nombre);
+                    if (p == null || !p.CanRead || p.GetIndexParameters().Length > 0) continue;
+                    var valor = p.GetValue(objeto);
+                    if (!Equals(valor, campo.Valor)) campo.Valor = valor;
                 }
-                finally { _Silencio = false; }
-            }
             DatosModificados = false;
             Construir();
         }
@@ -201,6 +195,7 @@ namespace PGNucleo
                 else if (t == typeof(string)) campo = new CampoTexto();
                 else if (t.IsPrimitive || t == typeof(decimal)) campo = new CampoNumero { PermitirDecimales = t == typeof(decimal) || t == typeof(double) || t == typeof(float) };
                 else if (t.IsEnum) { var cc = new CampoCombo(); cc.SetDataSource(Enum.GetValues(t).Cast<object>().Select(v => new ParCombo(v.ToString(), v)).ToList(), "Texto", "Valor"); campo = cc; }
+                else if (typeof(IList).IsAssignableFrom(t) && t.IsGenericType && t.GetGenericArguments()[0].IsClass && t.GetGenericArguments()[0] != typeof(string)) campo = new CampoLista();
                 else continue;
                 campo.Nombre = p.Name;
                 campo.Etiqueta = p.GetCustomAttribute<DisplayNameAttribute>()?.DisplayName ?? p.Name;
@@ -546,6 +541,48 @@ namespace PGNucleo
             {
                 if (ControlCampo != null && Valor is string s && int.TryParse(s, NumberStyles.HexNumber, null, out int argb))
                     ControlCampo.BackColor = Color.FromArgb(argb);
+            }
+        }
+
+        /// <summary>A list of objects edited in place: each item is added through a dialog with one field per property, or removed.</summary>
+        public class CampoLista : Campo
+        {
+            readonly ListBox _Lista = new ListBox { Height = 80, Dock = DockStyle.Fill, IntegralHeight = false };
+            IList Lista => Valor as IList;
+            internal override bool OcupaFila => false;
+            protected override Control CrearControl()
+            {
+                var panel = new TableLayoutPanel { ColumnCount = 2, Height = 90, Dock = DockStyle.Fill };
+                var botones = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true };
+                var anadir = new Button { Text = "Añadir", AutoSize = true }; var quitar = new Button { Text = "Quitar", AutoSize = true };
+                anadir.Click += (s, e) => Anadir();
+                quitar.Click += (s, e) => { if (_Lista.SelectedIndex >= 0) { Lista.RemoveAt(_Lista.SelectedIndex); CambiadoPorUsuario(Lista); MostrarValor(); } };
+                botones.Controls.AddRange(new Control[] { anadir, quitar });
+                panel.Controls.Add(_Lista, 0, 0); panel.Controls.Add(botones, 1, 0);
+                return panel;
+            }
+            /// <summary>What the Add button does: a new item filled in a dialog, added to the list when accepted.</summary>
+            public void Anadir()
+            {
+                var tipo = Lista.GetType().GetGenericArguments()[0];
+                var item = Activator.CreateInstance(tipo);
+                var gc = new GestorClase { OrigenDatos = new OrigenDatos_Objeto(tipo, item) };
+                gc.RegenerarConfiguracionDefecto();
+                gc.EscribirDatosEnControles();
+                using (var d = new PGDialogoModal())
+                {
+                    d.OnAceptar += s => gc.ValidarCampos();
+                    if (!d.Mostrar(Etiqueta, TextoAyuda, gc)) return;
+                }
+                gc.LeerDatosDeControles();
+                Lista.Add(item);
+                CambiadoPorUsuario(Lista);
+                MostrarValor();
+            }
+            protected override void MostrarValor()
+            {
+                _Lista.Items.Clear();
+                if (Lista != null) foreach (var i in Lista) _Lista.Items.Add(i);
             }
         }
 

@@ -1,0 +1,170 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BD;
+using Host;
+using Modulo_ControlPresencia;
+using Modulo_ControlPresencia.Clases;
+using PAComun;
+using PAComun.Clases;
+using PAComun.Controles;
+using PGNucleo;
+using PGNucleo.Controles;
+using Xunit;
+using static Pruebas.Interfaz;
+
+namespace Pruebas
+{
+    /// <summary>Section Configuración: the settings window as the host opens and saves it.</summary>
+    [Collection("BaseDatos")]
+    public class PruebasConfiguracion
+    {
+        static object Leer(string sql) => BaseDatosPruebas.Leer(sql);
+
+        /// <summary>Opens the settings window, lets the person work in it, saves and closes it.</summary>
+        static List<string> EnConfiguracion(Func<PGDialogoModal, bool> dialogo, Func<string, bool> pregunta, Action<FConfiguracion> trabajo)
+        {
+            using (var anfitrion = new Anfitrion(new Modulo_ControlPresencia.Modulo_ControlPresencia()))
+            {
+                var v = (FConfiguracion)anfitrion.PrepararVentana(typeof(FConfiguracion));
+                var mensajes = Con(dialogo, pregunta, () => { v.Show(); trabajo(v); Assert.True(Anfitrion.GuardarConfiguracion(v)); });
+                v.Close();
+                return mensajes;
+            }
+        }
+
+        static void Seleccionar(DataGridView rejilla, Func<object, bool> fila)
+        {
+            var r = rejilla.Rows.Cast<DataGridViewRow>().First(x => fila(x.Tag));
+            rejilla.CurrentCell = r.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            r.Selected = true;
+        }
+
+        [Fact]
+        public void UnTipoDeHoraNuevoSeGuardaConSuContadorYLosDelSistemaNoSeEliminan()
+        {
+            var avisos = EnConfiguracion(d =>
+            {
+                var gc = Campos(d);
+                gc["Nombre"].Valor = "Nocturnas"; gc["Codigo"].Valor = "HNO"; gc["FactorCorreccion"].Valor = 1.25m;
+                gc["Cont_Nombre"].Valor = "Contador de nocturnas"; gc["Cont_Codigo"].Valor = "C_HNO";
+                return true;
+            }, p => true, v =>
+            {
+                var panel = Buscar<PGControlPanelGestion>(v, "_PGPanelTipoHora");
+                Lanzar(panel, "BotonNuevoPulsado");
+                Lanzar(panel, "BotonNuevoPulsado");
+                Seleccionar(Buscar<PGDataGridEnPanel>(v, "_DGVTipoHora"), t => ((PREA_TipoHora)t).ID == -1);
+                Lanzar(panel, "BotonEliminarPulsado");
+            });
+            Assert.Single(avisos, a => a.StartsWith("El tipo de hora seleccionado no se puede eliminar"));
+            Assert.Equal("C_HNO", Leer("SELECT c.Codigo FROM PREA_Contador c JOIN PREA_TipoHora t ON t.ID = c.IDTipoHora WHERE t.Nombre = 'Nocturnas'"));
+            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM PREA_TipoHora WHERE Nombre = 'Nocturnas'"));
+            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM PREA_TipoHora WHERE ID = -1"));
+        }
+
+        [Fact]
+        public void UnTipoDeIncidenciaNuevoGuardaSusTresCodigosYNoSeRepitenCodigos()
+        {
+            int veces = 0;
+            EnConfiguracion(d =>
+            {
+                var gc = Campos(d);
+                gc["Nombre"].Valor = "Médico " + ++veces;
+                gc["Codigo"].Valor = "0010"; Elegir(gc["PREA_TipoAccion"], "Cambio de tipo de hora"); Elegir(gc["PREA_TipoHora"], "Horas normales");
+                Elegir(gc["CodigoVirdi"], veces == 1 ? "F1" : "F2"); gc["CodigoZKTeco"].Valor = 6 + veces;
+                return true;
+            }, p => true, v =>
+            {
+                var panel = Buscar<PGControlPanelGestion>(v, "_PanelIncidencia");
+                Lanzar(panel, "BotonNuevoPulsado");
+                Lanzar(panel, "BotonNuevoPulsado");
+            });
+            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM PREA_TipoIncidencia WHERE Codigo = '0010'"));
+            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM PREA_TipoIncidencia WHERE Nombre = 'Médico 1' AND CodigoVirdi = 'F1' AND CodigoZKTeco = 7 AND IDTipoAccion = 3"));
+        }
+
+        [Fact]
+        public void UnParametroGlobalCambiadoSeGuardaEnElModulo()
+        {
+            EnConfiguracion(d => true, p => true, v => Buscar<GestorClase>(v, "_GCParametosGlobales")["LimiteAñosAsignacion"].Valor = 2);
+            using (var dc = new BDDataContext())
+                Assert.Equal(2, ((ConfiguracionModuloPresencia)dc.PGT_Modulos.First(m => m.ID == 11000).LeerConfiguracion()).LimiteAñosAsignacion);
+            EnConfiguracion(d => true, p => true, v => Assert.Equal(2, Buscar<GestorClase>(v, "_GCParametosGlobales")["LimiteAñosAsignacion"].Valor));
+        }
+
+        [Fact]
+        public void UnGrupoNuevoDelOrganigramaSeGuarda()
+        {
+            EnConfiguracion(d => { Campos(d)["Nombre"].Valor = "Mantenimiento"; return true; }, p => true,
+                v => Pulsar(Todos<Button>(Buscar<ControlOrganigrama>(v)).First(b => b.Text == "Nuevo grupo")));
+            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM PREA_Grupo WHERE Nombre = 'Mantenimiento'"));
+        }
+
+        [Fact]
+        public void UnaRuedaDeTurnosSeCreaConSusJornadasYSeElimina()
+        {
+            EnConfiguracion(d =>
+            {
+                var rueda = (FGestionRuedaTurnos)d.Control;
+                Buscar<GestorClase>(rueda)["Nombre"].Valor = "Dos días";
+                Lanzar(Buscar<PGControlPanelGestion>(rueda), "BotonNuevoPulsado");
+                Lanzar(Buscar<PGControlPanelGestion>(rueda), "BotonNuevoPulsado");
+                return true;
+            }, p => true, v => Lanzar(Buscar<PGControlPanelGestion>(v, "_PanelTurnos"), "BotonNuevoPulsado"));
+            Assert.Equal(2L, Leer("SELECT COUNT(*) FROM PREA_RuedaTurnosJornada j JOIN PREA_RuedaTurno r ON r.ID = j.IDRuedaTurnos WHERE r.Nombre = 'Dos días'"));
+
+            EnConfiguracion(d => true, p => true, v =>
+            {
+                Seleccionar(Buscar<PGDataGridEnPanel>(v, "_DGVTurnos"), r => ((PREA_RuedaTurno)r).Nombre == "Dos días");
+                Lanzar(Buscar<PGControlPanelGestion>(v, "_PanelTurnos"), "BotonEliminarPulsado");
+            });
+            Assert.Equal(0L, Leer("SELECT COUNT(*) FROM PREA_RuedaTurno WHERE Nombre = 'Dos días'"));
+            Assert.Equal(5L, Leer("SELECT COUNT(*) FROM PREA_RuedaTurnosJornada"));
+        }
+
+        [Fact]
+        public void LasVacacionesDelCentroSeGuardanPorAnyo()
+        {
+            int anyo = DateTime.Today.Year + 3;
+            EnConfiguracion(d => { var gc = Buscar<GestorClase>((Control)d.Control, "_GCVacaciones"); gc["Anyo"].Valor = anyo; gc["Dias"].Valor = "21"; return true; }, p => true,
+                v => Lanzar(Buscar<PGControlPanelGestion>(v, "_PanelVacaciones"), "BotonNuevoPulsado"));
+            Assert.Equal(21m, Leer($"SELECT Dias FROM PREA_VacacionesCentro WHERE Anyo = {anyo}"));
+        }
+
+        [Fact]
+        public void ElCalendarioDeEmpresaAsignaDiasYDaPrioridad()
+        {
+            var dia = new DateTime(DateTime.Today.Year, 10, 12);
+            EnConfiguracion(d => true, p => true, v =>
+            {
+                var calendario = Buscar<PACalendarioPresencia>(v);
+                Lanzar(calendario, "AsignacionJornadas", new List<PACalendarioPresencia.Jornada> { new PACalendarioPresencia.Jornada { Fecha = dia, TiposJornada = { new PACalendarioPresencia.TipoJornada { ID = -3 } } } });
+                Lanzar(calendario, "DarPrioridadJornada", new List<DateTime> { dia });
+            });
+            Assert.Equal(true, Leer($"SELECT AplicarATrabajadores FROM PREA_DiasCalendario WHERE IDCalendario = -1 AND IDTipoJornada = -3 AND Fecha = '{dia:yyyy-MM-dd}'"));
+        }
+
+        [Fact]
+        public void UnaReglaDeNotificacionDeIncidenciaSeGuardaConSusAcciones()
+        {
+            EnConfiguracion(d =>
+            {
+                if (d.Control is GestorClase accion) { accion["Destinatario"].Valor = "responsable@empresa.es"; return true; }
+                var regla = (FReglasNotificacion)d.Control;
+                var condiciones = Buscar<GestorClase>(regla, "_GCCondiciones");
+                Elegir(condiciones["PREA_TipoEventoNotificacion"], "Incidencia");
+                Elegir(condiciones["PREA_TipoIncidencia"], "Salida");
+                ((GestorClase.CampoLista)Buscar<GestorClase>(regla, "_GCAcciones")["Acciones"]).Anadir();
+                return true;
+            }, p => true, v => Lanzar(Buscar<PGControlPanelGestion>(v, "_PanelNotificaciones"), "BotonNuevoPulsado"));
+            using (var dc = new BDDataContext())
+            {
+                var regla = dc.PREA_ReglaNotificacions.Single(r => r.IDTipoIncidencia == -2);
+                Assert.Equal(2, regla.IDTipoEventoNotificacion);
+                Assert.Equal("responsable@empresa.es", regla.LeerConfiguracion().Acciones.Single().Destinatario);
+            }
+        }
+    }
+}
