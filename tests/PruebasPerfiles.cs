@@ -120,7 +120,12 @@ namespace Pruebas
                 var panel = Buscar<PGControlPanelGestion>(v, "_PanelVacaciones");
                 var perfil = Entidad(v).PerfilActual;
                 int anyo = DateTime.Today.Year + 1;
-                Func<PGDialogoModal, bool> dias(string valor) => d => { Buscar<GestorClase>((Control)d.Control, "_GCVacaciones")["Dias"].Valor = valor; return true; };
+                Func<PGDialogoModal, bool> dias(string valor) => d =>
+                {
+                    var gc = Buscar<GestorClase>((Control)d.Control, "_GCVacaciones");
+                    gc["Anyo"].Valor = anyo; gc["Dias"].Valor = valor;
+                    return true;
+                };
                 Con(dias("25"), p => true, () => { v.Show(); Lanzar(panel, "BotonNuevoPulsado"); });
                 Assert.Equal(25m, perfil.PREA_Vacaciones_Perfils.Single(x => x.Anyo == anyo).Dias);
 

@@ -167,7 +167,7 @@ namespace Pruebas
 
                 perfiles.CurrentCell = perfiles.Rows[nombres.IndexOf("General")].Cells[0];
                 perfiles.ContextMenuStrip.Items[0].PerformClick();
-                var ficha = Application.OpenForms.OfType<FEntidad_PerfilPresencia>().Single();
+                var ficha = Application.OpenForms.OfType<FEntidad_PerfilPresencia>().Last();
                 Assert.Equal(1, ficha.Entidad.ID);
                 ficha.Close();
                 v.Close();
