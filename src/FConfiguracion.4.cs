@@ -268,7 +268,7 @@ namespace Modulo_ControlPresencia
 
         private void _PanelTipoJornada_BotonEliminarPulsado(object sender)
         {
-            if (_DGVTiposJornada.CurrentRow.Index < 0) return;
+            if (_DGVTiposJornada.CurrentRow == null || _DGVTiposJornada.CurrentRow.Index < 0) return;
             if (_DGVTiposJornada.SelectedRows.Count == 0) return;
             if (!PGMessageBox.Preguntar(Resources.FConfiguracion_QuieresEliminarElTipoDeJornadaSeleccionado)) return;
             MiTipoJornada mtj = _DGVTiposJornada.CurrentRow.Tag as MiTipoJornada;
@@ -319,7 +319,7 @@ namespace Modulo_ControlPresencia
         /// </summary>
         private void _PanelTipoJornada_BotonExtra1Pulsado(object sender)
         {
-            if (_DGVTiposJornada.CurrentRow.Index < 0) return;
+            if (_DGVTiposJornada.CurrentRow == null || _DGVTiposJornada.CurrentRow.Index < 0) return;
             if (_DGVTiposJornada.SelectedRows.Count == 0) return;
 
             MiTipoJornada mtjo = _DGVTiposJornada.CurrentRow.Tag as MiTipoJornada;
@@ -383,19 +383,15 @@ namespace Modulo_ControlPresencia
                 return;
             }
             PGLog.LogInfoDebug("Insertando");
-            // ActualizarInfoGruposMarcas may already have added the type to the lists; it is only
-            // inserted for submit when it has not.
-            if (!tipoJornadaYaAñadidoALista)
-            {
-                NuevoTipoJornada(mtj, _ListaCambiosMarcas, _ListaCambiosGrupos);
-            }
+            // The copy is already in the list; it is queued for insertion and gets its row once.
+            _DC.PREA_TipoJornadas.InsertOnSubmit(mtj.TipoJornada);
             InsertarFilaTipoJornada(mtj, _DGVTiposJornada.Rows.Add(1));
             PGLog.LogInfoDebug("Fin de Insertando");
         }
 
         private void _PanelTipoJornada_BotonEditarPulsado(object sender)
         {
-            if (_DGVTiposJornada.CurrentRow.Index < 0) return;
+            if (_DGVTiposJornada.CurrentRow == null || _DGVTiposJornada.CurrentRow.Index < 0) return;
             if (_DGVTiposJornada.SelectedRows.Count == 0) return;
 
             MiTipoJornada mtj = _DGVTiposJornada.CurrentRow.Tag as MiTipoJornada;

@@ -166,5 +166,77 @@ namespace Pruebas
                 Assert.Equal("responsable@empresa.es", regla.LeerConfiguracion().Acciones.Single().Destinatario);
             }
         }
+
+        /// <summary>Answers the day-type editors: a type "Partida" with one group of two marks, 09:00 entry and 13:00 exit.</summary>
+        static bool EditoresTipoJornada(PGDialogoModal d, ref int marcas)
+        {
+            switch (d.Control)
+            {
+                case FTipoJornada tipo:
+                    var gc = Buscar<GestorClase>(tipo, "GestorClase");
+                    gc["Nombre"].Valor = "Partida"; gc["Codigo"].Valor = "P"; gc["JornadaLaboral"].Valor = true;
+                    Lanzar(Buscar<PGControlPanelGestion>(tipo, "_PanelMarcas"), "BotonNuevoPulsado");
+                    return true;
+                case FGrupoMarcas grupo:
+                    Buscar<GestorClase>(grupo, "GestorClase")["Nombre"].Valor = "Mañana";
+                    Lanzar(Buscar<PGControlPanelGestion>(grupo, "_PanelMarcas"), "BotonNuevoPulsado");
+                    Lanzar(Buscar<PGControlPanelGestion>(grupo, "_PanelMarcas"), "BotonNuevoPulsado");
+                    return true;
+                case FMarcasTipoJornada marca:
+                    var m = Buscar<GestorClase>(marca, "GestorClase");
+                    bool entrada = marcas++ % 2 == 0;
+                    m["Hora"].Valor = DateTime.Today.AddHours(entrada ? 9 : 13); m["DiasSiguientes"].Valor = 0;
+                    Elegir(m["tipoIncidencia"], entrada ? "Entrada" : "Salida");
+                    Elegir(m["tipoHora"], "Horas normales");
+                    m["AsignacionPRE"].Valor = "30"; m["AsignacionPOST"].Valor = "30";
+                    return true;
+                default:
+                    return true;
+            }
+        }
+
+        [Fact]
+        public void UnTipoDeJornadaConUnGrupoDeDosMarcasSeCreaSeCopiaYSeElimina()
+        {
+            int marcas = 0;
+            EnConfiguracion(d => EditoresTipoJornada(d, ref marcas), p => true, v => Lanzar(Buscar<PGControlPanelGestion>(v, "_PanelTipoJornada"), "BotonNuevoPulsado"));
+            Assert.Equal("540,780", Leer("SELECT string_agg(m.Minutos::text, ',' ORDER BY m.Minutos) FROM PREA_MarcaPeriodoTipoJornada m JOIN PREA_GrupoMarcaPeriodoTipoJornada g ON g.ID = m.IDGrupoMarca JOIN PREA_TipoJornada t ON t.ID = g.IDTipoJornada WHERE t.Nombre = 'Partida' AND g.Principal"));
+
+            EnConfiguracion(d =>
+            {
+                if (!(d.Control is FTipoJornada copia)) return true;
+                var gc = Buscar<GestorClase>(copia, "GestorClase");
+                gc["Nombre"].Valor = "Partida 2"; gc["Codigo"].Valor = "P2";
+                return true;
+            }, p => true, v =>
+            {
+                Seleccionar(Buscar<PGDataGridEnPanel>(v, "_DGVTiposJornada"), t => ((MiTipoJornada)t).TipoJornada.Nombre == "Partida");
+                Lanzar(Buscar<PGControlPanelGestion>(v, "_PanelTipoJornada"), "BotonExtra1Pulsado");
+            });
+            Assert.Equal(2L, Leer("SELECT COUNT(*) FROM PREA_MarcaPeriodoTipoJornada m JOIN PREA_GrupoMarcaPeriodoTipoJornada g ON g.ID = m.IDGrupoMarca JOIN PREA_TipoJornada t ON t.ID = g.IDTipoJornada WHERE t.Nombre = 'Partida 2'"));
+            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM PREA_TipoJornada WHERE Nombre = 'Partida 2'"));
+
+            EnConfiguracion(d =>
+            {
+                if (!(d.Control is FTipoJornada copia)) return true;
+                var gc = Buscar<GestorClase>(copia, "GestorClase");
+                gc["Nombre"].Valor = "Baja 2"; gc["Codigo"].Valor = "B2";
+                return true;
+            }, p => true, v =>
+            {
+                var rejilla = Buscar<PGDataGridEnPanel>(v, "_DGVTiposJornada");
+                Seleccionar(rejilla, t => ((MiTipoJornada)t).TipoJornada.ID == -4);
+                Lanzar(Buscar<PGControlPanelGestion>(v, "_PanelTipoJornada"), "BotonExtra1Pulsado");
+                Assert.Single(rejilla.Rows.Cast<DataGridViewRow>(), r => ((MiTipoJornada)r.Tag).TipoJornada.Nombre == "Baja 2");
+            });
+            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM PREA_TipoJornada WHERE Nombre = 'Baja 2'"));
+
+            EnConfiguracion(d => true, p => true, v =>
+            {
+                Seleccionar(Buscar<PGDataGridEnPanel>(v, "_DGVTiposJornada"), t => ((MiTipoJornada)t).TipoJornada.Nombre == "Partida 2");
+                Lanzar(Buscar<PGControlPanelGestion>(v, "_PanelTipoJornada"), "BotonEliminarPulsado");
+            });
+            Assert.Equal(0L, Leer("SELECT COUNT(*) FROM PREA_TipoJornada WHERE Nombre = 'Partida 2'"));
+        }
     }
 }
