@@ -369,11 +369,9 @@ namespace Modulo_ControlPresencia
             // null.
             fichajeReal.PREA_TipoIncidencia = _TiposIncidencias.FirstOrDefault(x => x.ID == idIncidencia);
 
-            // Every existing link of this real punch to a theoretical punch is queued for deletion
-            // before deciding whether a new one is needed. If nothing changed or the punch is
-            // disabled, the punch is left with no link at all.
+            // The existing links of this real punch to theoretical punches; they are dropped below
+            // when the association changes, is cleared or the punch is disabled.
             List<PREA_Fichaje_FichajeTeorico> relacionesActuales = _ConexionDatos.PREA_Fichaje_FichajeTeoricos.Where(x => x.IDFichajeReal == fichajeReal.ID).ToList();
-            _ConexionDatos.PREA_Fichaje_FichajeTeoricos.DeleteAllOnSubmit(relacionesActuales);
 
             bool hayCambios = false;
 
@@ -387,7 +385,7 @@ namespace Modulo_ControlPresencia
             else
             {
                 // Clearing the association (fichajeTeorico null) never counts as a change, so in
-                // that case no new link is inserted and the deletion queued above stands.
+                // that case no new link is inserted and the existing links are dropped below.
                 if (fichajeTeorico != null && ((PREA_FichajeTeorico)procesado.Teorico.Parametro).ID != fichajeTeorico.ID)
                 {
                     hayCambios = true;
@@ -395,6 +393,9 @@ namespace Modulo_ControlPresencia
             }
 
             fichajeReal.Deshabilitado = (bool)((CampoCheck)_GestorClase["Deshabilitado"]).Valor;
+
+            if (hayCambios || fichajeTeorico == null || fichajeReal.Deshabilitado)
+                _ConexionDatos.PREA_Fichaje_FichajeTeoricos.DeleteAllOnSubmit(relacionesActuales);
 
             if (hayCambios)
             {

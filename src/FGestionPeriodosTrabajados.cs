@@ -56,9 +56,19 @@ namespace Modulo_ControlPresencia
 
         private DateTime? DiaSeleccionado => CtrlHorasTrabajadas.CurrentRow?.Tag as DateTime?;
 
-        /// <summary>Vuelve a procesar los fichajes del periodo mostrado desde la base de datos y los muestra.</summary>
+        /// <summary>
+        /// Vuelve a procesar los fichajes del periodo mostrado desde la base de datos y los muestra. Los días con una
+        /// alternativa fijada cuyos fichajes teóricos son de otro grupo se rehacen antes con esa alternativa.
+        /// </summary>
         public void ProcesarInformacionFichajes()
         {
+            var rehacer = Trabajador.PREA_GrupoMarcasFijados.Where(g => g.Fecha >= FechaInicial && g.Fecha <= FechaFinal
+                && Trabajador.PREA_FichajeTeoricos.Any(f => f.Fecha.Date == g.Fecha.Date && f.PREA_MarcaPeriodoTipoJornada?.IDGrupoMarca != g.IDGrupoMarca)).ToList();
+            foreach (var fijado in rehacer)
+                Trabajador.ActualizarFichajesTeoricosDia(ConexionDatos, fijado.Fecha);
+            if (rehacer.Count > 0)
+                ConexionDatos.SubmitChanges();
+
             CtrlHorasTrabajadas.FichajesProcesados = Procesador.Procesar(Trabajador, FechaInicial, FechaFinal);
             _Periodos = Procesador.Periodos(CtrlHorasTrabajadas.FichajesProcesados);
             CtrlHorasTrabajadas.PeriodosTrabajados = _Periodos;

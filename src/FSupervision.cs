@@ -253,7 +253,9 @@ namespace Modulo_ControlPresencia {
             Cursor = Cursors.WaitCursor;
             try {
                 _ResultadosFichajes = _BuscadorFichajesIncorrectos.Buscar();
-            } catch {
+            } catch(Exception ex) {
+                PGMessageBox.Error(ex.Message);
+                return;
             } finally {
                 Cursor = Cursors.Default;
             }
@@ -499,7 +501,9 @@ namespace Modulo_ControlPresencia {
             Cursor = Cursors.WaitCursor;
             try {
                 _ResultadosFichajesTH = _BuscadorFichajesTH.Buscar();
-            } catch {
+            } catch(Exception ex) {
+                PGMessageBox.Error(ex.Message);
+                return;
             } finally {
                 Cursor = Cursors.Default;
             }
@@ -508,7 +512,7 @@ namespace Modulo_ControlPresencia {
                 modo.ActualizarControl(_ResultadosFichajesTH, _BuscadorFichajesTH);
             }
 
-            _HGResultadosFichajesTH.ValuesPrimary.Heading = Properties.Resources.FSupervision_BusquedaDeErroresEntreFechas;
+            _HGResultadosFichajesTH.ValuesPrimary.Heading = Properties.Resources.BuscadorDePeriodosPorTipoDeHora;
             _HGResultadosFichajesTH.ValuesPrimary.Description = " ( " + Properties.Resources.FSupervision_Resultados + ": " + _ResultadosFichajesTH.Rows.Count.ToString() + " )";
         }
 
@@ -640,7 +644,8 @@ namespace Modulo_ControlPresencia {
                 }
                 strGrupos += idGrupo.ToString();
             }
-            sqlGrupos += strGrupos;
+            // With no permitted worker at all, NULL keeps the SQL valid and matches no document.
+            sqlGrupos += strGrupos.Length == 0 ? "NULL" : strGrupos;
             sqlGrupos += ")";
 
             sql += sqlGrupos;
@@ -724,7 +729,9 @@ namespace Modulo_ControlPresencia {
             Cursor = Cursors.WaitCursor;
             try {
                 _ResultadosJustificantes = _BuscadorJustificantes.Buscar();
-            } catch {
+            } catch(Exception ex) {
+                PGMessageBox.Error(ex.Message);
+                return;
             } finally {
                 Cursor = Cursors.Default;
             }

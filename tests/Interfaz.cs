@@ -28,6 +28,15 @@ namespace Pruebas
             ((Delegate)campo.GetValue(fuente))?.DynamicInvoke(new[] { fuente }.Concat(argumentos).ToArray());
         }
 
+        /// <summary>Double-clicks a row of a grid, shown or not.</summary>
+        public static void DobleClic(DataGridView rejilla, DataGridViewRow fila)
+        {
+            rejilla.ClearSelection();
+            rejilla.CurrentCell = fila.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            fila.Selected = true;
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rejilla, new object[] { new DataGridViewCellEventArgs(0, fila.Index) });
+        }
+
         /// <summary>Clicks a button, shown or not.</summary>
         public static void Pulsar(ButtonBase boton) => typeof(ButtonBase).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(boton, new object[] { EventArgs.Empty });
 

@@ -72,7 +72,7 @@ namespace Modulo_ControlPresencia.VentanasAcciones
                 // The expected time is read by casting Teorico to FichajeReal, so a Teorico of any
                 // other type throws here. TipoIncidencia must also be non-null when Teorico is
                 // set.
-                txt.Titulo = string.Format(Properties.Resources.FGestionDiaTrabajado_FichajePor + " {0} " + Properties.Resources.FGestionDiaTrabajado_EsperadoALas + " {1} ", procesado.TipoIncidencia.Nombre, ((FichajeReal)procesado.Teorico).Fecha.ToString("dd/MM/yyyy HH:mm"));
+                txt.Titulo = string.Format(Properties.Resources.FGestionDiaTrabajado_FichajePor + " {0} " + Properties.Resources.FGestionDiaTrabajado_EsperadoALas + " {1} ", procesado.TipoIncidencia.Nombre, procesado.Teorico.Fecha.ToString("dd/MM/yyyy HH:mm"));
             }
             else
             {
@@ -225,9 +225,7 @@ namespace Modulo_ControlPresencia.VentanasAcciones
         }
         private void OnPulsadoEditar(object sender)
         {
-            // A missing selection is not guarded here; CurrentRow is dereferenced before any
-            // check.
-            if (this._CtrlFichajesProcesados.CurrentRow.Index < 0)
+            if (this._CtrlFichajesProcesados.CurrentRow == null || this._CtrlFichajesProcesados.CurrentRow.Index < 0)
             {
                 return;
             }

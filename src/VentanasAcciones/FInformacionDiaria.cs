@@ -117,8 +117,8 @@ namespace Modulo_ControlPresencia.VentanasAcciones
 
         public bool SoloLectura
         {
-            // This only affects the clock-in panel. The periods panel is not touched.
-            set { _PGControlPanelGestion.SoloLectura = value; }
+            // The clock-in panel and the choice of alternative; the periods panel is display only.
+            set { _PGControlPanelGestion.SoloLectura = value; _AlternativaSeleccionada.Enabled = _BotonAplicar.Enabled = !value; }
         }
 
         private PGTextoCompuesto GetInfoPeriodo(PeriodoTrabajado periodo)
@@ -149,7 +149,7 @@ namespace Modulo_ControlPresencia.VentanasAcciones
                                                 + " {0} " + global::Modulo_ControlPresencia.Properties.Resources.FGestionDiaTrabajado_EsperadoALas
                                                 + " {1} ",
                                                 procesado.TipoIncidencia.Nombre,
-                                                ((FichajeReal)procesado.Teorico).Fecha.ToString("dd/MM/yyyy HH:mm"));
+                                                procesado.Teorico.Fecha.ToString("dd/MM/yyyy HH:mm"));
             }
             else
             {

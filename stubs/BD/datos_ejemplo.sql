@@ -1,5 +1,6 @@
--- Sample data for a person starting the program: a site, a profile with a working day of two marks, three workers
--- (one with a user of their own), their calendars for the current month and a few punches (one day misses its exit).
+-- Sample data for a person starting the program: a site, a profile with a working day of two marks (and a summer
+-- alternative), three workers (one with a user of their own), their calendars for the last and the current month and
+-- their punches (one day misses its exit).
 INSERT INTO PAC_Persona (ID, Nombre, Apellidos, NombreCompleto, PIN) VALUES
     (1, 'Ana', 'García López', 'García López, Ana', '1001'),
     (2, 'Luis', 'Martín Pérez', 'Martín Pérez, Luis', '1002'),
@@ -16,9 +17,10 @@ INSERT INTO PREA_Perfil (ID, Nombre, Descripcion, EsHorarioLibre, TiempoNotifica
 INSERT INTO PREA_Perfil_Sede (ID, IDPerfil, IDSede) VALUES (1, 1, 1), (2, 2, 1);
 INSERT INTO PREA_TipoJornada (ID, Nombre, Descripcion, Codigo, Color, IDTipoHora, DiaCompleto, JornadaLaboral, JornadaFlexible, IgnorarMarcasOptativas, Eliminable, Modificable)
     VALUES (1, 'Jornada normal', 'De 9:00 a 17:00', 'N', 'FF92D050', -1, false, true, false, false, true, true);
-INSERT INTO PREA_GrupoMarcaPeriodoTipoJornada (ID, IDTipoJornada, Nombre, Principal, Eliminado) VALUES (1, 1, 'Horario habitual', true, false);
+INSERT INTO PREA_GrupoMarcaPeriodoTipoJornada (ID, IDTipoJornada, Nombre, Principal, Eliminado) VALUES (1, 1, 'Horario habitual', true, false), (2, 1, 'Horario de verano', false, false);
 INSERT INTO PREA_MarcaPeriodoTipoJornada (ID, IDGrupoMarca, Minutos, MinutosAsignacionPRE, MinutosAsignacionPOST, Automatico, Eliminada, IDTipoHora, IDTipoIncidencia)
-    VALUES (1, 1, 540, 60, 60, false, false, -1, -1), (2, 1, 1020, 60, 60, false, false, NULL, -2);
+    VALUES (1, 1, 540, 60, 60, false, false, -1, -1), (2, 1, 1020, 60, 60, false, false, NULL, -2),
+           (3, 2, 480, 60, 60, false, false, -1, -1), (4, 2, 900, 60, 60, false, false, NULL, -2);
 INSERT INTO PREA_RuedaTurno (ID, Nombre, Descripcion) VALUES (1, 'Semana laboral', 'Cinco días de jornada normal');
 INSERT INTO PREA_RuedaTurnosJornada (ID, IDRuedaTurnos, IDTipoJornada, Posicion) VALUES (1, 1, 1, 0), (2, 1, 1, 1), (3, 1, 1, 2), (4, 1, 1, 3), (5, 1, 1, 4);
 INSERT INTO PREA_VacacionesCentro (ID, Anyo, Dias, IDTipoVacaciones) VALUES (1, EXTRACT(YEAR FROM CURRENT_DATE), 22, -2);
@@ -36,7 +38,7 @@ INSERT INTO PREA_DiasCalendario (IDCalendario, Fecha, IDTipoJornada, AplicarATra
 INSERT INTO PREA_FichajeTeorico (IDTrabajador, Fecha, Minutos, IDMarca)
     SELECT t, d.Fecha + m.Minutos * interval '1 minute', m.Minutos, m.ID
     FROM (VALUES (1), (2)) w(t) CROSS JOIN PREA_DiasCalendario d CROSS JOIN PREA_MarcaPeriodoTipoJornada m
-    WHERE d.IDCalendario = 2 AND d.Fecha <= CURRENT_DATE;
+    WHERE d.IDCalendario = 2 AND d.Fecha <= CURRENT_DATE AND m.IDGrupoMarca = 1;
 INSERT INTO PREA_Fichaje (IDTrabajador, Fecha, EsFichajeManual, Deshabilitado, IDTipoIncidencia)
     SELECT f.IDTrabajador, f.Fecha + ((f.IDTrabajador * 3 + EXTRACT(DAY FROM f.Fecha)::int) % 11 - 5) * interval '1 minute', false, false, m.IDTipoIncidencia
     FROM PREA_FichajeTeorico f JOIN PREA_MarcaPeriodoTipoJornada m ON m.ID = f.IDMarca

@@ -87,11 +87,13 @@ namespace PAComun.Buscadores
         public static PGConfigBuscador PREA_BuscadorFichajesDiarios()
         {
             var b = Configurar(new PGConfigBuscadorDataTablePresencia("SELECT f.IDTrabajador, p.NombreCompleto AS Trabajador, p.PIN, f.Fecha::date AS Fecha, MIN(f.Fecha) AS FechaEntrada, MAX(f.Fecha) AS FechaSalida, COUNT(*) AS Fichajes,"
-                + " pt.IDPerfil, ps.IDSede, gt.IDGrupo, gt.IDGrupo AS IDGrupoTrab, pe.IDTipoHora FROM PREA_Fichaje f" + Persona
-                + " LEFT JOIN PREA_Perfil_Trabajador pt ON pt.IDTrabajador = f.IDTrabajador LEFT JOIN PREA_Perfil pe ON pe.ID = pt.IDPerfil LEFT JOIN PREA_Perfil_Sede ps ON ps.IDPerfil = pt.IDPerfil"
-                + " LEFT JOIN PREA_Grupo_Trabajador gt ON gt.IDTrabajador = f.IDTrabajador WHERE NOT f.Deshabilitado"
-                + " GROUP BY f.IDTrabajador, p.NombreCompleto, p.PIN, f.Fecha::date, pt.IDPerfil, ps.IDSede, gt.IDGrupo, pe.IDTipoHora") { CampoID = "IDTrabajador" },
-                "Fichajes diarios", "Primera entrada, última salida y número de fichajes de cada trabajador y día.",
+                + " pt.IDPerfil, ps.IDSede, gt.IDGrupo, gt.IDGrupo AS IDGrupoTrab, th.IDTipoHora FROM PREA_Fichaje f" + Persona
+                + " LEFT JOIN PREA_Perfil_Trabajador pt ON pt.IDTrabajador = f.IDTrabajador LEFT JOIN PREA_Perfil_Sede ps ON ps.IDPerfil = pt.IDPerfil"
+                + " LEFT JOIN PREA_Grupo_Trabajador gt ON gt.IDTrabajador = f.IDTrabajador"
+                + " LEFT JOIN LATERAL (SELECT DISTINCT m.IDTipoHora FROM PREA_FichajeTeorico ft JOIN PREA_MarcaPeriodoTipoJornada m ON m.ID = ft.IDMarca"
+                + " WHERE ft.IDTrabajador = f.IDTrabajador AND ft.Fecha::date = f.Fecha::date AND m.IDTipoHora IS NOT NULL) th ON true WHERE NOT f.Deshabilitado"
+                + " GROUP BY f.IDTrabajador, p.NombreCompleto, p.PIN, f.Fecha::date, pt.IDPerfil, ps.IDSede, gt.IDGrupo, th.IDTipoHora") { CampoID = "IDTrabajador" },
+                "Fichajes diarios", "Primera entrada, última salida y número de fichajes de cada trabajador y día (una fila por tipo de hora de sus periodos).",
                 ("IDTrabajador", "ID", false), ("Trabajador", "Trabajador", true), ("PIN", "PIN", true), ("Fecha", "Fecha", true), ("FechaEntrada", "Entrada", true), ("FechaSalida", "Salida", true), ("Fichajes", "Fichajes", true),
                 ("IDGrupoTrab", "IDGrupoTrab", false), ("IDPerfil", "IDPerfil", false), ("IDGrupo", "IDGrupo", false), ("IDSede", "IDSede", false), ("IDTipoHora", "IDTipoHora", false));
             b.CamposBusqueda.Add(new PGCampoBusqueda_Cadena("Trabajador", "Trabajador"));

@@ -114,6 +114,7 @@ namespace PGNucleo.Clases.Areas.PGBuscador
         internal override string Filtro(string columna, NpgsqlParameterCollection parametros)
         {
             if (Valor is IEnumerable<int> lista) return columna + " = ANY(" + Parametro(parametros, lista.ToArray()) + ")";
+            if (Valores.Count > 1) return columna + " = ANY(" + Parametro(parametros, Valores.Select(Convert.ToInt32).ToArray()) + ")";
             return Valor == null ? null : columna + " = " + Parametro(parametros, Valor);
         }
         internal override GestorClase.Campo CrearCampo()
@@ -148,14 +149,15 @@ namespace PGNucleo.Clases.Areas.PGBuscador
         {
             public CampoRango(PGCampoBusqueda_RangoFecha b) : base(b.Etiqueta, b.Campo, b.TextoAyuda, b.Obligatorio)
             {
-                ValorInicial = b.Valor is PGRangoFecha r ? r.Desde.ToString("dd/MM/yyyy") + " - " + r.Hasta.ToString("dd/MM/yyyy") : null;
+                ValorInicial = b.Valor is PGRangoFecha r ? r.Desde.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " - " + r.Hasta.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) : null;
             }
         }
 
         internal void LeerTexto(object texto)
         {
             var partes = Convert.ToString(texto).Split('-');
-            Valor = partes.Length == 2 && DateTime.TryParse(partes[0].Trim(), out DateTime d) && DateTime.TryParse(partes[1].Trim(), out DateTime h) ? new PGRangoFecha(d, h) : null;
+            bool Fecha(string s, out DateTime f) => DateTime.TryParseExact(s.Trim(), "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out f);
+            Valor = partes.Length == 2 && Fecha(partes[0], out DateTime d) && Fecha(partes[1], out DateTime h) ? new PGRangoFecha(d, h) : null;
         }
     }
 

@@ -242,6 +242,8 @@ namespace PGNucleo.Controles
                 var campo = GestorClase[c.Campo];
                 if (campo == null) continue;
                 if (c is PGCampoBusqueda_RangoFecha r) r.LeerTexto(campo.Valor); else c.Valor = campo.Valor;
+                c.Valores.Clear();
+                if (c.Valor != null && !(c is PGCampoBusqueda_RangoFecha)) c.Valores.Add(c.Valor);
             }
         }
     }
