@@ -77,9 +77,7 @@ namespace Modulo_ControlPresencia
         {
             BDDataContext bd = new BDDataContext();
 
-            // First throws when there is no match, so the null check below never fires; a missing
-            // worker surfaces as that exception.
-            TRA_Trabajador trabajador = bd.TRA_Trabajadors.First(x => x.IDPersona == idEntidad.Value);
+            TRA_Trabajador trabajador = bd.TRA_Trabajadors.FirstOrDefault(x => x.IDPersona == idEntidad.Value);
             if (trabajador == null)
                 throw new PGExcepcion_ElementoNoEncontrado(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_NoSeHaPodidoEncontrarAlTrabajadorIndicadoEnLaB_Etc);
 

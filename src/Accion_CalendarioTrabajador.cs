@@ -72,9 +72,7 @@ namespace Modulo_ControlPresencia
             PGLog.LogInfo("Buscando  el trabajador en la bD");
             using (BDDataContext bd = new BDDataContext())
             {
-                // First throws when no worker matches, so the warning below is not reached for a
-                // missing worker.
-                TRA_Trabajador trabajador = bd.TRA_Trabajadors.First(x => x.IDPersona == idEntidad.Value);
+                TRA_Trabajador trabajador = bd.TRA_Trabajadors.FirstOrDefault(x => x.IDPersona == idEntidad.Value);
 
                 if (trabajador == null)
                 {

@@ -70,9 +70,7 @@ namespace Modulo_ControlPresencia
         public override void EjecutarAccion(int? idEntidad, PGVentanaCliente ventana)
         {
             BDDataContext bd = new BDDataContext();
-                // First throws when no worker matches, so the null check below does not catch a
-                // missing worker.
-                TRA_Trabajador trabajador = bd.TRA_Trabajadors.First(x => x.IDPersona == idEntidad.Value);
+                TRA_Trabajador trabajador = bd.TRA_Trabajadors.FirstOrDefault(x => x.IDPersona == idEntidad.Value);
 
                 if (trabajador == null)
                 {

@@ -65,7 +65,7 @@ namespace Modulo_ControlPresencia
             using (BDDataContext bd = new BDDataContext())
             {
                 // First throws when no worker matches, before the null check is reached.
-                TRA_Trabajador trabajador = bd.TRA_Trabajadors.First(x => x.IDPersona == idEntidad.Value);
+                TRA_Trabajador trabajador = bd.TRA_Trabajadors.FirstOrDefault(x => x.IDPersona == idEntidad.Value);
 
                 if (trabajador == null)
                     throw new PGExcepcion_ElementoNoEncontrado(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_NoSeHaPodidoEncontrarAlTrabajadorIndicadoEnLaB_Etc);

@@ -109,7 +109,7 @@ namespace Modulo_ControlPresencia
 			_GC.LeerDatosDeControles();
 
 			if ( !Documento.IDPersonaResponsable.HasValue && PGFContenedorCliente.IContenedorCliente.Sesion.IDUsuario != -1)
-				Documento.IDPersonaResponsablePAC_Persona = DC.PGT_Usuarios.First(x => x.ID == PGFContenedorCliente.IContenedorCliente.Sesion.IDUsuario).DaTrabajadorAsociado().PAC_Persona;
+				Documento.IDPersonaResponsablePAC_Persona = DC.PGT_Usuarios.First(x => x.ID == PGFContenedorCliente.IContenedorCliente.Sesion.IDUsuario).DaTrabajadorAsociado()?.PAC_Persona;
 
 		}
 
@@ -122,6 +122,12 @@ namespace Modulo_ControlPresencia
 			{
 				if ( dialogo.ShowDialog() == DialogResult.OK )
 				{
+					int tam = (int)new FileInfo(dialogo.FileName).Length;
+					if ( tam > 1048576 )
+					{
+						PGMessageBox.Avisar(Properties.Resources.FGestionDocumentalEdicion_ElFicheroSeleccionadoEsDemasiadoGrandeElTamano_Etc);
+						return;
+					}
 					if(Documento.PAC_Imagen != null)
 						Documento.PAC_Imagen.EliminarDeBD( DC );
 
@@ -129,12 +135,6 @@ namespace Modulo_ControlPresencia
 					Documento.PAC_Imagen = new PAC_Imagen();
 					using(BinaryReader lector = new BinaryReader(new FileStream(dialogo.FileName, FileMode.Open, FileAccess.Read)))
 					{
-						int tam = (int)new FileInfo(dialogo.FileName).Length;
-						if ( tam > 1048576 )
-						{
-							PGMessageBox.Avisar(Properties.Resources.FGestionDocumentalEdicion_ElFicheroSeleccionadoEsDemasiadoGrandeElTamano_Etc);
-							return;
-						}
 						byte[] datos = lector.ReadBytes(tam);
 						Documento.PAC_Imagen.EscribirFichero(dialogo.FileName, datos);
 						RellenarListaFichero();

@@ -177,8 +177,9 @@ namespace Modulo_ControlPresencia
                 _DC.PREA_Vacaciones_Trabajadors.DeleteOnSubmit(vac);
 
                 // Si todavia quedan entradas para ese año cambiarlo en la lista, si no, eliminar
-                if (_Trabajador.BuscarAnyosConVacaciones(_DC).Select(x => x.Anyo).Contains(anyo))
-                    InsertarFilaVacaciones(_DGVVacaciones.CurrentRow.Index, vac.Anyo, _Trabajador.BuscarDiasVacacionesAnyo(_DC, vac.Anyo), _Trabajador.BuscarDiasVacacionesGastados(_DC, vac.Anyo), -2);
+                PREA_Vacaciones heredadas = _Trabajador.BuscarAnyosConVacaciones(_DC).FirstOrDefault(x => x.Anyo == anyo);
+                if (heredadas != null)
+                    InsertarFilaVacaciones(_DGVVacaciones.CurrentRow.Index, vac.Anyo, _Trabajador.BuscarDiasVacacionesAnyo(_DC, vac.Anyo), _Trabajador.BuscarDiasVacacionesGastados(_DC, vac.Anyo), heredadas.Tipo);
                 else
                     _DGVVacaciones.Rows.Remove(_DGVVacaciones.CurrentRow);
             }
@@ -207,7 +208,7 @@ namespace Modulo_ControlPresencia
                 _Trabajador.PREA_Vacaciones_Trabajadors.Add(vac);
                 _DC.PREA_Vacaciones_Trabajadors.InsertOnSubmit(vac);
 
-                InsertarFilaVacaciones(_DGVVacaciones.Rows.Add(), vac.Anyo, _Trabajador.BuscarDiasVacacionesAnyo(_DC, vac.Anyo), _Trabajador.BuscarDiasVacacionesGastados(_DC, vac.Anyo), -2);
+                InsertarFilaVacaciones(_DGVVacaciones.Rows.Add(), vac.Anyo, _Trabajador.BuscarDiasVacacionesAnyo(_DC, vac.Anyo), _Trabajador.BuscarDiasVacacionesGastados(_DC, vac.Anyo), vac.IDTipoVacaciones.Value);
             }
         }
         #endregion

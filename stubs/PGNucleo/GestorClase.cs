@@ -135,7 +135,10 @@ namespace PGNucleo
             Construir();
         }
 
-        /// <summary>Copies the fields marked EnOrigenDatos back into the bound object's writable properties.</summary>
+        /// <summary>
+        /// Copies the fields marked EnOrigenDatos back into the bound object's writable properties. A field whose value
+        /// is unchanged, or is not a value of the property's type (a name shown in a numeric field), leaves the property as it is.
+        /// </summary>
         public void LeerDatosDeControles()
         {
             var objeto = Objeto;
@@ -143,8 +146,12 @@ namespace PGNucleo
             foreach (var campo in Configuracion.Where(c => c.EnOrigenDatos && c.Nombre != null))
             {
                 var p = objeto.GetType().GetProperty(campo.Nombre);
-                if (p == null || !p.CanWrite) continue;
-                p.SetValue(objeto, Convertir(campo.Valor, p.PropertyType));
+                if (p == null || !p.CanWrite || Equals(campo.Valor, p.GetValue(objeto))) continue;
+                object valor;
+                try { valor = Convertir(campo.Valor, p.PropertyType); }
+                catch (FormatException) { continue; }
+                catch (InvalidCastException) { continue; }
+                if (!Equals(valor, p.GetValue(objeto))) p.SetValue(objeto, valor);
             }
         }
 
