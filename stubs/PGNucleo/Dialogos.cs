@@ -95,7 +95,7 @@ namespace PGNucleo
 
     public static class PGLog
     {
-        public static void LogInfo(string texto) => Console.Error.WriteLine("[INFO] " + texto);
+        public static void LogInfo(string texto) => System.Diagnostics.Trace.WriteLine("[INFO] " + texto);
         public static void LogInfoDebug(string texto) => System.Diagnostics.Debug.WriteLine("[DEBUG] " + texto);
     }
 

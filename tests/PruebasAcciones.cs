@@ -1,0 +1,195 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using BD;
+using Host;
+using Modulo_ControlPresencia;
+using Modulo_ControlPresencia.VentanasAcciones;
+using PAComun.Controles;
+using PGNucleo;
+using PGNucleo.Controles;
+using Xunit;
+using static Pruebas.Interfaz;
+
+namespace Pruebas
+{
+    /// <summary>The module's actions on the host's workers, run as the host runs them.</summary>
+    [Collection("BaseDatos")]
+    public class PruebasAcciones
+    {
+        static object Leer(string sql) => BaseDatosPruebas.Leer(sql);
+
+        static void Ejecutar<T>(int idPersona) where T : PGAccionApartado
+        {
+            using (var anfitrion = new Anfitrion(new Modulo_ControlPresencia.Modulo_ControlPresencia()))
+            {
+                var accion = anfitrion.Acciones().OfType<T>().Single();
+                accion.IdentificadoresResultado = Anfitrion.Trabajadores().Select(t => t.Key).ToList();
+                accion.EjecutarAccion(idPersona, null);
+            }
+        }
+
+        /// <summary>Answers the first modal window of type T that opens while the action runs (not a PGDialogoModal).</summary>
+        static void AlAbrir<T>(Action<T> respuesta) where T : Form
+        {
+            var reloj = new Timer { Interval = 50 };
+            reloj.Tick += (s, e) =>
+            {
+                var ventana = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (ventana == null) return;
+                reloj.Stop();
+                respuesta(ventana);
+            };
+            reloj.Start();
+        }
+
+        [Fact]
+        public void AsignarUnPerfilPorLaAccionLoImpideLaLicenciaYSinPermisoSeAvisa()
+        {
+            var mensajes = Con(d =>
+            {
+                var gc = Campos(d);
+                if (gc["Fecha"] != null) { gc["Fecha"].Valor = DateTime.Today; return true; }
+                Elegir(gc["IDSede"], "Madrid"); Elegir(gc["IDPerfil"], "General"); Elegir(gc["IDGrupo"], "Almacén");
+                return true;
+            }, p => true, () => Ejecutar<Accion_AsociarPerfilPresencia>(3));
+            Assert.Contains(mensajes, m => m.StartsWith("Se ha excedido"));
+            Assert.Equal(0L, Leer("SELECT COUNT(*) FROM PREA_Perfil_Trabajador WHERE IDTrabajador = 3"));
+
+            PGFContenedorCliente.IContenedorCliente.Sesion.IDUsuario = 1;
+            try
+            {
+                var avisos = Con(d => true, p => true, () => Ejecutar<Accion_AsociarPerfilPresencia>(3));
+                Assert.Equal(new[] { "El usuario que ha abierto sesion no tiene permisos sobr..." }, avisos);
+            }
+            finally { PGFContenedorCliente.IContenedorCliente.Sesion.IDUsuario = -1; }
+        }
+
+        [Fact]
+        public void ElHistoricoDePerfilesMuestraLasAsignacionesDelTrabajador()
+        {
+            DataTable filas = null;
+            AlAbrir<PGVisorInformes>(visor => { filas = visor.Resultados; visor.Close(); });
+            Ejecutar<Accion_HistoricoAsociacionPerfilPresencia>(1);
+            Assert.Equal("General", filas.Rows.Cast<DataRow>().Single()["Perfil"]);
+        }
+
+        [Fact]
+        public void ElCalendarioDelTrabajadorGuardaSusDiasYSinPerfilSoloSeMuestra()
+        {
+            var dia = new DateTime(DateTime.Today.Year, 8, 3);
+            Con(d =>
+            {
+                var calendario = Buscar<PACalendarioPresencia>((Control)d.Control);
+                Lanzar(calendario, "AsignacionJornadas", new List<PACalendarioPresencia.Jornada> { new PACalendarioPresencia.Jornada { Fecha = dia, TiposJornada = { new PACalendarioPresencia.TipoJornada { ID = -1 } } } });
+                return true;
+            }, p => true, () => Ejecutar<Accion_CalendarioTrabajador>(1));
+            Assert.Equal(-1, Leer($"SELECT IDTipoJornada FROM PREA_DiasCalendario WHERE IDCalendario = 4 AND Fecha = '{dia:yyyy-MM-dd}'"));
+
+            bool soloLectura = false;
+            Con(d => { soloLectura = Buscar<PACalendarioPresencia>((Control)d.Control).SoloLectura; return false; }, p => true, () => Ejecutar<Accion_CalendarioTrabajador>(3));
+            Assert.True(soloLectura);
+            Assert.Equal(0L, Leer("SELECT COUNT(*) FROM PREA_Perfil_Trabajador WHERE IDTrabajador = 3"));
+            Assert.Single(Con(d => true, p => true, () => Ejecutar<Accion_CalendarioTrabajador>(999)));
+        }
+
+        [Fact]
+        public void LasVacacionesDelTrabajadorSeGuardanConSuTipo()
+        {
+            int anyo = DateTime.Today.Year + 5;
+            Con(d =>
+            {
+                if (d.Control is FVacaciones) { Lanzar(Buscar<PGControlPanelGestion>((Control)d.Control, "_PanelVacaciones"), "BotonNuevoPulsado"); return true; }
+                var gc = Buscar<GestorClase>((Control)d.Control, "_GCVacaciones");
+                gc["Anyo"].Valor = anyo; gc["Dias"].Valor = "25";
+                return true;
+            }, p => true, () => Ejecutar<Accion_GestionarVacaciones>(1));
+            Assert.Equal(25m, Leer($"SELECT Dias FROM PREA_Vacaciones_Trabajador WHERE IDTrabajador = 1 AND Anyo = {anyo}"));
+        }
+
+        [Fact]
+        public void LosDocumentosDelTrabajadorSeCreanEditanYEliminan()
+        {
+            Func<PGDialogoModal, bool> documentos(Action<FGestionDocumental> accion) => d =>
+            {
+                switch (d.Control)
+                {
+                    case FGestionDocumental lista: accion(lista); return true;
+                    case FGestionDocumentalEdicion edicion: Buscar<GestorClase>(edicion, "_GC")["Nombre"].Valor = edicion.EditandoElemento ? "Baja médica (revisada)" : "Baja médica"; return true;
+                    default: return true;
+                }
+            };
+            Con(documentos(l => Lanzar(Buscar<PGControlPanelGestion>(l, "_PanelDocumentos"), "BotonNuevoPulsado")), p => true, () => Ejecutar<Accion_GestionDocumentos>(1));
+            Assert.Equal(11000, Leer("SELECT IDModulo FROM DOC_Documento WHERE Nombre = 'Baja médica' AND IDPersonaAsociada = 1"));
+
+            Action<FGestionDocumental> seleccionar = l =>
+            {
+                var rejilla = Buscar<PGDataGridEnPanel>(l, "_DGVDocumentos");
+                rejilla.CurrentCell = rejilla.Rows.Cast<DataGridViewRow>().First(r => ((DOC_Documento)r.Tag).Nombre.StartsWith("Baja médica")).Cells[1];
+            };
+            Con(documentos(l => { seleccionar(l); Lanzar(Buscar<PGControlPanelGestion>(l, "_PanelDocumentos"), "BotonEditarPulsado"); }), p => true, () => Ejecutar<Accion_GestionDocumentos>(1));
+            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM DOC_Documento WHERE Nombre = 'Baja médica (revisada)'"));
+
+            Con(documentos(l => { seleccionar(l); Lanzar(Buscar<PGControlPanelGestion>(l, "_PanelDocumentos"), "BotonEliminarPulsado"); }), p => true, () => Ejecutar<Accion_GestionDocumentos>(1));
+            Assert.Equal(0L, Leer("SELECT COUNT(*) FROM DOC_Documento WHERE Nombre LIKE 'Baja médica%'"));
+        }
+
+        [Fact]
+        public void LosFichajesTeoricosSeRehacenParaLosTrabajadoresElegidos()
+        {
+            var hoy = DateTime.Today;
+            using (var dc = new BDDataContext())
+            {
+                dc.PREA_FichajeTeoricos.DeleteAllOnSubmit(dc.PREA_FichajeTeoricos.Where(f => f.IDTrabajador == 2 && f.Fecha >= hoy).ToList());
+                dc.SubmitChanges();
+            }
+            Con(d =>
+            {
+                if (d.Control is ListaEntidades lista)
+                {
+                    var filas = Buscar<DataGridView>(lista);
+                    filas.ClearSelection();
+                    filas.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(((DataRowView)r.DataBoundItem)["ID"]) == 2).Selected = true;
+                    return true;
+                }
+                var rehacer = (FRehacerFichajesTeoricos)d.Control;
+                Pulsar(Buscar<ComponentFactory.Krypton.Toolkit.KryptonButton>(rehacer, "_BTrabajadores"));
+                Buscar<ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker>(rehacer).Value = hoy;
+                Pulsar(Buscar<ComponentFactory.Krypton.Toolkit.KryptonButton>(rehacer, "_BRehacer"));
+                return true;
+            }, p => true, () => Ejecutar<Accion_RehacerFichajesTeoricos>(1));
+            var laborables = (long)Leer($"SELECT COUNT(*) FROM PREA_DiasCalendario WHERE IDCalendario = 2 AND Fecha >= '{hoy:yyyy-MM-dd}'");
+            Assert.Equal(laborables * 2, Leer($"SELECT COUNT(*) FROM PREA_FichajeTeorico WHERE IDTrabajador = 2 AND Fecha >= '{hoy:yyyy-MM-dd}'"));
+        }
+
+        [Fact]
+        public void LosPeriodosTrabajadosSeAbrenEnElMesActualPasanDeTrabajadorYEnOtroMesElegido()
+        {
+            List<int> vistos = new List<int>();
+            Con(d =>
+            {
+                var periodos = (FGestionPeriodosTrabajados)d.Control;
+                Assert.Equal(DateTime.Today.Month, periodos.FechaMostrada.Month);
+                vistos.Add(periodos.Trabajador.IDPersona);
+                Pulsar(Todos<Button>(periodos).First(b => b.Text == ">"));
+                vistos.Add(periodos.Trabajador.IDPersona);
+                return false;
+            }, p => true, () => Ejecutar<Accion_GestionarPeriodosTrabajados>(1));
+            Assert.Equal(new[] { 1, 2 }, vistos);
+
+            var mesPasado = DateTime.Today.AddMonths(-1);
+            FGestionPeriodosTrabajados otra = null;
+            AlAbrir<FSeleccionarPeriodo>(f =>
+            {
+                Buscar<ComboBox>(f, "CtrlMes").SelectedIndex = mesPasado.Month - 1;
+                Buscar<ComboBox>(f, "CtrlAgno").SelectedIndex = mesPasado.Year - 2010;
+                Pulsar(Buscar<ComponentFactory.Krypton.Toolkit.KryptonButton>(f, "bCtrlAceptar"));
+            });
+            Con(d => { otra = (FGestionPeriodosTrabajados)d.Control; return false; }, p => true, () => Ejecutar<Accion_GestionarOtrosPeriodos>(2));
+            Assert.Equal(new DateTime(mesPasado.Year, mesPasado.Month, 15), otra.FechaMostrada);
+            Assert.False(otra.SoloLectura);
+        }
+    }
+}
