@@ -191,5 +191,61 @@ namespace Pruebas
             Assert.Equal(new DateTime(mesPasado.Year, mesPasado.Month, 15), otra.FechaMostrada);
             Assert.False(otra.SoloLectura);
         }
+
+        [Fact]
+        public void UnIntercambioDeTurnosCambiaLosTiposDeLosDosDiasYSeDeshace()
+        {
+            var x = DateTime.Today.AddDays(1);
+            var y = x.AddDays(1);
+            using (var dc = new BDDataContext())
+            {
+                dc.PREA_Calendarios.First(c => c.ID == 4).AsignarTipoJornada(dc, x, dc.PREA_TipoJornadas.Where(t => t.ID == 1).ToList(), true);
+                dc.PREA_Calendarios.First(c => c.ID == 5).AsignarTipoJornada(dc, y, dc.PREA_TipoJornadas.Where(t => t.ID == -3).ToList(), true);
+                dc.SubmitChanges();
+            }
+            int calendarios = 0;
+            Con(d =>
+            {
+                switch (d.Control)
+                {
+                    case FIntercambioTurnos turnos:
+                        Lanzar(Buscar<PGControlPanelGestion>(turnos, "_PanelIntercambio"), "BotonNuevoPulsado");
+                        return true;
+                    case FIntercambioTurnoEdicion edicion:
+                        var intercambio = Buscar<GestorClase>(edicion, "_GCTurnoIntercambio");
+                        Elegir(intercambio["Trabajador"], "Martín Pérez, Luis");
+                        ((GestorClase.CampoBoton)Buscar<GestorClase>(edicion, "_GCTurnoOriginal")["SeleccionarTurno"]).Pulsar();
+                        ((GestorClase.CampoBoton)intercambio["SeleccionarTurno"]).Pulsar();
+                        return true;
+                    case PACalendarioPresencia calendario:
+                        var dia = calendarios++ == 0 ? x : y;
+                        if (dia.Year != calendario.FechaInicio.Year) Pulsar(Todos<Button>(calendario).First(b => b.Text == ">"));
+                        calendario.SeleccionarDia(dia);
+                        return true;
+                    default:
+                        return true;
+                }
+            }, p => true, () => Ejecutar<Accion_CambioTurnos>(1));
+            Assert.Equal(-3, Leer($"SELECT IDTipoJornada FROM PREA_DiasCalendario WHERE IDCalendario = 4 AND Fecha = '{x:yyyy-MM-dd}'"));
+            Assert.Equal(1, Leer($"SELECT IDTipoJornada FROM PREA_DiasCalendario WHERE IDCalendario = 5 AND Fecha = '{y:yyyy-MM-dd}'"));
+            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM PREA_IntercambioTurno WHERE IDTrabajador = 1 AND IDTrabajadorCambio = 2"));
+
+            Con(d =>
+            {
+                if (!(d.Control is FIntercambioTurnos turnos)) return true;
+                var rejilla = Buscar<PGDataGridEnPanel>(turnos);
+                rejilla.CurrentCell = rejilla.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                rejilla.Rows[0].Selected = true;
+                Lanzar(Buscar<PGControlPanelGestion>(turnos, "_PanelIntercambio"), "BotonEliminarPulsado");
+                return true;
+            }, p => true, () => Ejecutar<Accion_CambioTurnos>(1));
+            Assert.Equal(0L, Leer("SELECT COUNT(*) FROM PREA_IntercambioTurno"));
+            Assert.Equal(1, Leer($"SELECT IDTipoJornada FROM PREA_DiasCalendario WHERE IDCalendario = 4 AND Fecha = '{x:yyyy-MM-dd}'"));
+            using (var dc = new BDDataContext())
+            {
+                dc.PREA_Calendarios.Where(c => c.ID == 4 || c.ID == 5).ToList().ForEach(c => c.RestaurarTiposJornada(dc, new List<DateTime> { x, y }));
+                dc.SubmitChanges();
+            }
+        }
     }
 }

@@ -186,34 +186,27 @@ namespace PAComun.Clases
         }
     }
 
-    /// <summary>A shift swap between two workers: each worker's day takes the other's day types.</summary>
+    /// <summary>A shift swap between two workers: the two days of the swap exchange their day types.</summary>
     public static class IntercambioTurnos
     {
-        static void Intercambiar(BDDataContext dc, PREA_IntercambioTurno it)
+        static void Intercambiar(PREA_IntercambioTurno it)
         {
             var origen = it.PREA_DiasCalendario; var cambio = it.IDDiasCalendarioCambioPREA_DiasCalendario;
             if (origen == null || cambio == null || it.TRA_Trabajador == null || it.IDTrabajadorCambioTRA_Trabajador == null)
                 throw new Exception("Debe indicar los dos trabajadores y los dos días del intercambio.");
-            var calA = it.TRA_Trabajador.CalendarioPresenciaAsociado; var calB = it.IDTrabajadorCambioTRA_Trabajador.CalendarioPresenciaAsociado;
-            if (calA == null || calB == null) throw new Exception("Los dos trabajadores deben tener un perfil de presencia.");
-            var tipoA = origen.PREA_TipoJornada; var tipoB = cambio.PREA_TipoJornada;
-            calA.AsignarTipoJornada(dc, cambio.Fecha, tipoB == null ? new List<PREA_TipoJornada>() : new List<PREA_TipoJornada> { tipoB }, true);
-            calB.AsignarTipoJornada(dc, origen.Fecha, tipoA == null ? new List<PREA_TipoJornada>() : new List<PREA_TipoJornada> { tipoA }, true);
+            var tipo = origen.PREA_TipoJornada;
+            origen.PREA_TipoJornada = cambio.PREA_TipoJornada;
+            cambio.PREA_TipoJornada = tipo;
         }
 
         public static void RealizarIntercambioTurnos(BDDataContext dc, PREA_IntercambioTurno it)
         {
-            Intercambiar(dc, it);
+            Intercambiar(it);
             dc.PREA_IntercambioTurnos.InsertOnSubmit(it);
         }
 
-        public static void CancelarIntercambioTurnos(BDDataContext dc, PREA_IntercambioTurno it)
-        {
-            var calA = it.TRA_Trabajador?.CalendarioPresenciaAsociado; var calB = it.IDTrabajadorCambioTRA_Trabajador?.CalendarioPresenciaAsociado;
-            if (calA == null || calB == null) throw new Exception("No se puede deshacer el intercambio: falta el calendario de un trabajador.");
-            calA.RestaurarTiposJornada(dc, new List<DateTime> { it.IDDiasCalendarioCambioPREA_DiasCalendario.Fecha });
-            calB.RestaurarTiposJornada(dc, new List<DateTime> { it.PREA_DiasCalendario.Fecha });
-        }
+        /// <summary>Gives each day its day type back.</summary>
+        public static void CancelarIntercambioTurnos(BDDataContext dc, PREA_IntercambioTurno it) => Intercambiar(it);
     }
 }
 
