@@ -316,14 +316,19 @@ namespace Modulo_ControlPresencia
                             h.PAC_Persona = null;
                             this.DC.VIR_Huellas.DeleteOnSubmit(h);
                         }
+                        else
+                            huella = null;
                     }
 
-                    h = new VIR_Huella();
-                    h.FingerID = fingerID;
-                    h.DatosHuella = huella.Serializar();
-                    h.PAC_Persona = Persona;
+                    if (huella != null)
+                    {
+                        h = new VIR_Huella();
+                        h.FingerID = fingerID;
+                        h.DatosHuella = huella.Serializar();
+                        h.PAC_Persona = Persona;
 
-                    this.DC.VIR_Huellas.InsertOnSubmit(h);
+                        this.DC.VIR_Huellas.InsertOnSubmit(h);
+                    }
 
                     this.RellenarListaHuellas();
                 }
@@ -400,7 +405,8 @@ namespace Modulo_ControlPresencia
             MostrarInfoAccesoPINZK(Persona.ZK_Persona.FichajeConPIN);
 
             _GCZKTeco["UsarTodosMecanismos"].Valor = Persona.ZK_Persona.EstiloVerificacion == 140 ||
-                                    Persona.ZK_Persona.EstiloVerificacion == 134 ||
+                                    Persona.ZK_Persona.EstiloVerificacion == 138 ||
+                                    Persona.ZK_Persona.EstiloVerificacion == 139 ||
                                     Persona.ZK_Persona.EstiloVerificacion == 129 ||
                                     Persona.ZK_Persona.EstiloVerificacion == 132 ||
                                     Persona.ZK_Persona.EstiloVerificacion == 131;

@@ -164,7 +164,7 @@ namespace BD
         {
             if (_Padre.Contexto == null)
                 return _Padre.Locales.TryGetValue(_Propiedad, out IList l) ? l.Cast<T>().ToList() : new List<T>();
-            return _Padre.Contexto.Filas<T>().Where(h => _Referencia != null ? ReferenceEquals(_Referencia.GetValue(h), _Padre)
+            return _Padre.Contexto.Filas<T>(true).Where(h => _Referencia != null ? ReferenceEquals(_Referencia.GetValue(h), _Padre)
                 : (_Padre.TieneClave && Equals(Convert.ToString(_ClaveAjena.GetValue(h)), Convert.ToString(_Padre.ValorClave)))).ToList();
         }
         public void Add(T item)
@@ -235,6 +235,8 @@ namespace BD
         readonly Dictionary<Type, Dictionary<string, EntidadBD>> _Filas = new Dictionary<Type, Dictionary<string, EntidadBD>>();
         readonly List<EntidadBD> _Inserciones = new List<EntidadBD>();
         readonly List<EntidadBD> _Eliminaciones = new List<EntidadBD>();
+        /// <summary>New entities deleted before being written: not written, still reached through their associations.</summary>
+        readonly List<EntidadBD> _Descartadas = new List<EntidadBD>();
 
         public DataLoadOptions LoadOptions { get; set; }
 
@@ -277,9 +279,11 @@ namespace BD
 
         static Dictionary<string, object> Instantanea(EntidadBD e) => e.Meta.Columnas.ToDictionary(p => p.Name, p => p.GetValue(e));
 
-        internal List<T> Filas<T>() where T : EntidadBD
+        /// <summary>The rows of a table as this context sees them; an association also sees those deleted, as in LINQ to SQL.</summary>
+        internal List<T> Filas<T>(bool conEliminadas = false) where T : EntidadBD
         {
-            return Cargadas(typeof(T)).Values.Where(e => e.Estado != EstadoEntidad.Eliminar).Concat(_Inserciones.Where(e => e.GetType() == typeof(T))).Cast<T>().ToList();
+            return Cargadas(typeof(T)).Values.Where(e => conEliminadas || e.Estado != EstadoEntidad.Eliminar).Concat(_Inserciones)
+                .Concat(conEliminadas ? _Descartadas : new List<EntidadBD>()).Where(e => e.GetType() == typeof(T)).Cast<T>().ToList();
         }
 
         internal EntidadBD Buscar(Type tipo, object clave)
@@ -291,7 +295,7 @@ namespace BD
         /// <summary>Tracks a new entity for insertion, with every new entity it reaches through its associations.</summary>
         internal void Adjuntar(EntidadBD e)
         {
-            if (e.Contexto == this) return;
+            if (e.Contexto == this) { if (_Descartadas.Remove(e)) { e.Estado = EstadoEntidad.Insertar; _Inserciones.Add(e); } return; }
             if (e.Contexto != null) throw new InvalidOperationException("La entidad pertenece a otro contexto.");
             e.Contexto = this; e.Estado = EstadoEntidad.Insertar;
             _Inserciones.Add(e);
@@ -301,7 +305,7 @@ namespace BD
 
         internal void Eliminar(EntidadBD e)
         {
-            if (e.Estado == EstadoEntidad.Insertar) { _Inserciones.Remove(e); e.Contexto = null; e.Estado = EstadoEntidad.Nueva; return; }
+            if (e.Estado == EstadoEntidad.Insertar) { _Inserciones.Remove(e); e.Estado = EstadoEntidad.Eliminar; _Descartadas.Add(e); return; }
             if (e.Contexto != this) return;
             if (e.Estado == EstadoEntidad.SinCambios) { e.Estado = EstadoEntidad.Eliminar; _Eliminaciones.Add(e); }
         }
@@ -360,8 +364,9 @@ namespace BD
                     foreach (var e in _Eliminaciones) Ejecutar(cn, "DELETE FROM " + e.Meta.Tabla + " WHERE " + e.Meta.Clave.Name + " = @k", ("k", e.ValorClave));
                     tx.Commit();
                     foreach (var e in insertadas.Concat(modificadas)) { e.Estado = EstadoEntidad.SinCambios; e.Original = Instantanea(e); Cargadas(e.GetType())[Clave(e.ValorClave)] = e; }
-                    foreach (var e in _Eliminaciones) { Cargadas(e.GetType()).Remove(Clave(e.ValorClave)); e.Contexto = null; e.Estado = EstadoEntidad.Nueva; }
-                    _Inserciones.Clear(); _Eliminaciones.Clear();
+                    foreach (var e in _Eliminaciones) Cargadas(e.GetType()).Remove(Clave(e.ValorClave));
+                    foreach (var e in _Eliminaciones.Concat(_Descartadas)) { e.Contexto = null; e.Estado = EstadoEntidad.Nueva; }
+                    _Inserciones.Clear(); _Eliminaciones.Clear(); _Descartadas.Clear();
                 }
             }
         }

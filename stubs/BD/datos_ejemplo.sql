@@ -50,6 +50,10 @@ INSERT INTO PREA_DiasCalendario (IDCalendario, Fecha, IDTipoJornada, AplicarATra
 INSERT INTO PREA_Fichaje (IDTrabajador, Fecha, EsFichajeManual, Deshabilitado, IDTipoIncidencia) VALUES (3, CURRENT_DATE + interval '1 minute', false, false, -1);
 INSERT INTO VIR_Persona (IDPersona, AltaDiferida, EsAdministradorVirdi, FichajeConHuella, FichajeConPIN, FichajeConTarjeta, UsarTodosMecanismos)
     VALUES (3, true, false, true, false, false, false);
+-- A ZKTeco reader at this machine, and Ana's RFID card.
+INSERT INTO REC_Recurso (ID, Nombre, IDTipoRecurso, IDPersona, Configuracion) VALUES
+    (1, 'Lector ZKTeco de la entrada', -80, NULL, '<LectorZKTeco><DireccionIP>127.0.0.1</DireccionIP><Puerto>4370</Puerto></LectorZKTeco>'),
+    (2, 'Tarjeta 0001', -2, 1, NULL);
 UPDATE PREA_Fichaje SET EsFichajeManual = true, IDTrabajadorSupervisor = 1 WHERE ID = (SELECT MIN(ID) FROM PREA_Fichaje WHERE IDTrabajador = 1);
 
 -- Sequences continue after the rows given here.

@@ -45,7 +45,8 @@ namespace PGNucleo
             {
                 formulario.TopLevel = false;
                 formulario.FormBorderStyle = FormBorderStyle.None;
-                formulario.Visible = true;
+                // Shown once the dialog is loaded: Mono disables every form open when a modal loop starts, an embedded one too.
+                if (RespuestaPrueba != null) formulario.Visible = true; else Load += (s, e) => formulario.Visible = true;
             }
             contenido.Dock = DockStyle.Fill;
             Controls.Add(contenido);

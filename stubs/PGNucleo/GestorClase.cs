@@ -185,7 +185,7 @@ namespace PGNucleo
             Configuracion.Clear();
             var tipo = TipoOrigen;
             if (tipo == null) return;
-            foreach (var p in tipo.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanRead && p.GetIndexParameters().Length == 0))
+            foreach (var p in tipo.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanRead && p.GetIndexParameters().Length == 0 && p.GetCustomAttribute<BrowsableAttribute>()?.Browsable != false))
             {
                 var t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
                 var combo = p.GetCustomAttribute<Combo>();

@@ -1,0 +1,159 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Host;
+using Modulo_ControlPresencia;
+using Modulo_ControlPresencia.VentanasAcciones;
+using PGNucleo;
+using PGNucleo.Controles;
+using Xunit;
+using static Pruebas.Interfaz;
+
+namespace Pruebas
+{
+    /// <summary>A person's reader settings (Kimaldi, Virdi, ZKTeco ProfaceX, ZKTeco, XPass2) from the host's workers.</summary>
+    [Collection("BaseDatos")]
+    public class PruebasLectores
+    {
+        static object Leer(string sql) => BaseDatosPruebas.Leer(sql);
+
+        /// <summary>Opens the reader settings of a person; the form is handed to the answer, which accepts or cancels.</summary>
+        static System.Collections.Generic.List<string> Lectores(int idPersona, Func<FConfigLectores, bool> respuesta, Func<string, bool> pregunta = null) =>
+            Con(d => respuesta((FConfigLectores)d.Control), pregunta ?? (p => true), () =>
+            {
+                using (var anfitrion = new Anfitrion(new Modulo_ControlPresencia.Modulo_ControlPresencia()))
+                    anfitrion.Acciones().OfType<Accion_ConfiguracionLectoresPersonaTrabajador>().Single().EjecutarAccion(idPersona, null);
+            });
+
+        static GestorClase Pagina(FConfigLectores f, string nombre) => Buscar<GestorClase>(f, nombre);
+
+        [Fact]
+        public void LosAjustesDeCadaLectorSeGuardanYSeVenAlVolverAAbrir()
+        {
+            Lectores(1, f =>
+            {
+                Pagina(f, "_GCKimaldi")["FichaConHuella"].Valor = 0;
+                Pagina(f, "_GCVirdi")["FichajeConPIN"].Valor = true;
+                var zk = Pagina(f, "_GCZKTeco");
+                zk["FichajeConTarjeta"].Valor = true; zk["FichajeConPIN"].Valor = true; zk["UsarTodosMecanismos"].Valor = true;
+                Pagina(f, "_GCZKTecoProfaceX")["EsAdministrador"].Valor = true;
+                Pagina(f, "_GCXPass2")["ModoIdentificacion"].Valor = 1;
+                return true;
+            });
+            Assert.Equal(0, Leer("SELECT FichaConHuella FROM KIM_Persona WHERE IDPersona = 1"));
+            Assert.Equal(true, Leer("SELECT FichajeConPIN FROM VIR_Persona WHERE IDPersona = 1"));
+            Assert.Equal(139, Leer("SELECT EstiloVerificacion FROM ZK_Persona WHERE IDPersona = 1"));
+            Assert.Equal(true, Leer("SELECT EsAdministrador FROM ZK_ProfaceX_Persona WHERE IDPersona = 1"));
+            Assert.Equal(1, Leer("SELECT ModoIdentificacion FROM SUP_Persona WHERE IDPersona = 1"));
+
+            Lectores(1, f =>
+            {
+                Assert.Equal(0, Convert.ToInt32(Pagina(f, "_GCKimaldi")["FichaConHuella"].Valor));
+                Assert.Equal(true, Pagina(f, "_GCVirdi")["FichajeConPIN"].Valor);
+                Assert.Equal("1001", Pagina(f, "_GCVirdi")["PIN_PIN"].Valor);
+                Assert.Equal(true, Pagina(f, "_GCZKTeco")["UsarTodosMecanismos"].Valor);
+                Assert.Equal(true, Pagina(f, "_GCZKTecoProfaceX")["EsAdministrador"].Valor);
+                Assert.Equal(1, Convert.ToInt32(Pagina(f, "_GCXPass2")["ModoIdentificacion"].Valor));
+                return false;
+            });
+        }
+
+        [Fact]
+        public void CancelarNoGuardaNadaLoQueNoSeUsaSeBorraYSinTarjetaSeAvisa()
+        {
+            var antes = Leer("SELECT COUNT(*) FROM ZK_ProfaceX_Persona");
+            Lectores(2, f => { Pagina(f, "_GCXPass2")["ModoIdentificacion"].Valor = 0; return false; });
+            Assert.Equal(antes, Leer("SELECT COUNT(*) FROM ZK_ProfaceX_Persona"));
+
+            var avisos = Lectores(2, f => { Pagina(f, "_GCXPass2")["ModoIdentificacion"].Valor = 0; return true; });
+            Assert.Equal(new[] { "No puede activar la opcion fichar con tarjeta RFID porq..." }, avisos);
+            Assert.Equal(0L, Leer("SELECT COUNT(*) FROM SUP_Persona WHERE IDPersona = 2"));
+
+            Lectores(2, f => { Pagina(f, "_GCZKTeco")["FichajeConPIN"].Valor = true; return true; });
+            Assert.Equal(131, Leer("SELECT EstiloVerificacion FROM ZK_Persona WHERE IDPersona = 2"));
+            Assert.Equal(0L, Leer("SELECT COUNT(*) FROM KIM_Persona WHERE IDPersona = 2"));
+            Assert.Equal(0L, Leer("SELECT COUNT(*) FROM VIR_Persona WHERE IDPersona = 2"));
+            Lectores(2, f => { Pagina(f, "_GCZKTeco")["FichajeConPIN"].Valor = false; return true; });
+            Assert.Equal(0L, Leer("SELECT COUNT(*) FROM ZK_Persona WHERE IDPersona = 2"));
+        }
+
+        [Fact]
+        public void UnaHuellaVirdiSeCapturaNoSeRepiteSiNoSeQuiereReemplazarYSeBorra()
+        {
+            Lectores(2, f =>
+            {
+                var panel = Buscar<PGControlPanelGestion>(f, "_ListaHuellas");
+                Lanzar(panel, "BotonNuevoPulsado");
+                Lanzar(panel, "BotonNuevoPulsado");
+                return true;
+            }, p => false);
+            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM VIR_Huella WHERE IDPersona = 2"));
+
+            var preguntas = Lectores(2, f =>
+            {
+                var rejilla = Buscar<PGDataGridEnPanel>(f, "_DGVHuellas");
+                Assert.Equal("Pulgar", rejilla.Rows[0].Cells[0].Value);
+                rejilla.CurrentCell = rejilla.Rows[0].Cells[0];
+                rejilla.Rows[0].Selected = true;
+                Lanzar(Buscar<PGControlPanelGestion>(f, "_ListaHuellas"), "BotonEliminarPulsado");
+                return true;
+            });
+            Assert.Equal(new[] { "Esta accion eliminara el registro de la huella desea co..." }, preguntas);
+            Assert.Equal(0L, Leer("SELECT COUNT(*) FROM VIR_Huella WHERE IDPersona = 2"));
+        }
+
+        [Fact]
+        public void UnaHuellaZKTecoSeRegistraEnElLectorElegidoYSeBorra()
+        {
+            Lectores(1, f =>
+            {
+                var reloj = new Timer { Interval = 50 };
+                reloj.Tick += (s, e) =>
+                {
+                    var ventana = Application.OpenForms.OfType<FZKTecoLeerHuella>().FirstOrDefault(v => v.Visible);
+                    if (ventana == null) return;
+                    reloj.Stop();
+                    var config = Buscar<GestorClase>(ventana, "_GCConfig");
+                    Elegir(config["Lector"], "127.0.0.1");
+                    Elegir(config["Dedo"], "Indice (Mano derecha)");
+                    Pulsar(Buscar<ComponentFactory.Krypton.Toolkit.KryptonButton>(ventana, "_BRegistrar"));
+                };
+                reloj.Start();
+                Lanzar(Buscar<PGControlPanelGestion>(f, "_ListaHuellas_ZK"), "BotonNuevoPulsado");
+                Pagina(f, "_GCZKTeco")["FichajeConHuella"].Valor = true;
+                return true;
+            });
+            Assert.Equal(6, Leer("SELECT FingerID FROM ZK_Huella WHERE IDPersona = 1"));
+            Assert.Equal(129, Leer("SELECT EstiloVerificacion FROM ZK_Persona WHERE IDPersona = 1"));
+
+            Lectores(1, f =>
+            {
+                var rejilla = Buscar<PGDataGridEnPanel>(f, "_DGZKHuellas");
+                rejilla.CurrentCell = rejilla.Rows[0].Cells[0];
+                rejilla.Rows[0].Selected = true;
+                Lanzar(Buscar<PGControlPanelGestion>(f, "_ListaHuellas_ZK"), "BotonEliminarPulsado");
+                Pagina(f, "_GCZKTeco")["FichajeConHuella"].Valor = false;
+                return true;
+            });
+            Assert.Equal(0L, Leer("SELECT COUNT(*) FROM ZK_Huella"));
+        }
+
+        [Fact]
+        public void UnTrabajadorSinPerfilOSinPermisoSeRechaza()
+        {
+            Assert.Equal(new[] { "El trabajador no tiene ningún perfil de presencia asoc... Para editar la informacion de configuracion de los lec..." },
+                Lectores(3, f => throw new InvalidOperationException("No debe abrirse")));
+            PGFContenedorCliente.IContenedorCliente.Sesion.IDUsuario = 1;
+            Leer("UPDATE PREA_Grupo_Trabajador SET IDGrupo = 2 WHERE IDTrabajador = 2");
+            try
+            {
+                Assert.Equal(new[] { "El usuario que ha abierto sesion no tiene permisos sobr..." }, Lectores(2, f => throw new InvalidOperationException("No debe abrirse")));
+            }
+            finally
+            {
+                PGFContenedorCliente.IContenedorCliente.Sesion.IDUsuario = -1;
+                Leer("UPDATE PREA_Grupo_Trabajador SET IDGrupo = 1 WHERE IDTrabajador = 2");
+            }
+        }
+    }
+}
