@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Host;
@@ -18,7 +19,7 @@ namespace Pruebas
         static object Leer(string sql) => BaseDatosPruebas.Leer(sql);
 
         /// <summary>Opens the reader settings of a person; the form is handed to the answer, which accepts or cancels.</summary>
-        static System.Collections.Generic.List<string> Lectores(int idPersona, Func<FConfigLectores, bool> respuesta, Func<string, bool> pregunta = null) =>
+        static List<string> Lectores(int idPersona, Func<FConfigLectores, bool> respuesta, Func<string, bool> pregunta = null) =>
             Con(d => respuesta((FConfigLectores)d.Control), pregunta ?? (p => true), () =>
             {
                 using (var anfitrion = new Anfitrion(new Modulo_ControlPresencia.Modulo_ControlPresencia()))
