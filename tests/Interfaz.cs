@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Host;
 using PGNucleo;
 
 namespace Pruebas
@@ -10,6 +11,9 @@ namespace Pruebas
     /// <summary>What a person does in a window: find a control, raise a control's event, answer the dialogs and messages.</summary>
     static class Interfaz
     {
+        /// <summary>The stand-in host with the module loaded, as the program starts it.</summary>
+        public static Anfitrion NuevoAnfitrion() => new Anfitrion(new Modulo_ControlPresencia.Modulo_ControlPresencia());
+
         public static T Buscar<T>(Control raiz, string nombre = null) where T : Control => Todos<T>(raiz).First(c => nombre == null || c.Name == nombre);
 
         public static IEnumerable<T> Todos<T>(Control raiz) where T : Control

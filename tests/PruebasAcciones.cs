@@ -11,6 +11,7 @@ using PAComun.Controles;
 using PGNucleo;
 using PGNucleo.Controles;
 using Xunit;
+using static Pruebas.BaseDatosPruebas;
 using static Pruebas.Interfaz;
 
 namespace Pruebas
@@ -19,11 +20,9 @@ namespace Pruebas
     [Collection("BaseDatos")]
     public class PruebasAcciones
     {
-        static object Leer(string sql) => BaseDatosPruebas.Leer(sql);
-
         static void Ejecutar<T>(int idPersona) where T : PGAccionApartado
         {
-            using (var anfitrion = new Anfitrion(new Modulo_ControlPresencia.Modulo_ControlPresencia()))
+            using (var anfitrion = NuevoAnfitrion())
             {
                 var accion = anfitrion.Acciones().OfType<T>().Single();
                 accion.IdentificadoresResultado = Anfitrion.Trabajadores().Select(t => t.Key).ToList();

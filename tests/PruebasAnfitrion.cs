@@ -1,6 +1,7 @@
 using System.Linq;
 using Host;
 using Xunit;
+using static Pruebas.Interfaz;
 
 namespace Pruebas
 {
@@ -10,7 +11,7 @@ namespace Pruebas
         [Fact]
         public void ElAnfitrionMuestraLosApartadosInformesTrabajadoresYAccionesDelModulo()
         {
-            using (var anfitrion = new Anfitrion(new Modulo_ControlPresencia.Modulo_ControlPresencia()))
+            using (var anfitrion = NuevoAnfitrion())
             {
                 Assert.Equal(new[] { 11001, 11003, 11004, 11002 }, anfitrion.Modulo.Apartados.Select(a => a.ID));
                 Assert.Equal(new[] { "Perfiles", "Sedes", "Supervision", "Configuracion" }, anfitrion.Modulo.Apartados.Select(a => a.Nombre));

@@ -12,6 +12,7 @@ using PAComun.Controles;
 using PGNucleo;
 using PGNucleo.Controles;
 using Xunit;
+using static Pruebas.BaseDatosPruebas;
 using static Pruebas.Interfaz;
 
 namespace Pruebas
@@ -20,12 +21,10 @@ namespace Pruebas
     [Collection("BaseDatos")]
     public class PruebasConfiguracion
     {
-        static object Leer(string sql) => BaseDatosPruebas.Leer(sql);
-
         /// <summary>Opens the settings window, lets the person work in it, saves and closes it.</summary>
         static List<string> EnConfiguracion(Func<PGDialogoModal, bool> dialogo, Func<string, bool> pregunta, Action<FConfiguracion> trabajo)
         {
-            using (var anfitrion = new Anfitrion(new Modulo_ControlPresencia.Modulo_ControlPresencia()))
+            using (var anfitrion = NuevoAnfitrion())
             {
                 var v = (FConfiguracion)anfitrion.PrepararVentana(typeof(FConfiguracion));
                 var mensajes = Con(dialogo, pregunta, () => { v.Show(); trabajo(v); Assert.True(Anfitrion.GuardarConfiguracion(v)); });

@@ -8,6 +8,7 @@ using Modulo_ControlPresencia.VentanasAcciones;
 using PGNucleo;
 using PGNucleo.Controles;
 using Xunit;
+using static Pruebas.BaseDatosPruebas;
 using static Pruebas.Interfaz;
 
 namespace Pruebas
@@ -16,13 +17,11 @@ namespace Pruebas
     [Collection("BaseDatos")]
     public class PruebasLectores
     {
-        static object Leer(string sql) => BaseDatosPruebas.Leer(sql);
-
         /// <summary>Opens the reader settings of a person; the form is handed to the answer, which accepts or cancels.</summary>
         static List<string> Lectores(int idPersona, Func<FConfigLectores, bool> respuesta, Func<string, bool> pregunta = null) =>
             Con(d => respuesta((FConfigLectores)d.Control), pregunta ?? (p => true), () =>
             {
-                using (var anfitrion = new Anfitrion(new Modulo_ControlPresencia.Modulo_ControlPresencia()))
+                using (var anfitrion = NuevoAnfitrion())
                     anfitrion.Acciones().OfType<Accion_ConfiguracionLectoresPersonaTrabajador>().Single().EjecutarAccion(idPersona, null);
             });
 

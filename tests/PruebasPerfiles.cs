@@ -10,6 +10,7 @@ using PAComun.Controles;
 using PGNucleo;
 using PGNucleo.Controles;
 using Xunit;
+using static Pruebas.BaseDatosPruebas;
 using static Pruebas.Interfaz;
 
 namespace Pruebas
@@ -18,9 +19,7 @@ namespace Pruebas
     [Collection("BaseDatos")]
     public class PruebasPerfiles
     {
-        static Anfitrion NuevoAnfitrion() => new Anfitrion(new Modulo_ControlPresencia.Modulo_ControlPresencia());
         static Entidad_PerfilPresencia Entidad(PGVentanaEntidad v) => (Entidad_PerfilPresencia)v.Entidad;
-        static object Leer(string sql) => BaseDatosPruebas.Leer(sql);
 
         [Fact]
         public void UnPerfilNuevoEnBlancoSeEnlazaALaSedeElegidaYLaLicenciaImpideGuardarlo()

@@ -10,6 +10,7 @@ using PAComun.Controles;
 using PGNucleo;
 using PGNucleo.Controles;
 using Xunit;
+using static Pruebas.BaseDatosPruebas;
 using static Pruebas.Interfaz;
 
 namespace Pruebas
@@ -18,9 +19,6 @@ namespace Pruebas
     [Collection("BaseDatos")]
     public class PruebasSedes
     {
-        static Anfitrion NuevoAnfitrion() => new Anfitrion(new Modulo_ControlPresencia.Modulo_ControlPresencia());
-        static object Leer(string sql) => BaseDatosPruebas.Leer(sql);
-
         static int NuevaSede(Anfitrion anfitrion, string nombre)
         {
             var v = anfitrion.PrepararVentanaEntidad(typeof(FEntidad_SedePresencia), null);

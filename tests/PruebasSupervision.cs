@@ -12,6 +12,7 @@ using Modulo_ControlPresencia.VentanasAcciones;
 using PGNucleo;
 using PGNucleo.Controles;
 using Xunit;
+using static Pruebas.BaseDatosPruebas;
 using static Pruebas.Interfaz;
 
 namespace Pruebas
@@ -20,8 +21,6 @@ namespace Pruebas
     [Collection("BaseDatos")]
     public class PruebasSupervision
     {
-        static object Leer(string sql) => BaseDatosPruebas.Leer(sql);
-
         /// <summary>The rows of the incorrect-punch search, as (worker, day).</summary>
         static (DataGridView, DataRow[]) BuscarIncorrectos(FSupervision v, DateTime desde, DateTime hasta)
         {
@@ -35,7 +34,7 @@ namespace Pruebas
         public void UnDiaSinSalidaSeCorrigeDesdeSupervisionAnadiendoElFichajeQueFalta()
         {
             var dia = (DateTime)Leer("SELECT MAX(Fecha) FROM PREA_DiasCalendario WHERE IDCalendario = 2 AND Fecha < CURRENT_DATE");
-            using (var anfitrion = new Anfitrion(new Modulo_ControlPresencia.Modulo_ControlPresencia()))
+            using (var anfitrion = NuevoAnfitrion())
             {
                 var v = (FSupervision)anfitrion.PrepararVentana(typeof(FSupervision));
                 Con(d =>
@@ -77,7 +76,7 @@ namespace Pruebas
         public void LosDiasConUnPeriodoDelTipoDeHoraElegidoAbrenLosPeriodosTrabajados()
         {
             var dia = (DateTime)Leer("SELECT MAX(Fecha) FROM PREA_DiasCalendario WHERE IDCalendario = 2 AND Fecha < CURRENT_DATE");
-            using (var anfitrion = new Anfitrion(new Modulo_ControlPresencia.Modulo_ControlPresencia()))
+            using (var anfitrion = NuevoAnfitrion())
             {
                 var v = (FSupervision)anfitrion.PrepararVentana(typeof(FSupervision));
                 FGestionPeriodosTrabajados abierta = null;
@@ -107,7 +106,7 @@ namespace Pruebas
                 dc.DOC_Documentos.InsertOnSubmit(new DOC_Documento { Nombre = "Parte médico", FechaSubida = DateTime.Now, IDModulo = 11000, PAC_Persona = dc.PAC_Personas.First(p => p.ID == 1) });
                 dc.SubmitChanges();
             }
-            using (var anfitrion = new Anfitrion(new Modulo_ControlPresencia.Modulo_ControlPresencia()))
+            using (var anfitrion = NuevoAnfitrion())
             {
                 var v = (FSupervision)anfitrion.PrepararVentana(typeof(FSupervision));
                 FGestionDocumentalEdicion abierta = null;
