@@ -55,6 +55,20 @@ namespace Pruebas
             return mensajes;
         }
 
+        /// <summary>Answers the first modal window of type T that opens while the action runs (not a PGDialogoModal).</summary>
+        public static void AlAbrir<T>(Action<T> respuesta) where T : Form
+        {
+            var reloj = new Timer { Interval = 50 };
+            reloj.Tick += (s, e) =>
+            {
+                var ventana = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (ventana == null) return;
+                reloj.Stop();
+                respuesta(ventana);
+            };
+            reloj.Start();
+        }
+
         public static GestorClase Campos(PGDialogoModal d) => (GestorClase)d.Control;
 
         /// <summary>Chooses, in a drop-down field, the item whose text is the one given.</summary>

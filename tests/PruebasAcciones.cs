@@ -30,20 +30,6 @@ namespace Pruebas
             }
         }
 
-        /// <summary>Answers the first modal window of type T that opens while the action runs (not a PGDialogoModal).</summary>
-        static void AlAbrir<T>(Action<T> respuesta) where T : Form
-        {
-            var reloj = new Timer { Interval = 50 };
-            reloj.Tick += (s, e) =>
-            {
-                var ventana = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (ventana == null) return;
-                reloj.Stop();
-                respuesta(ventana);
-            };
-            reloj.Start();
-        }
-
         [Fact]
         public void AsignarUnPerfilPorLaAccionLoImpideLaLicenciaYSinPermisoSeAvisa()
         {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Forms;
 using Host;
 using Modulo_ControlPresencia;
 using Modulo_ControlPresencia.VentanasAcciones;
@@ -107,18 +106,13 @@ namespace Pruebas
         {
             Lectores(1, f =>
             {
-                var reloj = new Timer { Interval = 50 };
-                reloj.Tick += (s, e) =>
+                AlAbrir<FZKTecoLeerHuella>(ventana =>
                 {
-                    var ventana = Application.OpenForms.OfType<FZKTecoLeerHuella>().FirstOrDefault(v => v.Visible);
-                    if (ventana == null) return;
-                    reloj.Stop();
                     var config = Buscar<GestorClase>(ventana, "_GCConfig");
                     Elegir(config["Lector"], "127.0.0.1");
                     Elegir(config["Dedo"], "Indice (Mano derecha)");
                     Pulsar(Buscar<ComponentFactory.Krypton.Toolkit.KryptonButton>(ventana, "_BRegistrar"));
-                };
-                reloj.Start();
+                });
                 Lanzar(Buscar<PGControlPanelGestion>(f, "_ListaHuellas_ZK"), "BotonNuevoPulsado");
                 Pagina(f, "_GCZKTeco")["FichajeConHuella"].Valor = true;
                 return true;
