@@ -283,7 +283,7 @@ namespace BD
         internal List<T> Filas<T>(bool conEliminadas = false) where T : EntidadBD
         {
             return Cargadas(typeof(T)).Values.Where(e => conEliminadas || e.Estado != EstadoEntidad.Eliminar).Concat(_Inserciones)
-                .Concat(conEliminadas ? _Descartadas : new List<EntidadBD>()).Where(e => e.GetType() == typeof(T)).Cast<T>().ToList();
+                .Concat(_Descartadas.Where(e => conEliminadas)).Where(e => e.GetType() == typeof(T)).Cast<T>().ToList();
         }
 
         internal EntidadBD Buscar(Type tipo, object clave)
