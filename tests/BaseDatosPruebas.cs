@@ -31,17 +31,18 @@ namespace Pruebas
             Ejecutar(_Servidor, "DROP DATABASE IF EXISTS " + _Nombre + " WITH (FORCE)");
         }
 
-        static object Ejecutar(string conexion, string sql)
+        static object Ejecutar(string conexion, string sql, params object[] valores)
         {
             using (var cn = new NpgsqlConnection(conexion))
             using (var cmd = new NpgsqlCommand(sql, cn))
             {
+                for (int i = 0; i < valores.Length; i++) cmd.Parameters.AddWithValue("p" + i, valores[i]);
                 cn.Open();
                 return cmd.ExecuteScalar();
             }
         }
 
-        /// <summary>A single value read straight from the test database.</summary>
-        public static object Leer(string sql) => Ejecutar(BDDataContext.CadenaConexion, sql);
+        /// <summary>A single value read straight from the test database; the values are the parameters @p0, @p1...</summary>
+        public static object Leer(string sql, params object[] valores) => Ejecutar(BDDataContext.CadenaConexion, sql, valores);
     }
 }

@@ -71,7 +71,7 @@ namespace Pruebas
                 Lanzar(calendario, "AsignacionJornadas", new List<PACalendarioPresencia.Jornada> { new PACalendarioPresencia.Jornada { Fecha = dia, TiposJornada = { new PACalendarioPresencia.TipoJornada { ID = -1 } } } });
                 return true;
             }, p => true, () => Ejecutar<Accion_CalendarioTrabajador>(1));
-            Assert.Equal(-1, Leer($"SELECT IDTipoJornada FROM PREA_DiasCalendario WHERE IDCalendario = 4 AND Fecha = '{dia:yyyy-MM-dd}'"));
+            Assert.Equal(-1, Leer("SELECT IDTipoJornada FROM PREA_DiasCalendario WHERE IDCalendario = 4 AND Fecha = @p0", dia));
 
             bool soloLectura = false;
             Con(d => { soloLectura = Buscar<PACalendarioPresencia>((Control)d.Control).SoloLectura; return false; }, p => true, () => Ejecutar<Accion_CalendarioTrabajador>(3));
@@ -91,7 +91,7 @@ namespace Pruebas
                 gc["Anyo"].Valor = anyo; gc["Dias"].Valor = "25";
                 return true;
             }, p => true, () => Ejecutar<Accion_GestionarVacaciones>(1));
-            Assert.Equal(25m, Leer($"SELECT Dias FROM PREA_Vacaciones_Trabajador WHERE IDTrabajador = 1 AND Anyo = {anyo}"));
+            Assert.Equal(25m, Leer("SELECT Dias FROM PREA_Vacaciones_Trabajador WHERE IDTrabajador = 1 AND Anyo = @p0", anyo));
         }
 
         [Fact]
@@ -145,8 +145,8 @@ namespace Pruebas
                 Pulsar(Buscar<ComponentFactory.Krypton.Toolkit.KryptonButton>(rehacer, "_BRehacer"));
                 return true;
             }, p => true, () => Ejecutar<Accion_RehacerFichajesTeoricos>(1));
-            var laborables = (long)Leer($"SELECT COUNT(*) FROM PREA_DiasCalendario WHERE IDCalendario = 2 AND Fecha >= '{hoy:yyyy-MM-dd}'");
-            Assert.Equal(laborables * 2, Leer($"SELECT COUNT(*) FROM PREA_FichajeTeorico WHERE IDTrabajador = 2 AND Fecha >= '{hoy:yyyy-MM-dd}'"));
+            var laborables = (long)Leer("SELECT COUNT(*) FROM PREA_DiasCalendario WHERE IDCalendario = 2 AND Fecha >= @p0", hoy);
+            Assert.Equal(laborables * 2, Leer("SELECT COUNT(*) FROM PREA_FichajeTeorico WHERE IDTrabajador = 2 AND Fecha >= @p0", hoy));
         }
 
         [Fact]
@@ -211,8 +211,8 @@ namespace Pruebas
                         return true;
                 }
             }, p => true, () => Ejecutar<Accion_CambioTurnos>(1));
-            Assert.Equal(-3, Leer($"SELECT IDTipoJornada FROM PREA_DiasCalendario WHERE IDCalendario = 4 AND Fecha = '{x:yyyy-MM-dd}'"));
-            Assert.Equal(1, Leer($"SELECT IDTipoJornada FROM PREA_DiasCalendario WHERE IDCalendario = 5 AND Fecha = '{y:yyyy-MM-dd}'"));
+            Assert.Equal(-3, Leer("SELECT IDTipoJornada FROM PREA_DiasCalendario WHERE IDCalendario = 4 AND Fecha = @p0", x));
+            Assert.Equal(1, Leer("SELECT IDTipoJornada FROM PREA_DiasCalendario WHERE IDCalendario = 5 AND Fecha = @p0", y));
             Assert.Equal(1L, Leer("SELECT COUNT(*) FROM PREA_IntercambioTurno WHERE IDTrabajador = 1 AND IDTrabajadorCambio = 2"));
 
             Con(d =>
@@ -225,7 +225,7 @@ namespace Pruebas
                 return true;
             }, p => true, () => Ejecutar<Accion_CambioTurnos>(1));
             Assert.Equal(0L, Leer("SELECT COUNT(*) FROM PREA_IntercambioTurno"));
-            Assert.Equal(1, Leer($"SELECT IDTipoJornada FROM PREA_DiasCalendario WHERE IDCalendario = 4 AND Fecha = '{x:yyyy-MM-dd}'"));
+            Assert.Equal(1, Leer("SELECT IDTipoJornada FROM PREA_DiasCalendario WHERE IDCalendario = 4 AND Fecha = @p0", x));
             using (var dc = new BDDataContext())
             {
                 dc.PREA_Calendarios.Where(c => c.ID == 4 || c.ID == 5).ToList().ForEach(c => c.RestaurarTiposJornada(dc, new List<DateTime> { x, y }));

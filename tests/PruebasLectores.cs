@@ -45,8 +45,10 @@ namespace Pruebas
             Assert.Equal(true, Leer("SELECT EsAdministrador FROM ZK_ProfaceX_Persona WHERE IDPersona = 1"));
             Assert.Equal(1, Leer("SELECT ModoIdentificacion FROM SUP_Persona WHERE IDPersona = 1"));
 
+            bool abierto = false;
             Lectores(1, f =>
             {
+                abierto = true;
                 Assert.Equal(0, Convert.ToInt32(Pagina(f, "_GCKimaldi")["FichaConHuella"].Valor));
                 Assert.Equal(true, Pagina(f, "_GCVirdi")["FichajeConPIN"].Valor);
                 Assert.Equal("1001", Pagina(f, "_GCVirdi")["PIN_PIN"].Valor);
@@ -55,6 +57,7 @@ namespace Pruebas
                 Assert.Equal(1, Convert.ToInt32(Pagina(f, "_GCXPass2")["ModoIdentificacion"].Valor));
                 return false;
             });
+            Assert.True(abierto);
         }
 
         [Fact]
@@ -138,7 +141,7 @@ namespace Pruebas
             Assert.Equal(new[] { "El trabajador no tiene ningún perfil de presencia asoc... Para editar la informacion de configuracion de los lec..." },
                 Lectores(3, f => throw new InvalidOperationException("No debe abrirse")));
             PGFContenedorCliente.IContenedorCliente.Sesion.IDUsuario = 1;
-            Leer("UPDATE PREA_Grupo_Trabajador SET IDGrupo = 2 WHERE IDTrabajador = 2");
+            Leer("UPDATE PREA_Grupo_Trabajador SET IDGrupo = @p0 WHERE IDTrabajador = @p1", 2, 2);
             try
             {
                 Assert.Equal(new[] { "El usuario que ha abierto sesion no tiene permisos sobr..." }, Lectores(2, f => throw new InvalidOperationException("No debe abrirse")));
@@ -146,7 +149,7 @@ namespace Pruebas
             finally
             {
                 PGFContenedorCliente.IContenedorCliente.Sesion.IDUsuario = -1;
-                Leer("UPDATE PREA_Grupo_Trabajador SET IDGrupo = 1 WHERE IDTrabajador = 2");
+                Leer("UPDATE PREA_Grupo_Trabajador SET IDGrupo = @p0 WHERE IDTrabajador = @p1", 1, 2);
             }
         }
     }

@@ -61,8 +61,8 @@ namespace Pruebas
                 Assert.Equal("Madrid", Buscar<GestorClase>(v, "_GCInfoBasica")["Sede"].Valor);
                 v.Entidad.DC.SubmitChanges();
                 Assert.Equal(Leer("SELECT COUNT(*) FROM PREA_DiasCalendario WHERE IDCalendario = 2"),
-                    Leer("SELECT COUNT(*) FROM PREA_DiasCalendario WHERE IDCalendario = " + copia.CalendarioAsociado.ID));
-                Assert.Equal(1, Leer("SELECT IDSede FROM PREA_Perfil_Sede WHERE IDPerfil = " + copia.ID));
+                    Leer("SELECT COUNT(*) FROM PREA_DiasCalendario WHERE IDCalendario = @p0", copia.CalendarioAsociado.ID));
+                Assert.Equal(1, Leer("SELECT IDSede FROM PREA_Perfil_Sede WHERE IDPerfil = @p0", copia.ID));
                 v.Close();
             }
         }
@@ -106,7 +106,7 @@ namespace Pruebas
                     var avisos = Con(d => true, p => true, () => Assert.Equal(eliminado, e.Eliminar(perfil)));
                     Assert.Equal(eliminado ? 0 : 1, avisos.Count);
                 }
-            Assert.Equal(0L, Leer("SELECT COUNT(*) FROM PREA_Perfil WHERE ID = " + id));
+            Assert.Equal(0L, Leer("SELECT COUNT(*) FROM PREA_Perfil WHERE ID = @p0", id));
             Assert.Equal(2L, Leer("SELECT COUNT(*) FROM PREA_Perfil WHERE ID IN (-2, 1)"));
         }
 
@@ -132,7 +132,7 @@ namespace Pruebas
                 rejilla.CurrentCell = rejilla.Rows.Cast<DataGridViewRow>().First(r => (int)r.Tag == anyo).Cells[0];
                 Con(dias("20"), p => true, () => Lanzar(panel, "BotonEditarPulsado"));
                 v.Entidad.DC.SubmitChanges();
-                Assert.Equal(20m, Leer("SELECT Dias FROM PREA_Vacaciones_Perfil WHERE IDPerfil = 1 AND Anyo = " + anyo));
+                Assert.Equal(20m, Leer("SELECT Dias FROM PREA_Vacaciones_Perfil WHERE IDPerfil = 1 AND Anyo = @p0", anyo));
 
                 Con(d => true, p => true, () => Lanzar(panel, "BotonEliminarPulsado"));
                 v.Entidad.DC.SubmitChanges();
@@ -166,7 +166,7 @@ namespace Pruebas
 
                 Con(d => true, p => true, () => Lanzar(calendario, "RestaurarJornadas", Dias(1, enero)));
                 v.Entidad.DC.SubmitChanges();
-                Assert.Equal(1L, Leer($"SELECT COUNT(*) FROM PREA_DiasCalendario WHERE IDCalendario = 2 AND Fecha < '{enero.AddDays(2):yyyy-MM-dd}'"));
+                Assert.Equal(1L, Leer("SELECT COUNT(*) FROM PREA_DiasCalendario WHERE IDCalendario = 2 AND Fecha < @p0", enero.AddDays(2)));
                 Con(d => true, p => true, () => Lanzar(calendario, "RestaurarJornadas", Dias(1, enero.AddDays(1))));
                 v.Entidad.DC.SubmitChanges();
                 v.Close();
@@ -190,12 +190,12 @@ namespace Pruebas
                 var calendario = Buscar<PACalendarioPresencia>(v);
                 Con(d => true, p => true, () => { v.Show(); Lanzar(calendario, "DarPrioridadJornada", new List<DateTime> { hoy }); });
                 v.Entidad.DC.SubmitChanges();
-                Assert.Equal(true, Leer($"SELECT AplicarATrabajadores FROM PREA_DiasCalendario WHERE IDCalendario = 2 AND Fecha = '{hoy:yyyy-MM-dd}'"));
-                Assert.Equal(2L, Leer($"SELECT COUNT(*) FROM PREA_FichajeTeorico WHERE IDTrabajador = 1 AND Fecha::date = '{hoy:yyyy-MM-dd}'"));
+                Assert.Equal(true, Leer("SELECT AplicarATrabajadores FROM PREA_DiasCalendario WHERE IDCalendario = 2 AND Fecha = @p0", hoy));
+                Assert.Equal(2L, Leer("SELECT COUNT(*) FROM PREA_FichajeTeorico WHERE IDTrabajador = 1 AND Fecha::date = @p0", hoy));
 
                 Con(d => true, p => true, () => Lanzar(calendario, "QuitarPrioridadJornada", new List<DateTime> { hoy }));
                 v.Entidad.DC.SubmitChanges();
-                Assert.Equal(0L, Leer($"SELECT COUNT(*) FROM PREA_FichajeTeorico WHERE IDTrabajador = 1 AND Fecha::date = '{hoy:yyyy-MM-dd}'"));
+                Assert.Equal(0L, Leer("SELECT COUNT(*) FROM PREA_FichajeTeorico WHERE IDTrabajador = 1 AND Fecha::date = @p0", hoy));
                 v.Close();
             }
         }

@@ -28,7 +28,7 @@ namespace Pruebas
                 Assert.False(otro.PREA_Sedes.Any(s => s.Nombre == nombre));
             Assert.True(Anfitrion.GuardarEntidad(v));
             v.Close();
-            return (int)Leer($"SELECT ID FROM PREA_Sede WHERE Nombre = '{nombre}'");
+            return (int)Leer("SELECT ID FROM PREA_Sede WHERE Nombre = @p0", nombre);
         }
 
         [Fact]
@@ -78,7 +78,7 @@ namespace Pruebas
                     var avisos = Con(d => true, p => confirma, () => Assert.Equal(eliminada, e.Eliminar(sede)));
                     Assert.Equal(mensajes, avisos.Count);
                 }
-            Assert.Equal(0L, Leer($"SELECT COUNT(*) FROM PREA_Sede WHERE ID = {id}"));
+            Assert.Equal(0L, Leer("SELECT COUNT(*) FROM PREA_Sede WHERE ID = @p0", id));
             Assert.Equal(0L, Leer("SELECT COUNT(*) FROM PREA_Perfil WHERE Nombre = 'Horario libre Bilbao'"));
             Assert.Equal(2L, Leer("SELECT COUNT(*) FROM PREA_Sede WHERE ID IN (-1, 1)"));
         }
@@ -97,7 +97,7 @@ namespace Pruebas
                 rejilla.CurrentCell = rejilla.Rows.Cast<DataGridViewRow>().First(r => (int)r.Tag == anyo).Cells[0];
                 Con(d => { Buscar<GestorClase>((Control)d.Control, "_GCVacaciones")["Dias"].Valor = "23"; return true; }, p => true, () => Lanzar(panel, "BotonEditarPulsado"));
                 Assert.True(Anfitrion.GuardarEntidad(v));
-                Assert.Equal(23m, Leer($"SELECT Dias FROM PREA_Vacaciones_Sede WHERE IDSede = 1 AND Anyo = {anyo}"));
+                Assert.Equal(23m, Leer("SELECT Dias FROM PREA_Vacaciones_Sede WHERE IDSede = 1 AND Anyo = @p0", anyo));
 
                 Con(d => true, p => true, () => Lanzar(panel, "BotonEliminarPulsado"));
                 Assert.True(Anfitrion.GuardarEntidad(v));

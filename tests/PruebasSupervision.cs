@@ -69,7 +69,7 @@ namespace Pruebas
                 });
                 v.Close();
             }
-            Assert.Equal(1L, Leer($"SELECT COUNT(*) FROM PREA_Fichaje WHERE IDTrabajador = 2 AND EsFichajeManual AND Fecha = '{dia.AddHours(17):yyyy-MM-dd HH:mm}'"));
+            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM PREA_Fichaje WHERE IDTrabajador = 2 AND EsFichajeManual AND Fecha = @p0", dia.AddHours(17)));
         }
 
         [Fact]
@@ -164,10 +164,10 @@ namespace Pruebas
                         if (modal.Mostrar("", "", ventana)) ventana.GuardarCambios();
                 });
             }
-            Assert.Equal("Cita médica", Leer($"SELECT Texto FROM PREA_ComentarioJornada WHERE IDTrabajador = 2 AND Fecha = '{dia:yyyy-MM-dd}'"));
-            Assert.Equal(2, Leer($"SELECT IDGrupoMarca FROM PREA_GrupoMarcasFijado WHERE IDTrabajador = 2 AND Fecha = '{dia:yyyy-MM-dd}'"));
-            Assert.Equal("480,900", Leer($"SELECT string_agg(Minutos::text, ',' ORDER BY Minutos) FROM PREA_FichajeTeorico WHERE IDTrabajador = 2 AND Fecha::date = '{dia:yyyy-MM-dd}'"));
-            Assert.Equal(1L, Leer($"SELECT COUNT(*) FROM PREA_Fichaje WHERE IDTrabajador = 2 AND Deshabilitado AND Fecha::date = '{dia:yyyy-MM-dd}'"));
+            Assert.Equal("Cita médica", Leer("SELECT Texto FROM PREA_ComentarioJornada WHERE IDTrabajador = 2 AND Fecha = @p0", dia));
+            Assert.Equal(2, Leer("SELECT IDGrupoMarca FROM PREA_GrupoMarcasFijado WHERE IDTrabajador = 2 AND Fecha = @p0", dia));
+            Assert.Equal("480,900", Leer("SELECT string_agg(Minutos::text, ',' ORDER BY Minutos) FROM PREA_FichajeTeorico WHERE IDTrabajador = 2 AND Fecha::date = @p0", dia));
+            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM PREA_Fichaje WHERE IDTrabajador = 2 AND Deshabilitado AND Fecha::date = @p0", dia));
         }
 
         static System.Drawing.Color Color(CtrlHorasTrabajadas horas, DateTime dia) =>
