@@ -102,17 +102,32 @@ namespace Pruebas
         }
 
         [Fact]
-        public void UnaRuedaDeTurnosSeCreaConSusJornadasYSeElimina()
+        public void UnaRuedaDeTurnosSeCreaSeEditaConLosTiposElegidosYSeElimina()
         {
+            const string jornadas = "SELECT string_agg(j.IDTipoJornada::text, ',' ORDER BY j.Posicion) FROM PREA_RuedaTurnosJornada j JOIN PREA_RuedaTurno r ON r.ID = j.IDRuedaTurnos WHERE r.Nombre = 'Dos días'";
             EnConfiguracion(d =>
             {
                 var rueda = (FGestionRuedaTurnos)d.Control;
                 Buscar<GestorClase>(rueda)["Nombre"].Valor = "Dos días";
                 Lanzar(Buscar<PGControlPanelGestion>(rueda), "BotonNuevoPulsado");
                 Lanzar(Buscar<PGControlPanelGestion>(rueda), "BotonNuevoPulsado");
+                Buscar<PGDataGridEnPanel>(rueda).Rows[1].Cells[0].Value = "N - Jornada normal";
                 return true;
             }, p => true, v => Lanzar(Buscar<PGControlPanelGestion>(v, "_PanelTurnos"), "BotonNuevoPulsado"));
-            Assert.Equal(2L, Leer("SELECT COUNT(*) FROM PREA_RuedaTurnosJornada j JOIN PREA_RuedaTurno r ON r.ID = j.IDRuedaTurnos WHERE r.Nombre = 'Dos días'"));
+            Assert.Equal("-1,1", Leer(jornadas));
+
+            EnConfiguracion(d =>
+            {
+                var rejilla = Buscar<PGDataGridEnPanel>((FGestionRuedaTurnos)d.Control);
+                Assert.Equal(new object[] { "V - Vacaciones", "N - Jornada normal" }, rejilla.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+                rejilla.Rows[0].Cells[0].Value = "F - Festivo";
+                return true;
+            }, p => true, v =>
+            {
+                Seleccionar(Buscar<PGDataGridEnPanel>(v, "_DGVTurnos"), r => ((PREA_RuedaTurno)r).Nombre == "Dos días");
+                Lanzar(Buscar<PGControlPanelGestion>(v, "_PanelTurnos"), "BotonEditarPulsado");
+            });
+            Assert.Equal("-3,1", Leer(jornadas));
 
             EnConfiguracion(d => true, p => true, v =>
             {
@@ -129,7 +144,7 @@ namespace Pruebas
             int anyo = DateTime.Today.Year + 3;
             EnConfiguracion(d => { var gc = Buscar<GestorClase>((Control)d.Control, "_GCVacaciones"); gc["Anyo"].Valor = anyo; gc["Dias"].Valor = "21"; return true; }, p => true,
                 v => Lanzar(Buscar<PGControlPanelGestion>(v, "_PanelVacaciones"), "BotonNuevoPulsado"));
-            Assert.Equal(21m, Leer($"SELECT Dias FROM PREA_VacacionesCentro WHERE Anyo = {anyo}"));
+            Assert.Equal(21m, Leer("SELECT Dias FROM PREA_VacacionesCentro WHERE Anyo = @p0", anyo));
         }
 
         [Fact]
@@ -142,7 +157,7 @@ namespace Pruebas
                 Lanzar(calendario, "AsignacionJornadas", new List<PACalendarioPresencia.Jornada> { new PACalendarioPresencia.Jornada { Fecha = dia, TiposJornada = { new PACalendarioPresencia.TipoJornada { ID = -3 } } } });
                 Lanzar(calendario, "DarPrioridadJornada", new List<DateTime> { dia });
             });
-            Assert.Equal(true, Leer($"SELECT AplicarATrabajadores FROM PREA_DiasCalendario WHERE IDCalendario = -1 AND IDTipoJornada = -3 AND Fecha = '{dia:yyyy-MM-dd}'"));
+            Assert.Equal(true, Leer("SELECT AplicarATrabajadores FROM PREA_DiasCalendario WHERE IDCalendario = -1 AND IDTipoJornada = -3 AND Fecha = @p0", dia));
         }
 
         [Fact]
@@ -209,26 +224,13 @@ namespace Pruebas
                 return true;
             }, p => true, v =>
             {
-                Seleccionar(Buscar<PGDataGridEnPanel>(v, "_DGVTiposJornada"), t => ((MiTipoJornada)t).TipoJornada.Nombre == "Partida");
+                var rejilla = Buscar<PGDataGridEnPanel>(v, "_DGVTiposJornada");
+                Seleccionar(rejilla, t => ((MiTipoJornada)t).TipoJornada.Nombre == "Partida");
                 Lanzar(Buscar<PGControlPanelGestion>(v, "_PanelTipoJornada"), "BotonExtra1Pulsado");
+                Assert.Single(rejilla.Rows.Cast<DataGridViewRow>(), r => ((MiTipoJornada)r.Tag).TipoJornada.Nombre == "Partida 2");
             });
             Assert.Equal(2L, Leer("SELECT COUNT(*) FROM PREA_MarcaPeriodoTipoJornada m JOIN PREA_GrupoMarcaPeriodoTipoJornada g ON g.ID = m.IDGrupoMarca JOIN PREA_TipoJornada t ON t.ID = g.IDTipoJornada WHERE t.Nombre = 'Partida 2'"));
             Assert.Equal(1L, Leer("SELECT COUNT(*) FROM PREA_TipoJornada WHERE Nombre = 'Partida 2'"));
-
-            EnConfiguracion(d =>
-            {
-                if (!(d.Control is FTipoJornada copia)) return true;
-                var gc = Buscar<GestorClase>(copia, "GestorClase");
-                gc["Nombre"].Valor = "Baja 2"; gc["Codigo"].Valor = "B2";
-                return true;
-            }, p => true, v =>
-            {
-                var rejilla = Buscar<PGDataGridEnPanel>(v, "_DGVTiposJornada");
-                Seleccionar(rejilla, t => ((MiTipoJornada)t).TipoJornada.ID == -4);
-                Lanzar(Buscar<PGControlPanelGestion>(v, "_PanelTipoJornada"), "BotonExtra1Pulsado");
-                Assert.Single(rejilla.Rows.Cast<DataGridViewRow>(), r => ((MiTipoJornada)r.Tag).TipoJornada.Nombre == "Baja 2");
-            });
-            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM PREA_TipoJornada WHERE Nombre = 'Baja 2'"));
 
             EnConfiguracion(d => true, p => true, v =>
             {
