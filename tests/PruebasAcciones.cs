@@ -8,6 +8,7 @@ using Host;
 using Modulo_ControlPresencia;
 using Modulo_ControlPresencia.VentanasAcciones;
 using PAComun.Controles;
+using Modulo_ControlPresencia.Properties;
 using PGNucleo;
 using PGNucleo.Controles;
 using Xunit;
@@ -47,7 +48,7 @@ namespace Pruebas
             try
             {
                 var avisos = Con(d => true, p => true, () => Ejecutar<Accion_AsociarPerfilPresencia>(3));
-                Assert.Equal(new[] { "El usuario que ha abierto sesion no tiene permisos sobr..." }, avisos);
+                Assert.Equal(new[] { Resources.Acciones_Apartado_ElUsuarioQueHaAbiertoSesionNoTienePermisosSobr_Etc }, avisos);
             }
             finally { PGFContenedorCliente.IContenedorCliente.Sesion.IDUsuario = -1; }
         }

@@ -14,7 +14,7 @@ namespace Pruebas
             using (var anfitrion = NuevoAnfitrion())
             {
                 Assert.Equal(new[] { 11001, 11003, 11004, 11002 }, anfitrion.Modulo.Apartados.Select(a => a.ID));
-                Assert.Equal(new[] { "Perfiles", "Sedes", "Supervision", "Configuracion" }, anfitrion.Modulo.Apartados.Select(a => a.Nombre));
+                Assert.Equal(new[] { "Perfiles", "Sedes", "Supervisión", "Configuración" }, anfitrion.Modulo.Apartados.Select(a => a.Nombre));
                 Assert.Equal(14, anfitrion.Modulo.VistasInforme.Count);
                 Assert.All(anfitrion.Modulo.VistasInforme, v => Assert.False(string.IsNullOrEmpty(v.Nombre)));
                 Assert.Equal(10, anfitrion.Acciones().Count);

@@ -9,6 +9,7 @@ using Modulo_ControlPresencia.Clases;
 using PAComun;
 using PAComun.Clases;
 using PAComun.Controles;
+using Modulo_ControlPresencia.Properties;
 using PGNucleo;
 using PGNucleo.Controles;
 using Xunit;
@@ -57,7 +58,7 @@ namespace Pruebas
                 Seleccionar(Buscar<PGDataGridEnPanel>(v, "_DGVTipoHora"), t => ((PREA_TipoHora)t).ID == -1);
                 Lanzar(panel, "BotonEliminarPulsado");
             });
-            Assert.Single(avisos, a => a.StartsWith("El tipo de hora seleccionado no se puede eliminar"));
+            Assert.Single(avisos, a => a == Resources.FConfiguracion_ElTipoDeHoraSeleccionadoNoSePuedeEliminarPorqu_Etc);
             Assert.Equal("C_HNO", Leer("SELECT c.Codigo FROM PREA_Contador c JOIN PREA_TipoHora t ON t.ID = c.IDTipoHora WHERE t.Nombre = 'Nocturnas'"));
             Assert.Equal(1L, Leer("SELECT COUNT(*) FROM PREA_TipoHora WHERE Nombre = 'Nocturnas'"));
             Assert.Equal(1L, Leer("SELECT COUNT(*) FROM PREA_TipoHora WHERE ID = -1"));

@@ -4,6 +4,7 @@ using System.Linq;
 using Host;
 using Modulo_ControlPresencia;
 using Modulo_ControlPresencia.VentanasAcciones;
+using Modulo_ControlPresencia.Properties;
 using PGNucleo;
 using PGNucleo.Controles;
 using Xunit;
@@ -68,7 +69,7 @@ namespace Pruebas
             Assert.Equal(antes, Leer("SELECT COUNT(*) FROM ZK_ProfaceX_Persona"));
 
             var avisos = Lectores(2, f => { Pagina(f, "_GCXPass2")["ModoIdentificacion"].Valor = 0; return true; });
-            Assert.Equal(new[] { "No puede activar la opcion fichar con tarjeta RFID porq..." }, avisos);
+            Assert.Equal(new[] { Resources.FVirdiConfig_NoPuedeActivarLaOpcionFicharConTarjetaRFIDPorq_Etc }, avisos);
             Assert.Equal(0L, Leer("SELECT COUNT(*) FROM SUP_Persona WHERE IDPersona = 2"));
 
             Lectores(2, f => { Pagina(f, "_GCZKTeco")["FichajeConPIN"].Valor = true; return true; });
@@ -100,7 +101,7 @@ namespace Pruebas
                 Lanzar(Buscar<PGControlPanelGestion>(f, "_ListaHuellas"), "BotonEliminarPulsado");
                 return true;
             });
-            Assert.Equal(new[] { "Esta accion eliminara el registro de la huella desea co..." }, preguntas);
+            Assert.Equal(new[] { Resources.FVirdiConfig_EstaAccionEliminaraElRegistroDeLaHuellaDeseaCo_Etc }, preguntas);
             Assert.Equal(0L, Leer("SELECT COUNT(*) FROM VIR_Huella WHERE IDPersona = 2"));
         }
 
@@ -113,7 +114,7 @@ namespace Pruebas
                 {
                     var config = Buscar<GestorClase>(ventana, "_GCConfig");
                     Elegir(config["Lector"], "127.0.0.1");
-                    Elegir(config["Dedo"], "Indice (Mano derecha)");
+                    Elegir(config["Dedo"], "Índice (Mano derecha)");
                     Pulsar(Buscar<ComponentFactory.Krypton.Toolkit.KryptonButton>(ventana, "_BRegistrar"));
                 });
                 Lanzar(Buscar<PGControlPanelGestion>(f, "_ListaHuellas_ZK"), "BotonNuevoPulsado");
@@ -138,13 +139,13 @@ namespace Pruebas
         [Fact]
         public void UnTrabajadorSinPerfilOSinPermisoSeRechaza()
         {
-            Assert.Equal(new[] { "El trabajador no tiene ningún perfil de presencia asoc... Para editar la informacion de configuracion de los lec..." },
+            Assert.Equal(new[] { Resources.Acciones_Apartado_ElTrabajadorNoTieneNingpnPerfilDePresenciaAsoc_Etc + " " + Resources.Acciones_Apartado_ParaEditarLaInformacionDeConfiguracionDeLosLec_Etc },
                 Lectores(3, f => throw new InvalidOperationException("No debe abrirse")));
             PGFContenedorCliente.IContenedorCliente.Sesion.IDUsuario = 1;
             Leer("UPDATE PREA_Grupo_Trabajador SET IDGrupo = @p0 WHERE IDTrabajador = @p1", 2, 2);
             try
             {
-                Assert.Equal(new[] { "El usuario que ha abierto sesion no tiene permisos sobr..." }, Lectores(2, f => throw new InvalidOperationException("No debe abrirse")));
+                Assert.Equal(new[] { Resources.Acciones_Apartado_ElUsuarioQueHaAbiertoSesionNoTienePermisosSobr_Etc }, Lectores(2, f => throw new InvalidOperationException("No debe abrirse")));
             }
             finally
             {

@@ -189,6 +189,20 @@ namespace ComponentFactory.Krypton.Toolkit
         }
         public new KryptonPanel Panel1 { get; }
         public new KryptonPanel Panel2 { get; }
+        int _Distancia;
+        /// <summary>A distance set while the container is still narrower than it is kept until the container is wide enough.</summary>
+        public new int SplitterDistance
+        {
+            get => base.SplitterDistance;
+            set { _Distancia = value; AplicarDistancia(); }
+        }
+        void AplicarDistancia()
+        {
+            if (_Distancia <= 0 || Width <= _Distancia + Panel2MinSize + SplitterWidth) return;
+            base.SplitterDistance = _Distancia;
+            _Distancia = 0;
+        }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); AplicarDistancia(); }
         public void BeginInit() { }
         public void EndInit() { }
     }

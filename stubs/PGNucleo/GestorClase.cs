@@ -29,7 +29,7 @@ namespace PGNucleo
         public GestorClase()
         {
             Configuracion = new ColeccionCampos(this);
-            _Tabla.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 180));
+            _Tabla.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
             _Tabla.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
             Controls.Add(_Tabla);
             Controls.Add(_Cabecera);
@@ -560,6 +560,8 @@ namespace PGNucleo
             protected override Control CrearControl()
             {
                 var panel = new TableLayoutPanel { ColumnCount = 2, Height = 90, Dock = DockStyle.Fill };
+                panel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
+                panel.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
                 var botones = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true };
                 var anadir = new Button { Text = "Añadir", AutoSize = true }; var quitar = new Button { Text = "Quitar", AutoSize = true };
                 anadir.Click += (s, e) => Anadir();
