@@ -71,6 +71,21 @@ namespace Pruebas
 
         public static GestorClase Campos(PGDialogoModal d) => (GestorClase)d.Control;
 
+        /// <summary>The text box a field shows.</summary>
+        public static TextBox Caja(GestorClase.Campo campo) => (TextBox)typeof(GestorClase.Campo).GetField("ControlCampo", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(campo);
+
+        /// <summary>Types a text key by key into a field's box, as the box lets each key through.</summary>
+        public static void Teclear(GestorClase.Campo campo, string texto)
+        {
+            var caja = Caja(campo);
+            foreach (char c in texto)
+            {
+                var tecla = new KeyPressEventArgs(c);
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(caja, new object[] { tecla });
+                if (!tecla.Handled) caja.AppendText(c.ToString());
+            }
+        }
+
         /// <summary>Chooses, in a drop-down field, the item whose text is the one given.</summary>
         public static void Elegir(GestorClase.Campo campo, string texto)
         {

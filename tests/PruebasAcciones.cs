@@ -54,6 +54,15 @@ namespace Pruebas
         }
 
         [Fact]
+        public void ElDialogoDePerfilMuestraElPerfilDelTrabajadorYAceptarLoConserva()
+        {
+            object perfil = null;
+            Con(d => { perfil = perfil ?? Campos(d)["IDPerfil"]?.Valor; return true; }, p => true, () => Ejecutar<Accion_AsociarPerfilPresencia>(2));
+            Assert.Equal("General", (perfil as PREA_Perfil)?.Nombre);
+            Assert.Equal(1, Leer("SELECT IDPerfil FROM PREA_Perfil_Trabajador WHERE IDTrabajador = 2"));
+        }
+
+        [Fact]
         public void ElHistoricoDePerfilesMuestraLasAsignacionesDelTrabajador()
         {
             DataTable filas = null;

@@ -86,6 +86,22 @@ namespace Pruebas
         }
 
         [Fact]
+        public void UnCodigoNumericoTecleadoConservaSusCerosYNoTomaDecimales()
+        {
+            EnConfiguracion(d =>
+            {
+                var gc = Campos(d);
+                gc["Nombre"].Valor = "Asuntos propios";
+                Teclear(gc["Codigo"], "00,12");
+                Elegir(gc["PREA_TipoAccion"], "Cambio de tipo de hora"); Elegir(gc["PREA_TipoHora"], "Horas normales");
+                Caja(gc["CodigoZKTeco"]).Text = "7,5";
+                return true;
+            }, p => true, v => Lanzar(Buscar<PGControlPanelGestion>(v, "_PanelIncidencia"), "BotonNuevoPulsado"));
+            Assert.Equal("0012", Leer("SELECT Codigo FROM PREA_TipoIncidencia WHERE Nombre = 'Asuntos propios'"));
+            Assert.Equal(DBNull.Value, Leer("SELECT CodigoZKTeco FROM PREA_TipoIncidencia WHERE Nombre = 'Asuntos propios'"));
+        }
+
+        [Fact]
         public void UnParametroGlobalCambiadoSeGuardaEnElModulo()
         {
             EnConfiguracion(d => true, p => true, v => Buscar<GestorClase>(v, "_GCParametosGlobales")["LimiteAñosAsignacion"].Valor = 2);

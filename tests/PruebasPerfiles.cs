@@ -32,13 +32,33 @@ namespace Pruebas
                     v = anfitrion.PrepararVentanaEntidad(typeof(FEntidad_PerfilPresencia), null);
                     v.Show();
                     Buscar<GestorClase>(v, "_GCInfoBasica")["Nombre"].Valor = "Turno de noche";
-                    Anfitrion.GuardarEntidad(v);
+                    Assert.False(Anfitrion.GuardarEntidad(v));
                 });
                 Assert.Contains(mensajes, m => m.StartsWith("Se ha excedido"));
                 Assert.Equal(0L, Leer("SELECT COUNT(*) FROM PREA_Perfil WHERE Nombre = 'Turno de noche'"));
                 v.Entidad.DC.SubmitChanges();
                 Assert.Equal(1, Leer("SELECT ps.IDSede FROM PREA_Perfil p JOIN PREA_Perfil_Sede ps ON ps.IDPerfil = p.ID WHERE p.Nombre = 'Turno de noche'"));
                 Assert.Same(Entidad(v).PerfilActual.SedeAsociada.CalendarioAsociado, Entidad(v).PerfilActual.CalendarioAsociado.CalendarioPadre);
+                v.Close();
+            }
+        }
+
+        [Fact]
+        public void UnPerfilSinSedeElegidaNiNombreNoSeAcepta()
+        {
+            using (var anfitrion = NuevoAnfitrion())
+            {
+                PGVentanaEntidad v = null;
+                PGDialogoModal sede = null;
+                Con(d => { sede = d; return true; }, pregunta => false, () =>
+                {
+                    v = anfitrion.PrepararVentanaEntidad(typeof(FEntidad_PerfilPresencia), null);
+                    v.Show();
+                    Assert.False(Anfitrion.GuardarEntidad(v));
+                });
+                Assert.Equal("Este campo es obligatorio", Campos(sede)["sede"].Error);
+                Assert.Equal("Este campo es obligatorio", Buscar<GestorClase>(v, "_GCInfoBasica")["Nombre"].Error);
+                Assert.Empty(v.Entidad.DC.GetChangeSet().Updates);
                 v.Close();
             }
         }

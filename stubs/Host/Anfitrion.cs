@@ -28,6 +28,9 @@ namespace Host
         static void Main()
         {
             Application.EnableVisualStyles();
+            // An error raised in a window's event reaches the host's error box and leaves the windows open.
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+            Application.ThreadException += (s, e) => MostrarError(e.Exception);
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("es-ES");
             Application.Run(new Anfitrion(new Modulo_ControlPresencia.Modulo_ControlPresencia()));
         }
@@ -68,8 +71,17 @@ namespace Host
         void Ejecutar(Action accion)
         {
             try { accion(); }
-            catch (Exception ex) { MessageBox.Show(this, ex.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            catch (Exception ex) { MostrarError(ex); }
         }
+
+        static void MostrarError(Exception ex) => MessageBox.Show(ex.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+        /// <summary>Each field editor of the window checks its required fields and shows its message beside each empty one.</summary>
+        static bool CamposObligatoriosCompletos(Control ventana) =>
+            Todos<GestorClase>(ventana).Select(g => g.ValidarCampos()).ToList().All(correcto => correcto);
+
+        static IEnumerable<T> Todos<T>(Control raiz) where T : Control =>
+            raiz.Controls.Cast<Control>().SelectMany(c => (c is T t ? new[] { t } : new T[0]).Concat(Todos<T>(c)));
 
         /// <summary>The module's actions for the workers section, in the host's order.</summary>
         public List<PGAccionApartado> Acciones() => Modulo.AccionesApartado(ApartadoTrabajadores, this);
@@ -103,11 +115,16 @@ namespace Host
             if (typeof(PGIFormularioEntidad).IsAssignableFrom(apartado.ClaseFormulario))
             {
                 using (var e = (PGEntidadBD)Activator.CreateInstance(ClaseEntidadDe(apartado.ClaseFormulario)))
-                    new ListaEntidades(this, apartado.Nombre, apartado.ClaseFormulario, e.ConfiguracionBuscador).ShowDialog(this);
+                using (var lista = new ListaEntidades(this, apartado.Nombre, apartado.ClaseFormulario, e.ConfiguracionBuscador))
+                {
+                    PGDialogoModal.Colocar(lista, this);
+                    lista.ShowDialog(this);
+                }
                 return;
             }
             var ventana = PrepararVentana(apartado.ClaseFormulario);
             if (ventana is PGIFormularioConfiguracion configuracion) AnadirGuardar(ventana, () => GuardarConfiguracion(configuracion));
+            PGDialogoModal.Colocar(ventana, this);
             ventana.ShowDialog(this);
         }
 
@@ -138,7 +155,7 @@ namespace Host
         /// <summary>The settings window's save: validate the controls, read them back, validate the settings and store them.</summary>
         public static bool GuardarConfiguracion(PGIFormularioConfiguracion configuracion)
         {
-            if (!configuracion.ValidarControles()) return false;
+            if (!CamposObligatoriosCompletos((Control)configuracion) || !configuracion.ValidarControles()) return false;
             configuracion.LeerDatosDeControles();
             configuracion.Validar();
             configuracion.Guardar();
@@ -159,15 +176,19 @@ namespace Host
             return ventana;
         }
 
-        /// <summary>The entity window's save: validate the controls, read them back, validate the entity and store it.</summary>
+        /// <summary>
+        /// The entity window's save: validate the controls, read them back, validate the entity and store it. True only when
+        /// nothing is left unstored (the entity's own checks may refuse to store).
+        /// </summary>
         public static bool GuardarEntidad(PGVentanaEntidad ventana)
         {
             var formulario = (PGIFormularioEntidad)ventana;
-            if (!formulario.ValidarControles()) return false;
+            if (!CamposObligatoriosCompletos(ventana) || !formulario.ValidarControles()) return false;
             formulario.LeerDatosDeControles();
             ventana.Entidad.Validar();
             ventana.Entidad.GuardarBD();
-            return true;
+            var pendiente = ventana.Entidad.DC.GetChangeSet();
+            return pendiente.Inserts.Count + pendiente.Updates.Count + pendiente.Deletes.Count == 0;
         }
 
         /// <summary>Opens an entity window beside the others, with its Save button.</summary>
@@ -176,7 +197,9 @@ namespace Host
             var ventana = PrepararVentanaEntidad(claseFormulario, id);
             AnadirGuardar(ventana, () => GuardarEntidad(ventana));
             ventana.FormClosed += (s, e) => alCerrar?.Invoke();
-            ventana.Show(this);
+            var origen = ActiveForm ?? this;
+            PGDialogoModal.Colocar(ventana, origen);
+            ventana.Show(origen);
             return ventana;
         }
 
@@ -198,6 +221,7 @@ namespace Host
             {
                 visor.CargarInforme(vista.ConfigBuscador, null);
                 visor.EjecutarBusqueda();
+                PGDialogoModal.Colocar(visor, this);
                 visor.ShowDialog(this);
             }
         }
@@ -216,7 +240,8 @@ namespace Host
         }
         public Image CrearIconoCompuesto(Type claseEntidad, PGTipoIcono icono, Size tamano) => CrearIconoCompuesto((Image)null, icono, tamano);
 
-        public Type ClaseDeEntidad(string nombreClase) => AppDomain.CurrentDomain.GetAssemblies()
+        /// <summary>The entity class of that name in the module or in an assembly it references (loaded if it is not yet).</summary>
+        public Type ClaseDeEntidad(string nombreClase) => new[] { Modulo.GetType().Assembly }.Concat(Modulo.GetType().Assembly.GetReferencedAssemblies().Select(System.Reflection.Assembly.Load))
             .SelectMany(a => { try { return a.GetTypes(); } catch { return new Type[0]; } }).FirstOrDefault(t => t.Name == nombreClase && typeof(PGEntidadBD).IsAssignableFrom(t));
 
         public void AbrirVentanaEntidad(Type claseEntidad, int id)

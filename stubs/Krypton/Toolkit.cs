@@ -2,6 +2,7 @@
 // Windows Forms control and keeps the properties the module's designers set. Texts, images, headers and events reach
 // the Windows Forms control; palette and style values are stored and not drawn.
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -208,10 +209,57 @@ namespace ComponentFactory.Krypton.Toolkit
     }
     public class KryptonComboBox : ComboBox, ISupportInitialize { public void BeginInit() { } public void EndInit() { } }
     public class KryptonMonthCalendar : MonthCalendar { }
-    public class KryptonDateTimePicker : DateTimePicker { }
+    /// <summary>
+    /// A date and time typed in its format (Mono's drop-down picker takes no keyboard input). With ShowCheckBox an empty
+    /// text is no value (Checked false). A text that is not a date leaves the value as it was and is redrawn on leaving.
+    /// </summary>
+    public class KryptonDateTimePicker : TextBox
+    {
+        DateTime _Valor = DateTime.Today;
+        bool _Marcado = true, _Mostrando;
+        DateTimePickerFormat _Formato = DateTimePickerFormat.Long;
+        string _FormatoPropio;
+        public event EventHandler ValueChanged;
+        public KryptonDateTimePicker() { Mostrar(); }
+        public DateTimePickerFormat Format { get => _Formato; set { _Formato = value; Mostrar(); } }
+        public string CustomFormat { get => _FormatoPropio; set { _FormatoPropio = value; Mostrar(); } }
+        public bool ShowCheckBox { get; set; }
+        public DateTime Value { get => _Valor; set { _Valor = value; _Marcado = true; Mostrar(); } }
+        public bool Checked { get => _Marcado; set { _Marcado = value; Mostrar(); } }
+        string Patron => _Formato == DateTimePickerFormat.Custom ? _FormatoPropio ?? "G" : _Formato == DateTimePickerFormat.Short ? "dd/MM/yyyy" : _Formato == DateTimePickerFormat.Time ? "HH:mm:ss" : "D";
+        void Mostrar()
+        {
+            _Mostrando = true;
+            Text = ShowCheckBox && !_Marcado ? "" : _Valor.ToString(Patron, System.Globalization.CultureInfo.CurrentCulture);
+            _Mostrando = false;
+        }
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (_Mostrando) return;
+            if (ShowCheckBox && Text.Trim().Length == 0) _Marcado = false;
+            else if (DateTime.TryParseExact(Text.Trim(), Patron, System.Globalization.CultureInfo.CurrentCulture, System.Globalization.DateTimeStyles.None, out DateTime fecha)) { _Valor = fecha; _Marcado = true; }
+            else return;
+            ValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+        protected override void OnLeave(EventArgs e) { base.OnLeave(e); Mostrar(); }
+    }
 
     public class KryptonDataGridView : DataGridView
     {
+        /// <summary>
+        /// Rows sized to their cells grow as their values are set: Mono leaves it to a resize, and measures fewer lines
+        /// than it draws, so each line of the cell's text gets the font's height.
+        /// </summary>
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            base.OnCellValueChanged(e);
+            if (AutoSizeRowsMode == DataGridViewAutoSizeRowsMode.None || e.RowIndex < 0 || e.RowIndex >= Rows.Count) return;
+            var fila = Rows[e.RowIndex];
+            AutoResizeRow(e.RowIndex);
+            int lineas = fila.Cells.Cast<DataGridViewCell>().Max(c => Convert.ToString(c.Value)?.Split('\n').Length ?? 1);
+            fila.Height = Math.Max(fila.Height, lineas * (Font.Height + 2) + 6);
+        }
         public EstilosRejilla GridStyles { get; } = new EstilosRejilla();
         public EstiloPaleta StateCommon { get; } = new EstiloPaleta();
         public EstiloPaleta StateSelected { get; } = new EstiloPaleta();

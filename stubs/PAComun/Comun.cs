@@ -125,7 +125,7 @@ namespace PAComun.Controles
         static string PedirNombre(string actual)
         {
             var gc = new GestorClase();
-            gc.Configuracion.Add(new GestorClase.CampoTexto("Nombre", "Nombre", "Nombre del grupo", true) { ValorInicial = actual });
+            gc.Configuracion.Add(new GestorClase.CampoTexto("Nombre", "Nombre", "Nombre del grupo", false) { ValorInicial = actual, Obligatorio = true });
             using (var d = new PGDialogoModal())
             {
                 d.OnAceptar += s => gc.ValidarCampos();

@@ -100,7 +100,7 @@ namespace PGNucleo.Clases.Areas.PGBuscador
             var texto = Convert.ToString(Valor);
             return string.IsNullOrWhiteSpace(texto) ? null : "CAST(" + columna + " AS text) ILIKE " + Parametro(parametros, "%" + texto.Trim() + "%");
         }
-        internal override GestorClase.Campo CrearCampo() => new GestorClase.CampoTexto(Etiqueta, Campo, TextoAyuda, Obligatorio) { ValorInicial = Valor };
+        internal override GestorClase.Campo CrearCampo() => new GestorClase.CampoTexto(Etiqueta, Campo, TextoAyuda, false) { Obligatorio = Obligatorio, ValorInicial = Valor };
     }
 
     public class PGCampoBusqueda_ComboBox : PGCampoBusqueda
@@ -122,7 +122,7 @@ namespace PGNucleo.Clases.Areas.PGBuscador
             IEnumerable lista;
             using (var dc = new BDDataContext())
                 lista = ((IEnumerable)typeof(BDDataContext).GetProperty(_Entidad.Name + "s").GetValue(dc)).Cast<object>().ToList();
-            return new GestorClase.CampoCombo(Etiqueta, Campo, TextoAyuda, lista, _DisplayMember, _ValueMember, Obligatorio) { ValorInicial = Valor };
+            return new GestorClase.CampoCombo(Etiqueta, Campo, TextoAyuda, lista, _DisplayMember, _ValueMember, false) { Obligatorio = Obligatorio, ValorInicial = Valor };
         }
     }
 
@@ -147,8 +147,9 @@ namespace PGNucleo.Clases.Areas.PGBuscador
 
         class CampoRango : GestorClase.CampoTexto
         {
-            public CampoRango(PGCampoBusqueda_RangoFecha b) : base(b.Etiqueta, b.Campo, b.TextoAyuda, b.Obligatorio)
+            public CampoRango(PGCampoBusqueda_RangoFecha b) : base(b.Etiqueta, b.Campo, b.TextoAyuda, false)
             {
+                Obligatorio = b.Obligatorio;
                 ValorInicial = b.Valor is PGRangoFecha r ? r.Desde.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " - " + r.Hasta.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) : null;
             }
         }

@@ -29,7 +29,6 @@ namespace PGNucleo
         {
             Control = contenido;
             Text = titulo;
-            StartPosition = FormStartPosition.CenterParent;
             var cabecera = new Label { Dock = DockStyle.Top, Text = descripcion, Height = string.IsNullOrEmpty(descripcion) ? 0 : 40, Padding = new Padding(6) };
             var botones = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 36 };
             _Aceptar.Text = Modo == TModo.SoloGuardarCancelar ? "Guardar" : "Aceptar";
@@ -63,7 +62,19 @@ namespace PGNucleo
                 OnLoad(EventArgs.Empty);
                 return RespuestaPrueba(this) && Aceptar();
             }
-            return ShowDialog() == DialogResult.OK;
+            var origen = ActiveForm;
+            Colocar(this, origen);
+            return ShowDialog(origen) == DialogResult.OK;
+        }
+
+        /// <summary>Places a window centred over the one it comes from (or the screen), whole on the screen.</summary>
+        public static void Colocar(Form ventana, Form origen)
+        {
+            var pantalla = Screen.FromControl(origen ?? ventana).WorkingArea;
+            var centro = origen == null ? new Point(pantalla.Left + pantalla.Width / 2, pantalla.Top + pantalla.Height / 2) : new Point(origen.Left + origen.Width / 2, origen.Top + origen.Height / 2);
+            ventana.StartPosition = FormStartPosition.Manual;
+            ventana.Location = new Point(Math.Max(pantalla.Left, Math.Min(centro.X - ventana.Width / 2, pantalla.Right - ventana.Width)),
+                Math.Max(pantalla.Top, Math.Min(centro.Y - ventana.Height / 2, pantalla.Bottom - ventana.Height)));
         }
 
         /// <summary>Runs the OnAceptar handlers; any false keeps the dialog open.</summary>

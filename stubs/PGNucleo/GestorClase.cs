@@ -23,8 +23,7 @@ namespace PGNucleo
         readonly TableLayoutPanel _Tabla = new TableLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, ColumnCount = 2, Padding = new Padding(4) };
         readonly Label _Cabecera = new Label { Dock = DockStyle.Top, Height = 28, Font = new Font(SystemFonts.DefaultFont, FontStyle.Bold), TextAlign = ContentAlignment.MiddleLeft, ImageAlign = ContentAlignment.MiddleLeft, Visible = false };
         internal readonly ToolTip Ayuda = new ToolTip();
-        internal readonly ErrorProvider Errores = new ErrorProvider();
-        bool _Construido, _SoloLectura;
+        bool _Construido, _SoloLectura, _Suspendido;
 
         public GestorClase()
         {
@@ -55,9 +54,15 @@ namespace PGNucleo
             get => _SoloLectura;
             set { _SoloLectura = value; foreach (var c in Configuracion) c.AplicarEstado(); }
         }
+        /// <summary>While true, a value set by code raises ValorCambiado only when it is set back to false.</summary>
         public bool SuspenderRepintado
         {
-            set { if (value) SuspendLayout(); else ResumeLayout(true); }
+            set
+            {
+                _Suspendido = value;
+                if (value) SuspendLayout();
+                else { ResumeLayout(true); AvisarPendientes(); }
+            }
         }
 
         public Campo this[string nombre] => Configuracion.FirstOrDefault(c => c.Nombre == nombre);
@@ -66,14 +71,20 @@ namespace PGNucleo
         public void BeginInit() { }
         public void EndInit() { }
 
-        /// <summary>The first time the fields are shown, each field with a value raises ValorCambiado, as when a person fills it.</summary>
+        /// <summary>The first time the fields are shown, each value set by code before the editor could announce it raises ValorCambiado.</summary>
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
             if (_Construido) return;
             Construir();
-            foreach (var campo in Configuracion.Where(c => c.Valor != null).ToList()) Cambiado(campo);
+            AvisarPendientes();
             DatosModificados = false;
+        }
+
+        void AvisarPendientes()
+        {
+            if (_Suspendido) return;
+            foreach (var campo in Configuracion.Where(c => c.Pendiente).ToList()) { campo.Pendiente = false; Cambiado(campo); }
         }
 
         /// <summary>Lays out one row per field, in the order of Configuracion.</summary>
@@ -101,6 +112,9 @@ namespace PGNucleo
                     _Tabla.Controls.Add(etiqueta, 0, fila);
                     _Tabla.Controls.Add(control, 1, fila);
                 }
+                int filaError = _Tabla.RowCount++;
+                _Tabla.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+                _Tabla.Controls.Add(campo.ObtenerEtiquetaError(), campo.OcupaFila ? 0 : 1, filaError);
                 campo.AplicarEstado();
             }
             _Tabla.RowCount++;
@@ -117,7 +131,7 @@ namespace PGNucleo
 
         internal void Pulsado(CampoBoton campo) { BotonClick?.Invoke(this, campo, EventArgs.Empty); }
 
-        Type TipoOrigen => OrigenDatos?.Tipo ?? Objeto?.GetType();
+        internal Type TipoOrigen => OrigenDatos?.Tipo ?? Objeto?.GetType();
 
         /// <summary>Copies the bound object's properties into the fields marked EnOrigenDatos; each field whose value changes raises ValorCambiado.</summary>
         public void EscribirDatosEnControles()
@@ -172,8 +186,8 @@ namespace PGNucleo
             bool correcto = true;
             foreach (var campo in Configuracion)
             {
-                bool vacio = campo.Valor == null || (campo.Valor is string s && s.Trim().Length == 0);
-                if (campo.Visible && campo.Obligatorio && vacio) { campo.Error = "Campo obligatorio"; correcto = false; }
+                bool vacio = campo.Valor == null || (campo.Valor is string s && s.Trim().Length == 0) || (campo is CampoCombo combo && !combo.Ofrece(campo.Valor));
+                if (campo.Visible && campo.Obligatorio && vacio) { campo.Error = "Este campo es obligatorio"; correcto = false; }
                 else campo.Error = null;
             }
             return correcto;
@@ -291,22 +305,43 @@ namespace PGNucleo
             public object Tag { get; set; }
             public bool Visible { get => _Visible; set { _Visible = value; AplicarEstado(); } }
             public bool SoloLectura { get => _SoloLectura; set { _SoloLectura = value; AplicarEstado(); } }
+            /// <summary>A message shown in red under the field while it is set.</summary>
             public string Error
             {
                 get => _Error;
-                set { _Error = value; if (ControlCampo != null && Gestor != null) Gestor.Errores.SetError(ControlCampo, value ?? ""); }
+                set { _Error = value; MostrarError(); }
+            }
+            Label _EtiquetaError;
+            internal Label ObtenerEtiquetaError()
+            {
+                if (_EtiquetaError == null) _EtiquetaError = new Label { AutoSize = true, ForeColor = Color.Red, MaximumSize = new Size(420, 0), Margin = new Padding(3, 0, 3, 3) };
+                MostrarError();
+                return _EtiquetaError;
+            }
+            void MostrarError()
+            {
+                if (_EtiquetaError == null) return;
+                _EtiquetaError.Text = _Error ?? "";
+                _EtiquetaError.Visible = _Visible && !string.IsNullOrEmpty(_Error);
+                if (_EtiquetaError.Visible) (_EtiquetaError.Parent as ScrollableControl)?.ScrollControlIntoView(_EtiquetaError);
             }
             /// <summary>The value before anything is written; set without raising ValorCambiado.</summary>
             public object ValorInicial { get => _Valor; set { _Valor = value; MostrarValor(); } }
+            /// <summary>A value set by code; announced at once, or when the editor can (see SuspenderRepintado).</summary>
             public virtual object Valor
             {
                 get => _Valor;
-                set { _Valor = value; MostrarValor(); Gestor?.Cambiado(this); }
+                set
+                {
+                    _Valor = value; MostrarValor();
+                    if (Gestor == null || Gestor._Suspendido) Pendiente = true; else Gestor.Cambiado(this);
+                }
             }
+            internal bool Pendiente;
             internal virtual bool OcupaFila => false;
 
             /// <summary>Called by the field's control when the person changes it.</summary>
-            protected void CambiadoPorUsuario(object valor) { _Valor = valor; Gestor?.Cambiado(this); }
+            protected void CambiadoPorUsuario(object valor) { _Valor = valor; Error = null; Gestor?.Cambiado(this); }
             protected abstract Control CrearControl();
             protected abstract void MostrarValor();
 
@@ -330,13 +365,14 @@ namespace PGNucleo
                     ControlCampo.Enabled = !(_SoloLectura || (Gestor?.SoloLectura ?? false));
                 }
                 if (_Etiqueta != null) _Etiqueta.Visible = _Visible && MostrarEtiqueta;
+                MostrarError();
             }
         }
 
         public class CampoTexto : Campo
         {
             public CampoTexto() { }
-            public CampoTexto(string etiqueta, string nombre, string textoAyuda, bool obligatorio) : base(etiqueta, nombre, textoAyuda) { Obligatorio = obligatorio; }
+            public CampoTexto(string etiqueta, string nombre, string textoAyuda, bool enOrigenDatos) : base(etiqueta, nombre, textoAyuda) { EnOrigenDatos = enOrigenDatos; }
             public CampoTexto(Campo origen) : base(origen) { }
             public int Tamano { get; set; }
             public bool MultiLinea { get; set; }
@@ -364,27 +400,40 @@ namespace PGNucleo
         public class CampoNumero : CampoTexto
         {
             public CampoNumero() { }
-            public CampoNumero(string etiqueta, string nombre, string textoAyuda, bool obligatorio) : base(etiqueta, nombre, textoAyuda, obligatorio) { }
+            public CampoNumero(string etiqueta, string nombre, string textoAyuda, bool enOrigenDatos) : base(etiqueta, nombre, textoAyuda, enOrigenDatos) { }
             public CampoNumero(Campo origen) : base(origen) { }
             public decimal? Maximo { get; set; }
             public decimal? Minimo { get; set; }
             public bool PermitirNegativos { get; set; }
             public bool PermitirDecimales { get; set; }
-            /// <summary>The typed number: an int, or a decimal when decimals are allowed; null when empty or not a number.</summary>
+            /// <summary>Only digits, and the sign and the decimal separator where they are allowed, can be typed.</summary>
+            protected override Control CrearControl()
+            {
+                var t = base.CrearControl();
+                var formato = CultureInfo.CurrentCulture.NumberFormat;
+                t.KeyPress += (s, e) => e.Handled = !(char.IsDigit(e.KeyChar) || char.IsControl(e.KeyChar)
+                    || (PermitirNegativos && formato.NegativeSign.Contains(e.KeyChar)) || (PermitirDecimales && formato.NumberDecimalSeparator.Contains(e.KeyChar)));
+                return t;
+            }
+            /// <summary>
+            /// The typed number: an int, or a decimal when decimals are allowed; null when empty or not a number its settings allow.
+            /// A field of a text property keeps the digits as typed ("0012").
+            /// </summary>
             protected override object LeerTexto(string texto)
             {
-                if (!decimal.TryParse(texto, NumberStyles.Number, CultureInfo.CurrentCulture, out decimal d)) return null;
-                if (!PermitirNegativos && d < 0) d = -d;
+                if (!decimal.TryParse(texto, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite, CultureInfo.CurrentCulture, out decimal d)) return null;
+                if ((!PermitirNegativos && d < 0) || (!PermitirDecimales && d != decimal.Truncate(d))) return null;
                 if (Maximo.HasValue && d > Maximo) d = Maximo.Value;
                 if (Minimo.HasValue && d < Minimo) d = Minimo.Value;
-                return PermitirDecimales || d != decimal.Truncate(d) ? (object)d : (int)d;
+                if (Gestor?.TipoOrigen?.GetProperty(Nombre ?? "")?.PropertyType == typeof(string)) return texto.Trim();
+                return PermitirDecimales ? (object)d : (int)d;
             }
         }
 
         public class CampoCheck : Campo
         {
             public CampoCheck() { ValorInicial = false; }
-            public CampoCheck(string etiqueta, string nombre, string textoAyuda, bool obligatorio) : base(etiqueta, nombre, textoAyuda) { Obligatorio = obligatorio; ValorInicial = false; }
+            public CampoCheck(string etiqueta, string nombre, string textoAyuda, bool enOrigenDatos) : base(etiqueta, nombre, textoAyuda) { EnOrigenDatos = enOrigenDatos; ValorInicial = false; }
             /// <summary>The text beside the check box.</summary>
             public string TextoCheck { get; set; }
             protected override Control CrearControl()
@@ -403,9 +452,9 @@ namespace PGNucleo
             bool _Mostrando;
             public CampoCombo() { }
             public CampoCombo(Campo origen) : base(origen) { }
-            public CampoCombo(string etiqueta, string nombre, string textoAyuda, object origenDatos, string displayMember, string valueMember, bool obligatorio) : base(etiqueta, nombre, textoAyuda)
+            public CampoCombo(string etiqueta, string nombre, string textoAyuda, object origenDatos, string displayMember, string valueMember, bool enOrigenDatos) : base(etiqueta, nombre, textoAyuda)
             {
-                Obligatorio = obligatorio;
+                EnOrigenDatos = enOrigenDatos;
                 SetDataSource(origenDatos as IEnumerable, displayMember, valueMember);
             }
             public string DisplayMember { get; set; }
@@ -422,6 +471,8 @@ namespace PGNucleo
             }
 
             object ValorDe(object item) => string.IsNullOrEmpty(ValueMember) ? item : item?.GetType().GetProperty(ValueMember)?.GetValue(item);
+            /// <summary>Whether the value is one of the items offered.</summary>
+            internal bool Ofrece(object valor) => _Elementos.Any(i => Iguales(ValorDe(i), valor));
             /// <summary>Equal values; numbers and enum values compare by their number.</summary>
             static bool Iguales(object a, object b)
             {
@@ -462,9 +513,9 @@ namespace PGNucleo
         {
             List<ParCombo> _Opciones = new List<ParCombo>();
             public CampoRadioButtons() { }
-            public CampoRadioButtons(string etiqueta, string nombre, string textoAyuda, IEnumerable opciones, string displayMember, string valueMember, bool obligatorio) : base(etiqueta, nombre, textoAyuda)
+            public CampoRadioButtons(string etiqueta, string nombre, string textoAyuda, IEnumerable opciones, string displayMember, string valueMember, bool enOrigenDatos) : base(etiqueta, nombre, textoAyuda)
             {
-                Obligatorio = obligatorio;
+                EnOrigenDatos = enOrigenDatos;
                 SetDataSource(opciones, displayMember, valueMember);
             }
             public void SetDataSource(IEnumerable opciones, string displayMember, string valueMember)
@@ -495,14 +546,13 @@ namespace PGNucleo
         public class CampoFecha : Campo
         {
             public CampoFecha() { ValorInicial = DateTime.Today; }
-            public CampoFecha(string etiqueta, string nombre, string textoAyuda, bool obligatorio) : base(etiqueta, nombre, textoAyuda) { Obligatorio = obligatorio; ValorInicial = DateTime.Today; }
+            public CampoFecha(string etiqueta, string nombre, string textoAyuda, bool enOrigenDatos) : base(etiqueta, nombre, textoAyuda) { EnOrigenDatos = enOrigenDatos; ValorInicial = DateTime.Today; }
             public PGFormatoFecha FormatoDateTime { get; set; } = PGFormatoFecha.Fecha;
             public bool MostrarCheck { get; set; }
             bool _Mostrando;
             protected override Control CrearControl()
             {
-                var d = new DateTimePicker { ShowCheckBox = MostrarCheck, Format = DateTimePickerFormat.Custom, CustomFormat = Formato(FormatoDateTime), Width = 200 };
-                d.ShowUpDown = FormatoDateTime == PGFormatoFecha.SoloHora || FormatoDateTime == PGFormatoFecha.HoraMinutos;
+                var d = new ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker { ShowCheckBox = MostrarCheck, Format = DateTimePickerFormat.Custom, CustomFormat = Formato(FormatoDateTime), Width = 200 };
                 d.ValueChanged += (s, e) => { if (!_Mostrando) CambiadoPorUsuario(MostrarCheck && !d.Checked ? (object)null : d.Value); };
                 return d;
             }
@@ -513,7 +563,7 @@ namespace PGNucleo
                     case PGFormatoFecha.FechaHora: case PGFormatoFecha.FechaMostrarHora: return "dd/MM/yyyy HH:mm:ss";
                     case PGFormatoFecha.DiaHoraSinSegundos: return "dd/MM/yyyy HH:mm";
                     case PGFormatoFecha.SoloHora: case PGFormatoFecha.HoraMinutos: return "HH:mm";
-                    case PGFormatoFecha.CortaConSegundo: return "HH:mm:ss";
+                    case PGFormatoFecha.CortaConSegundo: return "dd/MM/yyyy HH:mm:ss";
                     case PGFormatoFecha.AñoMesDia: return "yyyy/MM/dd";
                     default: return "dd/MM/yyyy";
                 }
@@ -521,10 +571,9 @@ namespace PGNucleo
             protected override void MostrarValor()
             {
                 if (ControlCampo == null) return;
-                var d = (DateTimePicker)ControlCampo;
+                var d = (ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker)ControlCampo;
                 _Mostrando = true;
-                if (Valor is DateTime f) { if (f >= d.MinDate && f <= d.MaxDate) d.Value = f; d.Checked = true; }
-                else d.Checked = false;
+                if (Valor is DateTime f) d.Value = f; else d.Checked = false;
                 _Mostrando = false;
             }
         }
