@@ -407,6 +407,7 @@ namespace Modulo_ControlPresencia
             _GCZKTeco["UsarTodosMecanismos"].Valor = Persona.ZK_Persona.EstiloVerificacion == 140 ||
                                     Persona.ZK_Persona.EstiloVerificacion == 138 ||
                                     Persona.ZK_Persona.EstiloVerificacion == 139 ||
+                                    Persona.ZK_Persona.EstiloVerificacion == 137 ||
                                     Persona.ZK_Persona.EstiloVerificacion == 129 ||
                                     Persona.ZK_Persona.EstiloVerificacion == 132 ||
                                     Persona.ZK_Persona.EstiloVerificacion == 131;
@@ -462,7 +463,7 @@ namespace Modulo_ControlPresencia
 
                     if (fichajeConPIN)
                     {
-                        persona.EstiloVerificacion = 133;
+                        persona.EstiloVerificacion = 137;
                         return;
                     }
 

@@ -7,6 +7,8 @@ using BD;
 using Host;
 using Modulo_ControlPresencia;
 using Modulo_ControlPresencia.VentanasAcciones;
+using PAComun;
+using PAComun.Clases;
 using PAComun.Controles;
 using Modulo_ControlPresencia.Properties;
 using PGNucleo;
@@ -105,6 +107,50 @@ namespace Pruebas
         }
 
         [Fact]
+        public void ConVacacionesPorHorasUnDiaParcialCuentaSuParteYUnTrabajadorSinPerfilLasAbre()
+        {
+            var dia = (DateTime)Leer("SELECT MAX(Fecha::date) FROM PREA_FichajeTeorico WHERE IDTrabajador = 1 AND Fecha < CURRENT_DATE");
+            var salida = (DateTime)Leer("SELECT MAX(Fecha) FROM PREA_Fichaje WHERE IDTrabajador = 1 AND Fecha::date = @p0", dia);
+            string Disfrutados()
+            {
+                string valor = null;
+                Con(d =>
+                {
+                    if (d.Control is FVacaciones f) valor = (string)Buscar<DataGridView>(f, "_DGVVacaciones").Rows.Cast<DataGridViewRow>().First(r => (int)r.Tag == dia.Year).Cells["Col_DiasGastados"].Value;
+                    return false;
+                }, p => true, () => Ejecutar<Accion_GestionarVacaciones>(1));
+                return valor;
+            }
+            decimal sinHoras = decimal.Parse(Disfrutados());
+
+            int tipoHora = (int)Leer("INSERT INTO PREA_TipoHora (Nombre, FactorCorreccion, Eliminable, Modificable) VALUES (@p0, 1, true, true) RETURNING ID", "Vacaciones por horas");
+            int incidencia = (int)Leer("INSERT INTO PREA_TipoIncidencia (Nombre, ActivarSalida, IncidenciaOptativa, IDTipoAccion, IDTipoHora, Eliminable, Modificable) VALUES (@p0, false, false, 3, @p1, true, true) RETURNING ID", "Vacaciones", tipoHora);
+            Leer("INSERT INTO PREA_Fichaje (IDTrabajador, Fecha, EsFichajeManual, Deshabilitado, IDTipoIncidencia) VALUES (1, @p0, false, false, -2), (1, @p0, false, false, @p1)", dia.AddHours(13), incidencia);
+            string anterior;
+            using (var dc = new BDDataContext())
+            {
+                var modulo = dc.PGT_Modulos.First(m => m.ID == 11000);
+                anterior = modulo.Configuracion;
+                var configuracion = (ConfiguracionModuloPresencia)modulo.LeerConfiguracion() ?? new ConfiguracionModuloPresencia();
+                configuracion.HorasVacaciones = true; configuracion.IDTipoHoraVacaciones = tipoHora; configuracion.CalculoVacacionesParciales = true;
+                modulo.EscribirConfiguracion(configuracion);
+                dc.SubmitChanges();
+            }
+            try
+            {
+                Assert.Equal(string.Format("{0:0.##}", decimal.Round(sinHoras + (decimal)(salida - dia.AddHours(13)).TotalMinutes / 480, 3)), Disfrutados());
+                Assert.Empty(Con(d => false, p => true, () => Ejecutar<Accion_GestionarVacaciones>(3)));
+            }
+            finally
+            {
+                Leer("UPDATE PGT_Modulo SET Configuracion = @p0 WHERE ID = 11000", (object)anterior ?? DBNull.Value);
+                Leer("DELETE FROM PREA_Fichaje WHERE IDTipoIncidencia = @p0 OR (IDTrabajador = 1 AND Fecha = @p1)", incidencia, dia.AddHours(13));
+                Leer("DELETE FROM PREA_TipoIncidencia WHERE ID = @p0", incidencia);
+                Leer("DELETE FROM PREA_TipoHora WHERE ID = @p0", tipoHora);
+            }
+        }
+
+        [Fact]
         public void LosDocumentosDelTrabajadorSeCreanEditanYEliminan()
         {
             Func<PGDialogoModal, bool> documentos(Action<FGestionDocumental> accion) => d =>
@@ -188,14 +234,14 @@ namespace Pruebas
         }
 
         [Fact]
-        public void UnIntercambioDeTurnosCambiaLosTiposDeLosDosDiasYSeDeshace()
+        public void UnIntercambioDeTurnosConUnDiaLibreCambiaLosTiposDeLosDosDiasYSeDeshace()
         {
             var x = DateTime.Today.AddDays(1);
             var y = x.AddDays(1);
             using (var dc = new BDDataContext())
             {
                 dc.PREA_Calendarios.First(c => c.ID == 4).AsignarTipoJornada(dc, x, dc.PREA_TipoJornadas.Where(t => t.ID == 1).ToList(), true);
-                dc.PREA_Calendarios.First(c => c.ID == 5).AsignarTipoJornada(dc, y, dc.PREA_TipoJornadas.Where(t => t.ID == -3).ToList(), true);
+                dc.PREA_Calendarios.First(c => c.ID == 5).AsignarTipoJornada(dc, y, new List<PREA_TipoJornada>(), true);
                 dc.SubmitChanges();
             }
             int calendarios = 0;
@@ -221,7 +267,7 @@ namespace Pruebas
                         return true;
                 }
             }, p => true, () => Ejecutar<Accion_CambioTurnos>(1));
-            Assert.Equal(-3, Leer("SELECT IDTipoJornada FROM PREA_DiasCalendario WHERE IDCalendario = 4 AND Fecha = @p0", x));
+            Assert.Equal(DBNull.Value, Leer("SELECT IDTipoJornada FROM PREA_DiasCalendario WHERE IDCalendario = 4 AND Fecha = @p0", x));
             Assert.Equal(1, Leer("SELECT IDTipoJornada FROM PREA_DiasCalendario WHERE IDCalendario = 5 AND Fecha = @p0", y));
             Assert.Equal(1L, Leer("SELECT COUNT(*) FROM PREA_IntercambioTurno WHERE IDTrabajador = 1 AND IDTrabajadorCambio = 2"));
 
@@ -236,6 +282,7 @@ namespace Pruebas
             }, p => true, () => Ejecutar<Accion_CambioTurnos>(1));
             Assert.Equal(0L, Leer("SELECT COUNT(*) FROM PREA_IntercambioTurno"));
             Assert.Equal(1, Leer("SELECT IDTipoJornada FROM PREA_DiasCalendario WHERE IDCalendario = 4 AND Fecha = @p0", x));
+            Assert.Equal(DBNull.Value, Leer("SELECT IDTipoJornada FROM PREA_DiasCalendario WHERE IDCalendario = 5 AND Fecha = @p0", y));
             using (var dc = new BDDataContext())
             {
                 dc.PREA_Calendarios.Where(c => c.ID == 4 || c.ID == 5).ToList().ForEach(c => c.RestaurarTiposJornada(dc, new List<DateTime> { x, y }));

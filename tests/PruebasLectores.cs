@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using Host;
 using Modulo_ControlPresencia;
 using Modulo_ControlPresencia.VentanasAcciones;
@@ -81,16 +82,18 @@ namespace Pruebas
         }
 
         [Fact]
-        public void UnaHuellaVirdiSeCapturaNoSeRepiteSiNoSeQuiereReemplazarYSeBorra()
+        public void DosDedosVirdiSeCapturanElMismoNoSeRepiteSiNoSeQuiereReemplazarYSeBorra()
         {
             Lectores(2, f =>
             {
-                var panel = Buscar<PGControlPanelGestion>(f, "_ListaHuellas");
-                Lanzar(panel, "BotonNuevoPulsado");
-                Lanzar(panel, "BotonNuevoPulsado");
+                foreach (int dedo in new[] { 0, 0, 6 })
+                {
+                    AlAbrir<VentanaRegistroVirdi>(v => { v.Dedos.SelectedIndex = dedo; Pulsar(Todos<Button>(v).First(b => b.Text == "Capturar")); });
+                    Lanzar(Buscar<PGControlPanelGestion>(f, "_ListaHuellas"), "BotonNuevoPulsado");
+                }
                 return true;
             }, p => false);
-            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM VIR_Huella WHERE IDPersona = 2"));
+            Assert.Equal("1,7", Leer("SELECT string_agg(FingerID::text, ',' ORDER BY FingerID) FROM VIR_Huella WHERE IDPersona = 2"));
 
             var preguntas = Lectores(2, f =>
             {
@@ -102,7 +105,8 @@ namespace Pruebas
                 return true;
             });
             Assert.Equal(new[] { Resources.FVirdiConfig_EstaAccionEliminaraElRegistroDeLaHuellaDeseaCo_Etc }, preguntas);
-            Assert.Equal(0L, Leer("SELECT COUNT(*) FROM VIR_Huella WHERE IDPersona = 2"));
+            Assert.Equal(7, Leer("SELECT FingerID FROM VIR_Huella WHERE IDPersona = 2"));
+            Leer("DELETE FROM VIR_Huella WHERE IDPersona = @p0", 2);
         }
 
         [Fact]
@@ -118,19 +122,21 @@ namespace Pruebas
                     Pulsar(Buscar<ComponentFactory.Krypton.Toolkit.KryptonButton>(ventana, "_BRegistrar"));
                 });
                 Lanzar(Buscar<PGControlPanelGestion>(f, "_ListaHuellas_ZK"), "BotonNuevoPulsado");
-                Pagina(f, "_GCZKTeco")["FichajeConHuella"].Valor = true;
+                var zk = Pagina(f, "_GCZKTeco");
+                zk["FichajeConHuella"].Valor = true; zk["FichajeConPIN"].Valor = true; zk["UsarTodosMecanismos"].Valor = true;
                 return true;
             });
             Assert.Equal(6, Leer("SELECT FingerID FROM ZK_Huella WHERE IDPersona = 1"));
-            Assert.Equal(129, Leer("SELECT EstiloVerificacion FROM ZK_Persona WHERE IDPersona = 1"));
+            Assert.Equal(137, Leer("SELECT EstiloVerificacion FROM ZK_Persona WHERE IDPersona = 1"));
 
             Lectores(1, f =>
             {
+                Assert.Equal(true, Pagina(f, "_GCZKTeco")["UsarTodosMecanismos"].Valor);
                 var rejilla = Buscar<PGDataGridEnPanel>(f, "_DGZKHuellas");
                 rejilla.CurrentCell = rejilla.Rows[0].Cells[0];
                 rejilla.Rows[0].Selected = true;
                 Lanzar(Buscar<PGControlPanelGestion>(f, "_ListaHuellas_ZK"), "BotonEliminarPulsado");
-                Pagina(f, "_GCZKTeco")["FichajeConHuella"].Valor = false;
+                Pagina(f, "_GCZKTeco")["FichajeConHuella"].Valor = false; Pagina(f, "_GCZKTeco")["FichajeConPIN"].Valor = false;
                 return true;
             });
             Assert.Equal(0L, Leer("SELECT COUNT(*) FROM ZK_Huella"));

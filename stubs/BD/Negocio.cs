@@ -172,12 +172,12 @@ namespace BD
             return elegido?.dias.Where(d => d.PREA_TipoJornada != null).Select(d => d.PREA_TipoJornada).ToList() ?? new List<PREA_TipoJornada>();
         }
 
-        /// <summary>Sets the day types of that date in this calendar, replacing its own entries.</summary>
+        /// <summary>Sets the day types of that date in this calendar, replacing its own entries; with no types, one entry of that date without a type (a free day).</summary>
         public void AsignarTipoJornada(BDDataContext dc, DateTime fecha, List<PREA_TipoJornada> tipos, bool reemplazar)
         {
             bool prioridad = PREA_DiasCalendarios.Any(d => d.Fecha.Date == fecha.Date && d.AplicarATrabajadores);
             RestaurarTiposJornada(dc, new List<DateTime> { fecha });
-            foreach (var t in tipos) PREA_DiasCalendarios.Add(new PREA_DiasCalendario { Fecha = fecha.Date, PREA_TipoJornada = t, AplicarATrabajadores = prioridad });
+            foreach (var t in tipos.DefaultIfEmpty()) PREA_DiasCalendarios.Add(new PREA_DiasCalendario { Fecha = fecha.Date, PREA_TipoJornada = t, AplicarATrabajadores = prioridad });
         }
 
         public void RestaurarTiposJornada(BDDataContext dc, List<DateTime> fechas)

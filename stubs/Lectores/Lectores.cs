@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Linq;
 using System.Text;
+using System.Windows.Forms;
 
 namespace LectorHuellaZKTecoLib
 {
@@ -49,11 +50,10 @@ namespace PGNucleo
         public Binary Serializar() => new Binary(_Datos);
     }
 
-    /// <summary>The Virdi FOH02 reader: one stand-in device; each capture is the next finger (1 to 10).</summary>
+    /// <summary>The Virdi FOH02 reader: one stand-in device; a capture asks for the finger in the reader's enrolment window.</summary>
     public class Lector_Virdi_FOH02
     {
         bool _Iniciado;
-        int _Capturas;
         public Dictionary<short, string> ListaDispositivos { get; } = new Dictionary<short, string>();
         public short DispositivoSeleccionado { get; set; }
         public void InicializarLibreriaLector() { _Iniciado = true; ListaDispositivos[1] = "Virdi FOH02 (simulado)"; }
@@ -61,8 +61,33 @@ namespace PGNucleo
         public Huella_Virdi LeerHuella(out int fingerID)
         {
             if (!_Iniciado) throw new InvalidOperationException("La librería del lector no está inicializada.");
-            fingerID = _Capturas++ % 10 + 1;
+            using (var ventana = new VentanaRegistroVirdi())
+            {
+                fingerID = ventana.ShowDialog() == DialogResult.OK ? ventana.Dedos.SelectedIndex + 1 : 0;
+                if (fingerID == 0) return null;
+            }
             return new Huella_Virdi(Encoding.UTF8.GetBytes(DispositivoSeleccionado + ":" + fingerID + ":" + DateTime.Now.Ticks));
+        }
+    }
+
+    /// <summary>The reader's enrolment window: the person chooses the finger to place on the reader (1 to 5 right hand, 6 to 10 left); cancelling captures nothing.</summary>
+    public class VentanaRegistroVirdi : Form
+    {
+        public ListBox Dedos { get; } = new ListBox { Dock = DockStyle.Fill, IntegralHeight = false };
+
+        public VentanaRegistroVirdi()
+        {
+            Text = "Registro de huella";
+            ClientSize = new System.Drawing.Size(300, 240);
+            StartPosition = FormStartPosition.CenterScreen;
+            foreach (var mano in new[] { "mano derecha", "mano izquierda" })
+                foreach (var dedo in new[] { "Pulgar", "Índice", "Corazón", "Anular", "Meñique" })
+                    Dedos.Items.Add(dedo + ", " + mano);
+            Dedos.SelectedIndex = 0;
+            var capturar = new Button { Text = "Capturar", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+            var cancelar = new Button { Text = "Cancelar", DialogResult = DialogResult.Cancel, Dock = DockStyle.Bottom };
+            Controls.Add(Dedos); Controls.Add(capturar); Controls.Add(cancelar);
+            AcceptButton = capturar; CancelButton = cancelar;
         }
     }
 }

@@ -106,6 +106,8 @@ namespace PAComun.Controles
             _Dias.CellMouseDown += (s, e) => { if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0 && !_Dias[e.ColumnIndex, e.RowIndex].Selected) { _Dias.ClearSelection(); _Dias[e.ColumnIndex, e.RowIndex].Selected = true; } };
             for (int d = 1; d <= 31; d++) _Dias.Columns.Add("D" + d, d.ToString());
             foreach (DataGridViewColumn c in _Dias.Columns) { c.Width = 26; c.SortMode = DataGridViewColumnSortMode.NotSortable; }
+            // A whole year shown when the calendar is given no size of its own (in a dialog).
+            Size = new Size(_Dias.RowHeadersWidth + 31 * 26 + 24, 12 * 22 + 70);
         }
 
         void CapaCambiada(int capa, bool mostrar)

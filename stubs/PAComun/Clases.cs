@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using BD;
+using ProcesadorFichajesLib;
 using PAComun.Controles;
 using PGNucleo;
 using static PGNucleo.PGFContenedorCliente;
@@ -87,18 +88,25 @@ namespace PAComun.Clases
             public int MinutosTeoricosDia { get; set; }
         }
 
-        /// <summary>Per vacation day of the worker between both dates: the minutes of the vacation hour type and the day's expected minutes.</summary>
+        /// <summary>
+        /// Per day between both dates in which the worker has hours of the vacation hour type (from the processed punches):
+        /// those minutes and the minutes expected that day (its expected punches, entry to exit). Without partial calculation
+        /// only a day taken whole counts; a day with no expected minutes is left out.
+        /// </summary>
         public static List<HorasVacaciones> InfoHorasVacacionesDiarias(TRA_Trabajador trabajador, DateTime desde, DateTime hasta, int idTipoHoraVacaciones, bool calculoVacacionesParciales)
         {
-            var perfil = trabajador.PerfilPresenciaAsociado;
-            int teoricos = perfil?.MinutosTeoricosDia ?? ((perfil?.MinutosFinJornada ?? 0) - (perfil?.MinutosInicioJornada ?? 0));
-            using (var dc = new BDDataContext())
+            var procesados = Procesador.Procesar(trabajador, desde, hasta);
+            var lista = new List<HorasVacaciones>();
+            foreach (var dia in Procesador.Periodos(procesados).Where(p => p.TipoHora?.Identificador == idTipoHoraVacaciones).GroupBy(p => p.Inicial.Date))
             {
-                var t = dc.TRA_Trabajadors.First(x => x.IDPersona == trabajador.IDPersona);
-                var dias = BD_Calendario.CrearListaJornadasTrabajador(dc, t, desde.Year, hasta.Year - desde.Year + 1)
-                    .Where(j => j.Fecha >= desde.Date && j.Fecha <= hasta.Date && j.ContieneTipoJornada(-1));
-                return dias.Select(j => new HorasVacaciones { Fecha = j.Fecha, MinutosVacaciones = teoricos, MinutosTeoricosDia = teoricos }).ToList();
+                int vacaciones = (int)dia.Sum(p => (p.Final - p.Inicial).TotalMinutes);
+                var esperados = procesados.Where(p => p.Teorico != null && p.FechaReferencia == dia.Key).Select(p => p.Teorico.Fecha).OrderBy(f => f).ToList();
+                int teoricos = 0;
+                for (int i = 0; i + 1 < esperados.Count; i += 2) teoricos += (int)(esperados[i + 1] - esperados[i]).TotalMinutes;
+                if (teoricos == 0 || (!calculoVacacionesParciales && vacaciones < teoricos)) continue;
+                lista.Add(new HorasVacaciones { Fecha = dia.Key, MinutosVacaciones = Math.Min(vacaciones, teoricos), MinutosTeoricosDia = teoricos });
             }
+            return lista;
         }
     }
 

@@ -77,7 +77,8 @@ namespace ProcesadorFichajesLib
             var reales = trabajador.PREA_Fichajes.Where(f => f.Fecha >= desde.Date && f.Fecha < hasta.Date.AddDays(1)).OrderBy(f => f.Fecha).ToList();
             var teoricos = trabajador.PREA_FichajeTeoricos.Where(f => f.Fecha >= desde.Date && f.Fecha < hasta.Date.AddDays(1)).OrderBy(f => f.Fecha).ToList();
             var libres = reales.Where(f => !f.Deshabilitado).ToList();
-            // Hours outside the expected marks count as the profile's hour type.
+            // A punch whose incidence has an hour type starts hours of that type; otherwise the mark's, and outside the
+            // expected marks the profile's.
             var horaPerfil = Hora(trabajador.PerfilPresenciaAsociado?.PREA_TipoHora);
             var resultado = new List<FichajeProcesado>();
             foreach (var t in teoricos)
@@ -96,12 +97,12 @@ namespace ProcesadorFichajesLib
                     Real = real == null ? null : Real(real),
                     TipoIncidencia = real?.PREA_TipoIncidencia != null ? TipoIncidencia.De(real.PREA_TipoIncidencia) : incidencia,
                     TipoAccion = incidencia?.Accion ?? TipoIncidencia.TipoAccion.InicioPeriodo,
-                    TipoHora = Hora(marca?.PREA_TipoHora) ?? horaPerfil,
+                    TipoHora = Hora(real?.PREA_TipoIncidencia?.PREA_TipoHora) ?? Hora(marca?.PREA_TipoHora) ?? horaPerfil,
                     Fecha = real?.Fecha ?? t.Fecha, EsManual = real?.EsFichajeManual ?? false, RelacionManual = manual
                 });
             }
             foreach (var r in reales.Where(r => r.Deshabilitado || libres.Contains(r)))
-                resultado.Add(new FichajeProcesado { Real = Real(r), TipoIncidencia = TipoIncidencia.De(r.PREA_TipoIncidencia), Fecha = r.Fecha, EsManual = r.EsFichajeManual, TipoHora = horaPerfil,
+                resultado.Add(new FichajeProcesado { Real = Real(r), TipoIncidencia = TipoIncidencia.De(r.PREA_TipoIncidencia), Fecha = r.Fecha, EsManual = r.EsFichajeManual, TipoHora = Hora(r.PREA_TipoIncidencia?.PREA_TipoHora) ?? horaPerfil,
                     TipoAccion = r.Deshabilitado ? TipoIncidencia.TipoAccion.NoContabilizar : TipoIncidencia.De(r.PREA_TipoIncidencia)?.Accion ?? TipoIncidencia.TipoAccion.InicioPeriodo });
             return resultado.OrderBy(p => p.Fecha).ToList();
         }
