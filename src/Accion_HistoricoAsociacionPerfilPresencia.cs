@@ -64,7 +64,6 @@ namespace Modulo_ControlPresencia
         {
             using (BDDataContext bd = new BDDataContext())
             {
-                // First throws when no worker matches, before the null check is reached.
                 TRA_Trabajador trabajador = bd.TRA_Trabajadors.FirstOrDefault(x => x.IDPersona == idEntidad.Value);
 
                 if (trabajador == null)

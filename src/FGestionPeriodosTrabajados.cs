@@ -1,12 +1,12 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using System.Windows.Forms;
 using BD;
 using CtrlHorasTrabajadasLib;
 using Modulo_ControlPresencia.VentanasAcciones;
 using PGNucleo;
 using ProcesadorFichajesLib;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
 
 namespace Modulo_ControlPresencia
 {
@@ -14,47 +14,50 @@ namespace Modulo_ControlPresencia
     /// Periodos trabajados de un trabajador durante un mes: los fichajes procesados y los periodos de cada día.
     /// Desde un día se abre su información diaria; se puede cambiar de mes y pasar por los trabajadores de IdTrabajadores.
     /// </summary>
-    public class FGestionPeriodosTrabajados : ComponentFactory.Krypton.Toolkit.KryptonForm
+    public partial class FGestionPeriodosTrabajados : ComponentFactory.Krypton.Toolkit.KryptonForm
     {
-        public TRA_Trabajador Trabajador { get; set; }
-        public BDDataContext ConexionDatos { get; set; }
-        /// <summary>Un día del mes que se muestra; por defecto, el mes actual.</summary>
-        public DateTime FechaMostrada { get; set; } = DateTime.Today;
-        public bool PermitirCambiarPeriodo { get; set; } = true;
-        public bool SoloLectura { get; set; }
-        public List<int> IdTrabajadores { get; set; }
-        /// <summary>Si no es null, la fecha que se muestra para cada trabajador de IdTrabajadores.</summary>
-        public List<DateTime> FechasMostrar { get; set; }
-        public CtrlHorasTrabajadas CtrlHorasTrabajadas { get; } = new CtrlHorasTrabajadas { Dock = DockStyle.Fill };
+        #region Constructor
 
-        private readonly Label _Cabecera = new Label { AutoSize = true, Font = new System.Drawing.Font(System.Drawing.SystemFonts.DefaultFont, System.Drawing.FontStyle.Bold), Margin = new Padding(6, 9, 6, 3) };
-        private readonly Button _BAnterior = new Button { Text = "<", Width = 30 };
-        private readonly Button _BSiguiente = new Button { Text = ">", Width = 30 };
-        private readonly Button _BPeriodo = new Button { AutoSize = true };
-        private readonly Button _BComentario = new Button { AutoSize = true };
-        private List<PeriodoTrabajado> _Periodos = new List<PeriodoTrabajado>();
-
-        private DateTime FechaInicial => new DateTime(FechaMostrada.Year, FechaMostrada.Month, 1);
-        private DateTime FechaFinal => FechaInicial.AddMonths(1).AddDays(-1);
-
+        /// <summary>
+        /// Constructor
+        /// </summary>
         public FGestionPeriodosTrabajados()
         {
-            Size = new System.Drawing.Size(900, 600);
-            _BPeriodo.Text = Properties.Resources.GestionarOtrosPeriodos;
-            _BComentario.Text = Properties.Resources.FGestionComentarioFecha_Comentario;
-            var barra = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 34 };
-            barra.Controls.AddRange(new Control[] { _BAnterior, _Cabecera, _BSiguiente, _BPeriodo, _BComentario });
-            Controls.Add(CtrlHorasTrabajadas);
-            Controls.Add(barra);
-            _BAnterior.Click += (s, e) => CambiarTrabajador(-1);
-            _BSiguiente.Click += (s, e) => CambiarTrabajador(1);
-            _BPeriodo.Click += (s, e) => CambiarPeriodo();
-            _BComentario.Click += (s, e) => { if (DiaSeleccionado.HasValue) EditarComentario(DiaSeleccionado.Value); };
-            CtrlHorasTrabajadas.CellDoubleClick += (s, e) => { if (DiaSeleccionado.HasValue) AbrirDia(DiaSeleccionado.Value); };
-            Load += (s, e) => ProcesarInformacionFichajes();
+            InitializeComponent();
         }
 
-        private DateTime? DiaSeleccionado => CtrlHorasTrabajadas.CurrentRow?.Tag as DateTime?;
+        #endregion
+
+        #region Propiedades publicas
+
+        public TRA_Trabajador Trabajador { get; set; }
+
+        public BDDataContext ConexionDatos { get; set; }
+
+        /// <summary>
+        /// Un día del mes que se muestra; por defecto, el mes actual
+        /// </summary>
+        public DateTime FechaMostrada { get; set; } = DateTime.Today;
+
+        public bool PermitirCambiarPeriodo { get; set; } = true;
+
+        public bool SoloLectura { get; set; }
+
+        public List<int> IdTrabajadores { get; set; }
+
+        /// <summary>
+        /// Si no es null, la fecha que se muestra para cada trabajador de IdTrabajadores
+        /// </summary>
+        public List<DateTime> FechasMostrar { get; set; }
+
+        public CtrlHorasTrabajadas CtrlHorasTrabajadas
+        {
+            get { return _CtrlHorasTrabajadas; }
+        }
+
+        #endregion
+
+        #region Metodos publicos
 
         /// <summary>
         /// Vuelve a procesar los fichajes del periodo mostrado desde la base de datos y los muestra. Los días con una
@@ -69,11 +72,11 @@ namespace Modulo_ControlPresencia
             if (rehacer.Count > 0)
                 ConexionDatos.SubmitChanges();
 
-            CtrlHorasTrabajadas.FichajesProcesados = Procesador.Procesar(Trabajador, FechaInicial, FechaFinal);
-            _Periodos = Procesador.Periodos(CtrlHorasTrabajadas.FichajesProcesados);
-            CtrlHorasTrabajadas.PeriodosTrabajados = _Periodos;
-            CtrlHorasTrabajadas.Mostrar(FechaInicial, FechaFinal);
-            _Cabecera.Text = Trabajador.NombreCompleto + "  " + FechaInicial.ToString("MMMM yyyy");
+            _CtrlHorasTrabajadas.FichajesProcesados = Procesador.Procesar(Trabajador, FechaInicial, FechaFinal);
+            _Periodos = Procesador.Periodos(_CtrlHorasTrabajadas.FichajesProcesados);
+            _CtrlHorasTrabajadas.PeriodosTrabajados = _Periodos;
+            _CtrlHorasTrabajadas.Mostrar(FechaInicial, FechaFinal);
+            _LCabecera.Values.Text = Trabajador.NombreCompleto + "  " + FechaInicial.ToString("MMMM yyyy");
             int posicion = IdTrabajadores?.IndexOf(Trabajador.IDPersona) ?? -1;
             _BAnterior.Enabled = posicion > 0;
             _BSiguiente.Enabled = posicion >= 0 && posicion < IdTrabajadores.Count - 1;
@@ -83,7 +86,7 @@ namespace Modulo_ControlPresencia
 
         public List<FichajeProcesado> GetFichajesProcesadosByFechaReferencia(DateTime fechaReferencia)
         {
-            return CtrlHorasTrabajadas.FichajesProcesados.Where(x => x.FechaReferencia == fechaReferencia.Date).OrderBy(x => x.Fecha).ToList();
+            return _CtrlHorasTrabajadas.FichajesProcesados.Where(x => x.FechaReferencia == fechaReferencia.Date).OrderBy(x => x.Fecha).ToList();
         }
 
         public List<PeriodoTrabajado> GetPeriodosByFechaReferencia(DateTime fechaReferencia)
@@ -96,23 +99,24 @@ namespace Modulo_ControlPresencia
             ConexionDatos.SubmitChanges();
         }
 
+        #endregion
+
+        #region Metodos privados
+
+        private List<PeriodoTrabajado> _Periodos = new List<PeriodoTrabajado>();
+
+        private DateTime FechaInicial => new DateTime(FechaMostrada.Year, FechaMostrada.Month, 1);
+
+        private DateTime FechaFinal => FechaInicial.AddMonths(1).AddDays(-1);
+
+        private DateTime? DiaSeleccionado => _CtrlHorasTrabajadas.CurrentRow?.Tag as DateTime?;
+
         private void CambiarTrabajador(int desplazamiento)
         {
             int posicion = IdTrabajadores.IndexOf(Trabajador.IDPersona) + desplazamiento;
             Trabajador = ConexionDatos.TRA_Trabajadors.First(x => x.IDPersona == IdTrabajadores[posicion]);
             if (FechasMostrar != null)
                 FechaMostrada = FechasMostrar[posicion];
-            ProcesarInformacionFichajes();
-        }
-
-        private void CambiarPeriodo()
-        {
-            using (FSeleccionarPeriodo f = new FSeleccionarPeriodo())
-            {
-                if (f.ShowDialog() == DialogResult.Cancel)
-                    return;
-                FechaMostrada = new DateTime(f.Agno, f.Mes, 15);
-            }
             ProcesarInformacionFichajes();
         }
 
@@ -129,7 +133,9 @@ namespace Modulo_ControlPresencia
             ConexionDatos.SubmitChanges();
         }
 
-        /// <summary>Abre la información del día: sus fichajes procesados, periodos y alternativas de su tipo de jornada.</summary>
+        /// <summary>
+        /// Abre la información del día: sus fichajes procesados, periodos y alternativas de su tipo de jornada
+        /// </summary>
         private void AbrirDia(DateTime dia)
         {
             PREA_Calendario calendario = Trabajador.CalendarioPresenciaAsociado ?? Trabajador.PerfilPresenciaAsociado?.CalendarioAsociado;
@@ -156,5 +162,49 @@ namespace Modulo_ControlPresencia
             }
             ProcesarInformacionFichajes();
         }
+
+        #endregion
+
+        #region Eventos
+
+        private void FGestionPeriodosTrabajados_Load(object sender, EventArgs e)
+        {
+            ProcesarInformacionFichajes();
+        }
+
+        private void _BAnterior_Click(object sender, EventArgs e)
+        {
+            CambiarTrabajador(-1);
+        }
+
+        private void _BSiguiente_Click(object sender, EventArgs e)
+        {
+            CambiarTrabajador(1);
+        }
+
+        private void _BPeriodo_Click(object sender, EventArgs e)
+        {
+            using (FSeleccionarPeriodo f = new FSeleccionarPeriodo())
+            {
+                if (f.ShowDialog() == DialogResult.Cancel)
+                    return;
+                FechaMostrada = new DateTime(f.Agno, f.Mes, 15);
+            }
+            ProcesarInformacionFichajes();
+        }
+
+        private void _BComentario_Click(object sender, EventArgs e)
+        {
+            if (DiaSeleccionado.HasValue)
+                EditarComentario(DiaSeleccionado.Value);
+        }
+
+        private void _CtrlHorasTrabajadas_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (DiaSeleccionado.HasValue)
+                AbrirDia(DiaSeleccionado.Value);
+        }
+
+        #endregion
     }
 }

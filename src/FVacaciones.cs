@@ -131,8 +131,7 @@ namespace Modulo_ControlPresencia
             row.Cells[Col_Year.Index].Value = anyo;
             row.Cells[Col_Dias.Index].Value = string.Format("{0:0.##}", Math.Round(dias, 3));
             // FirstOrDefault returns null if the type id is not in _ListaTipoVac, and reading
-            // Texto would then throw. The callers pass -2 after an insert, delete or edit without
-            // a type, so that id must resolve here too.
+            // Texto would then throw.
             row.Cells[Col_TipoVac.Index].Value = _ListaTipoVac.Where(x => (int)x.Valor == idTipoVac).FirstOrDefault().Texto;
 
             if (_Config.HorasVacaciones)

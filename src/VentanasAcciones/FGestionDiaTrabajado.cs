@@ -1,7 +1,7 @@
 using BD;
 using PGNucleo;
 using PGNucleo.Controles;
-using static PGNucleo.PGFContenedorCliente;
+using PGNucleo.PGFContenedorCliente;
 using ProcesadorFichajesLib;
 using System;
 using System.Collections.Generic;
@@ -72,7 +72,7 @@ namespace Modulo_ControlPresencia.VentanasAcciones
                 // The expected time is read by casting Teorico to FichajeReal, so a Teorico of any
                 // other type throws here. TipoIncidencia must also be non-null when Teorico is
                 // set.
-                txt.Titulo = string.Format(Properties.Resources.FGestionDiaTrabajado_FichajePor + " {0} " + Properties.Resources.FGestionDiaTrabajado_EsperadoALas + " {1} ", procesado.TipoIncidencia.Nombre, procesado.Teorico.Fecha.ToString("dd/MM/yyyy HH:mm"));
+                txt.Titulo = string.Format(Properties.Resources.FGestionDiaTrabajado_FichajePor + " {0} " + Properties.Resources.FGestionDiaTrabajado_EsperadoALas + " {1} ", procesado.TipoIncidencia.Nombre, ((FichajeReal)procesado.Teorico).Fecha.ToString("dd/MM/yyyy HH:mm"));
             }
             else
             {

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 using ProcesadorFichajesLib;
 using PGNucleo;
-using static PGNucleo.PGFContenedorCliente;
+using PGNucleo.PGFContenedorCliente;
 using BD;
 
 namespace Modulo_ControlPresencia.VentanasAcciones
@@ -117,8 +117,8 @@ namespace Modulo_ControlPresencia.VentanasAcciones
 
         public bool SoloLectura
         {
-            // The clock-in panel and the choice of alternative; the periods panel is display only.
-            set { _PGControlPanelGestion.SoloLectura = value; _AlternativaSeleccionada.Enabled = _BotonAplicar.Enabled = !value; }
+            // This only affects the clock-in panel. The periods panel is not touched.
+            set { _PGControlPanelGestion.SoloLectura = value; }
         }
 
         private PGTextoCompuesto GetInfoPeriodo(PeriodoTrabajado periodo)
@@ -149,7 +149,7 @@ namespace Modulo_ControlPresencia.VentanasAcciones
                                                 + " {0} " + global::Modulo_ControlPresencia.Properties.Resources.FGestionDiaTrabajado_EsperadoALas
                                                 + " {1} ",
                                                 procesado.TipoIncidencia.Nombre,
-                                                procesado.Teorico.Fecha.ToString("dd/MM/yyyy HH:mm"));
+                                                ((FichajeReal)procesado.Teorico).Fecha.ToString("dd/MM/yyyy HH:mm"));
             }
             else
             {

@@ -566,7 +566,6 @@ namespace BD
         public Tabla<PREA_HistoricoPerfilTrabajador> PREA_HistoricoPerfilTrabajadors => new Tabla<PREA_HistoricoPerfilTrabajador>(this);
         public Tabla<PREA_Grupo> PREA_Grupos => new Tabla<PREA_Grupo>(this);
         public Tabla<PREA_Grupo_Trabajador> PREA_Grupo_Trabajadors => new Tabla<PREA_Grupo_Trabajador>(this);
-        public Tabla<PREA_ControlPresencia_GrupoResponsabilidad> PREA_ControlPresencia_GrupoResponsabilidads => new Tabla<PREA_ControlPresencia_GrupoResponsabilidad>(this);
         public Tabla<PREA_TipoHora> PREA_TipoHoras => new Tabla<PREA_TipoHora>(this);
         public Tabla<PREA_Contador> PREA_Contadors => new Tabla<PREA_Contador>(this);
         public Tabla<PREA_TipoAccion> PREA_TipoAccions => new Tabla<PREA_TipoAccion>(this);
@@ -592,7 +591,6 @@ namespace BD
         public Tabla<PREA_TipoEventoNotificacion> PREA_TipoEventoNotificacions => new Tabla<PREA_TipoEventoNotificacion>(this);
         public Tabla<PREA_ReglaNotificacion> PREA_ReglaNotificacions => new Tabla<PREA_ReglaNotificacion>(this);
         public Tabla<DOC_Documento> DOC_Documentos => new Tabla<DOC_Documento>(this);
-        public Tabla<PLA_Zona> PLA_Zonas => new Tabla<PLA_Zona>(this);
         public Tabla<REC_Recurso> REC_Recursos => new Tabla<REC_Recurso>(this);
         public Tabla<VIR_Persona> VIR_Personas => new Tabla<VIR_Persona>(this);
         public Tabla<VIR_Huella> VIR_Huellas => new Tabla<VIR_Huella>(this);

@@ -214,7 +214,6 @@ namespace BD
         public IEnumerator<T> GetEnumerator() => _Contexto.Filas<T>().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
         public void InsertOnSubmit(T entidad) => _Contexto.Adjuntar(entidad);
-        public void InsertAllOnSubmit(IEnumerable<T> entidades) { foreach (var e in entidades.ToList()) InsertOnSubmit(e); }
         public void DeleteOnSubmit(T entidad) => _Contexto.Eliminar(entidad);
         public void DeleteAllOnSubmit(IEnumerable<T> entidades) { foreach (var e in entidades.ToList()) DeleteOnSubmit(e); }
     }

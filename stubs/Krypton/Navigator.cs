@@ -20,7 +20,6 @@ namespace ComponentFactory.Krypton.Navigator
         public bool LastVisibleSet { get; set; }
         public string UniqueName { get; set; }
         public Size AutoHiddenSlideSize { get; set; }
-        public string TextTitle { get => Text; set => Text = value; }
     }
 
     public class KryptonNavigator : TabControl, System.ComponentModel.ISupportInitialize

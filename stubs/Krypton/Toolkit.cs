@@ -104,7 +104,8 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         public KryptonLabel() { AutoSize = true; Values = new ValoresContenido(() => Text, t => Text = t, i => Image = i); }
         public ValoresContenido Values { get; }
-        public LabelStyle LabelStyle { get; set; }
+        LabelStyle _Estilo;
+        public LabelStyle LabelStyle { get => _Estilo; set { _Estilo = value; Font = new Font(Font, value == LabelStyle.BoldControl ? FontStyle.Bold : FontStyle.Regular); } }
     }
 
     public class KryptonWrapLabel : Label { }
@@ -139,13 +140,10 @@ namespace ComponentFactory.Krypton.Toolkit
         }
         public KryptonPanel Panel { get; }
         public ValoresContenido ValuesPrimary { get; }
-        public ValoresContenido ValuesSecondary { get; } = new ValoresContenido(() => "", t => { }, null);
         public bool HeaderVisibleSecondary { get; set; }
-        public bool HeaderVisiblePrimary { get => _Cabecera.Visible; set => _Cabecera.Visible = value; }
         public bool AllowButtonSpecToolTips { get; set; }
         public bool AutoCollapseArrow { get; set; }
         public HeaderStyle HeaderStylePrimary { get; set; }
-        public HeaderStyle HeaderStyleSecondary { get; set; }
         public PaletteBackStyle GroupBackStyle { get; set; }
         public EstiloPaleta StateCommon { get; } = new EstiloPaleta();
     }

@@ -9,7 +9,7 @@ using BD;
 using ProcesadorFichajesLib;
 using PAComun.Controles;
 using PGNucleo;
-using static PGNucleo.PGFContenedorCliente;
+using PGNucleo.PGFContenedorCliente;
 
 namespace PAComun.Clases
 {

@@ -72,7 +72,6 @@ namespace PAComun.ConfiguracionRecursosXML
     public class LectorZKTeco : PGConfiguracion
     {
         public string DireccionIP { get; set; }
-        public int Puerto { get; set; } = 4370;
     }
 }
 

@@ -109,15 +109,22 @@ namespace PGNucleo
     }
 }
 
-namespace PGNucleo
+namespace PGNucleo.PGFContenedorCliente
 {
-    /// <summary>The host's client container as the module reaches it statically.</summary>
-    public static class PGFContenedorCliente
+    /// <summary>The host's client container as the module reaches it statically (using PGNucleo.PGFContenedorCliente).</summary>
+    public static class IContenedorCliente
     {
-        public static class IContenedorCliente
-        {
-            public static PGLicencia Licencia { get; } = new PGLicencia();
-            public static PGSesion Sesion { get; } = new PGSesion();
-        }
+        public static PGLicencia Licencia { get; } = new PGLicencia();
+        public static PGSesion Sesion { get; } = new PGSesion();
+    }
+}
+
+namespace PGFContenedorCliente
+{
+    /// <summary>The same container by its qualified name, PGFContenedorCliente.IContenedorCliente, from any namespace.</summary>
+    public static class IContenedorCliente
+    {
+        public static PGNucleo.PGLicencia Licencia => PGNucleo.PGFContenedorCliente.IContenedorCliente.Licencia;
+        public static PGNucleo.PGSesion Sesion => PGNucleo.PGFContenedorCliente.IContenedorCliente.Sesion;
     }
 }

@@ -96,7 +96,6 @@ namespace PGNucleo
         public void SetTitulo(Control c, string titulo) { if (c is PGControlPanelGestion p) p.Titulo = titulo; else _ToolTip.ToolTipTitle = titulo; }
         public void SetTexto(Control c, string texto) { _ToolTip.SetToolTip(c, texto); }
         public void SetImagen(Control c, Image imagen) { if (c is ButtonBase b && b.Image == null) b.Image = imagen; }
-        public void SetDescripcion(Control c, string texto) { _ToolTip.SetToolTip(c, texto); }
     }
 
     public class PGVentanaCliente : PGVentana { }

@@ -124,25 +124,9 @@ namespace ProcesadorFichajesLib
     }
 }
 
-namespace ProcesadorFichajesLib.Config
-{
-    /// <summary>Default tolerances, in minutes, around an expected punch.</summary>
-    public static class ToleranciasPorDefecto
-    {
-        public const int MinutosAntes = 60;
-        public const int MinutosDespues = 60;
-    }
-}
-
-namespace ProcesadorFichajesLib.Datos
-{
-    /// <summary>A worker's processed punches and worked periods of an interval.</summary>
-    public class ResultadoProcesado
-    {
-        public List<FichajeProcesado> Fichajes { get; set; } = new List<FichajeProcesado>();
-        public List<PeriodoTrabajado> Periodos { get; set; } = new List<PeriodoTrabajado>();
-    }
-}
+// Namespaces the module imports (FConfiguracion.7.cs) and uses nothing from.
+namespace ProcesadorFichajesLib.Config { class _Espacio { } }
+namespace ProcesadorFichajesLib.Datos { class _Espacio { } }
 
 namespace CtrlHorasTrabajadasLib
 {
