@@ -47,6 +47,7 @@ namespace Pruebas
             var avisos = EnConfiguracion(d =>
             {
                 var gc = Campos(d);
+                Assert.DoesNotContain(gc.Configuracion, c => c is GestorClase.CampoLista);
                 gc["Nombre"].Valor = "Nocturnas"; gc["Codigo"].Valor = "HNO"; gc["FactorCorreccion"].Valor = 1.25m;
                 gc["Cont_Nombre"].Valor = "Contador de nocturnas"; gc["Cont_Codigo"].Valor = "C_HNO";
                 return true;

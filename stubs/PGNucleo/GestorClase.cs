@@ -193,13 +193,13 @@ namespace PGNucleo
             return correcto;
         }
 
-        /// <summary>One field per public property of the bound type, with the Combo and Obligatorio attributes applied.</summary>
+        /// <summary>One field per public property of the bound type, an entity's associations aside, with the Combo and Obligatorio attributes applied.</summary>
         public void RegenerarConfiguracionDefecto()
         {
             Configuracion.Clear();
             var tipo = TipoOrigen;
             if (tipo == null) return;
-            foreach (var p in tipo.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanRead && p.GetIndexParameters().Length == 0 && p.GetCustomAttribute<BrowsableAttribute>()?.Browsable != false))
+            foreach (var p in tipo.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanRead && p.GetIndexParameters().Length == 0 && p.GetCustomAttribute<BrowsableAttribute>()?.Browsable != false && p.GetCustomAttribute<BD.AsociacionAttribute>() == null))
             {
                 var t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
                 var combo = p.GetCustomAttribute<Combo>();
