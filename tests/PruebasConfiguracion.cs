@@ -44,16 +44,20 @@ namespace Pruebas
         [Fact]
         public void UnTipoDeHoraNuevoSeGuardaConSuContadorYLosDelSistemaNoSeEliminan()
         {
+            var dialogos = new List<GestorClase>();
             var avisos = EnConfiguracion(d =>
             {
                 var gc = Campos(d);
                 Assert.DoesNotContain(gc.Configuracion, c => c is GestorClase.CampoLista);
                 gc["Nombre"].Valor = "Nocturnas"; gc["Codigo"].Valor = "HNO"; gc["FactorCorreccion"].Valor = 1.25m;
-                gc["Cont_Nombre"].Valor = "Contador de nocturnas"; gc["Cont_Codigo"].Valor = "C_HNO";
+                gc["Cont_Nombre"].Valor = dialogos.Count == 0 ? "" : "Contador de nocturnas"; gc["Cont_Codigo"].Valor = "C_HNO";
+                dialogos.Add(gc);
                 return true;
             }, p => true, v =>
             {
                 var panel = Buscar<PGControlPanelGestion>(v, "_PGPanelTipoHora");
+                Lanzar(panel, "BotonNuevoPulsado");
+                Assert.NotNull(dialogos[0]["Cont_Nombre"].Error);
                 Lanzar(panel, "BotonNuevoPulsado");
                 Lanzar(panel, "BotonNuevoPulsado");
                 Seleccionar(Buscar<PGDataGridEnPanel>(v, "_DGVTipoHora"), t => ((PREA_TipoHora)t).ID == -1);

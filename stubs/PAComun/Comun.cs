@@ -126,10 +126,7 @@ namespace PAComun.Controles
             var gc = new GestorClase();
             gc.Configuracion.Add(new GestorClase.CampoTexto("Nombre", "Nombre", "Nombre del grupo", false) { ValorInicial = actual, Obligatorio = true });
             using (var d = new PGDialogoModal())
-            {
-                d.OnAceptar += s => gc.ValidarCampos();
                 return d.Mostrar("Grupo", "", gc) ? Convert.ToString(gc["Nombre"].Valor) : null;
-            }
         }
 
         void Nuevo()

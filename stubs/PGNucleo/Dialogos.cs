@@ -77,9 +77,11 @@ namespace PGNucleo
                 Math.Max(pantalla.Top, Math.Min(centro.Y - ventana.Height / 2, pantalla.Bottom - ventana.Height)));
         }
 
-        /// <summary>Runs the OnAceptar handlers; any false keeps the dialog open.</summary>
+        /// <summary>Checks the required fields of the field editor shown, then runs the OnAceptar handlers; an empty
+        /// required field or any false keeps the dialog open.</summary>
         bool Aceptar()
         {
+            if (Control is GestorClase gc && !gc.ValidarCampos()) return false;
             if (OnAceptar == null) return true;
             return OnAceptar.GetInvocationList().Cast<Delegate_General>().All(d => d(this));
         }

@@ -628,10 +628,7 @@ namespace PGNucleo
                 gc.RegenerarConfiguracionDefecto();
                 gc.EscribirDatosEnControles();
                 using (var d = new PGDialogoModal())
-                {
-                    d.OnAceptar += s => gc.ValidarCampos();
                     if (!d.Mostrar(Etiqueta, TextoAyuda, gc)) return;
-                }
                 gc.LeerDatosDeControles();
                 Lista.Add(item);
                 CambiadoPorUsuario(Lista);
