@@ -75,7 +75,7 @@ namespace Modulo_ControlPresencia
 
         public override void EjecutarAccion(int? idEntidad, PGVentanaCliente ventana)
         {
-            BDDataContext bd = new BDDataContext();
+            using BDDataContext bd = new BDDataContext();
 
             TRA_Trabajador trabajador = bd.TRA_Trabajadors.FirstOrDefault(x => x.IDPersona == idEntidad.Value);
             if (trabajador == null)
@@ -104,8 +104,8 @@ namespace Modulo_ControlPresencia
             PREA_Grupo_Trabajador grupo_trabajador = trabajador.PREA_Grupo_Trabajador;
             if (grupo_trabajador == null)
             {
-                // A new group link is queued for insert now; it is written on any later
-                // SubmitChanges even if the dialog leaves it without a group.
+                // A new group link is queued for insert now; it is dropped again below if the
+                // dialog leaves it without a group.
                 grupo_trabajador = new PREA_Grupo_Trabajador();
                 grupo_trabajador.TRA_Trabajador = bd.TRA_Trabajadors.First(x => x.IDPersona == idEntidad.Value);
                 bd.PREA_Grupo_Trabajadors.InsertOnSubmit(grupo_trabajador);
@@ -168,7 +168,13 @@ namespace Modulo_ControlPresencia
                 {
                     grupo_trabajador.PREA_Grupo = gc["IDGrupo"].Valor as PREA_Grupo;
                     grupo_trabajador.EsResponsable = (bool)gc["EsResponsable"].Valor;
-                }                
+                }
+                else
+                {
+                    // Without a group the link is removed, or not inserted when it is new.
+                    bd.PREA_Grupo_Trabajadors.DeleteOnSubmit(grupo_trabajador);
+                    grupo_trabajador.TRA_Trabajador = null;
+                }
             }
 
             dialogo.Dispose();
@@ -198,9 +204,8 @@ namespace Modulo_ControlPresencia
                             return;
                         }
 
-                        // The passed limit is one day later than the one shown: 5 March gives 6
-                        // March 23:59:59.
-                        trabajador.DesasignarPerfilPresencia(bd, _FechaCambioPerfil.Date.AddDays(2).AddSeconds(-1));
+                        // The passed limit is the one shown: 5 March gives 5 March 23:59:59.
+                        trabajador.DesasignarPerfilPresencia(bd, _FechaCambioPerfil.Date.AddDays(1).AddSeconds(-1));
                     }
                     else
                     {

@@ -119,38 +119,43 @@ namespace Modulo_ControlPresencia
                     trabajadorSinPerfil = true;
                 }
 
-                FGestionPeriodosTrabajados Ventana = new FGestionPeriodosTrabajados();
-
-                // The window receives the ids of the current result list as well as the loaded
-                // worker.
-                Ventana.IdTrabajadores = IdentificadoresResultado;
-                // A null date list lets the window fall back to its own default period, the
-                // current one going by this action's name.
-                Ventana.FechasMostrar = null;
-                Ventana.Trabajador = ERestriccionTrabajador.TrabajadorActual;
-                Ventana.ConexionDatos = ERestriccionTrabajador.DC;
-                // A worker shown with a borrowed profile opens read-only, so nothing is recorded
-                // against a profile that is deleted right after.
-                Ventana.SoloLectura = trabajadorSinPerfil;
-
-                PGDialogoModal Dialogo = new PGDialogoModal();
-                Dialogo.Modo = PGDialogoModal.TModo.SoloGuardarCancelar;
-
-                // GuardarCambios runs only when the dialog returns true; cancelling leaves the
-                // window's changes unsaved, but the temporary profile is still removed below.
-                if (Dialogo.Mostrar(Properties.Resources.FGestionIncidencias_FichajesDe + ERestriccionTrabajador.TrabajadorActual.PAC_Persona.NombreCompleto, "", Ventana))
-                    Ventana.GuardarCambios();
-
-                Dialogo.Dispose();
-
-                // Undo the temporary profile in the reverse order it was created: mark the row for
-                // deletion, detach it from the worker, then submit. This cleanup is skipped if
-                // anything above throws, leaving the borrowed link stored.
-                if (trabajadorSinPerfil)
+                try
                 {
-                    ERestriccionTrabajador.DC.PREA_Perfil_Trabajadors.DeleteOnSubmit(ERestriccionTrabajador.TrabajadorActual.PREA_Perfil_Trabajador);
-                    ERestriccionTrabajador.TrabajadorActual.PREA_Perfil_Trabajador = null;
-                    ERestriccionTrabajador.DC.SubmitChanges();
+                    FGestionPeriodosTrabajados Ventana = new FGestionPeriodosTrabajados();
+
+                    // The window receives the ids of the current result list as well as the loaded
+                    // worker.
+                    Ventana.IdTrabajadores = IdentificadoresResultado;
+                    // A null date list lets the window fall back to its own default period, the
+                    // current one going by this action's name.
+                    Ventana.FechasMostrar = null;
+                    Ventana.Trabajador = ERestriccionTrabajador.TrabajadorActual;
+                    Ventana.ConexionDatos = ERestriccionTrabajador.DC;
+                    // A worker shown with a borrowed profile opens read-only, so nothing is recorded
+                    // against a profile that is deleted right after.
+                    Ventana.SoloLectura = trabajadorSinPerfil;
+
+                    PGDialogoModal Dialogo = new PGDialogoModal();
+                    Dialogo.Modo = PGDialogoModal.TModo.SoloGuardarCancelar;
+
+                    // GuardarCambios runs only when the dialog returns true; cancelling leaves the
+                    // window's changes unsaved, but the temporary profile is still removed below.
+                    if (Dialogo.Mostrar(Properties.Resources.FGestionIncidencias_FichajesDe + ERestriccionTrabajador.TrabajadorActual.PAC_Persona.NombreCompleto, "", Ventana))
+                        Ventana.GuardarCambios();
+
+                    Dialogo.Dispose();
+                }
+                finally
+                {
+                    // Undo the temporary profile in the reverse order it was created: mark the row for
+                    // deletion, detach it from the worker, then submit. This cleanup also runs when
+                    // anything above throws, so the borrowed link is removed then too.
+                    if (trabajadorSinPerfil)
+                    {
+                        ERestriccionTrabajador.DC.PREA_Perfil_Trabajadors.DeleteOnSubmit(ERestriccionTrabajador.TrabajadorActual.PREA_Perfil_Trabajador);
+                        ERestriccionTrabajador.TrabajadorActual.PREA_Perfil_Trabajador = null;
+                        ERestriccionTrabajador.DC.SubmitChanges();
+                    }
                 }
             }
         }
@@ -619,7 +624,7 @@ namespace Modulo_ControlPresencia
         public override void EjecutarAccion(int? idEntidad, PGVentanaCliente ventana)
         {
             // comprobamos que tiene permiso para hacer esto
-            BDDataContext DC = new BDDataContext();
+            using BDDataContext DC = new BDDataContext();
             // The user passes only when the session worker belongs to at least one responsibility
             // group; an empty list means no rights at all and stops the action.
             List<PREA_ControlPresencia_GrupoResponsabilidad> tmp = PermisosPresencia.DaListaGruposResponsabilidad(DC, PermisosPresencia.DaTrabajadorSesion(DC, null));

@@ -185,10 +185,10 @@ namespace Modulo_ControlPresencia
                     lista.RemoveAll(x => x.Calendario == BD_Calendario.TipoCalendario.Perfil);
                 }
             }
-            else if (_CalendarioPerfilVisible)
+            else if (_CalendarioPerfilVisible && _Trabajador.PerfilPresenciaAsociado != null)
             {
-                // Profile-only view uses the profile's calendar and needs the worker to have a
-                // profile assigned.
+                // Profile-only view uses the profile's calendar; a worker without a profile has
+                // none, so the list stays empty.
                 lista = BD_Calendario.CrearListaJornadasPerfilSedeCentro(_DC, _Trabajador.PerfilPresenciaAsociado.CalendarioAsociado, _CalendarioPresencia.FechaInicio.Year, _Configuracion.LimiteAñosAsignacion);
             }
 

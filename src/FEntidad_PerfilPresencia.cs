@@ -287,8 +287,8 @@ namespace Modulo_ControlPresencia
                     if (D.Mostrar(Resources.FEntidad_PerfilPresencia_SeleccioneLaSede, Resources.FEntidad_PerfilPresencia_SeleccioneLaSedeALaQueSeAsignaraElNuevoPerfil, gc))
                     {
                         _Sede = (gc["sede"].Valor as PREA_Sede); //se que es correcto porque es obligatorio
-                        D.Dispose();
                     }
+                    D.Dispose();
                 }
             }
             else
@@ -798,7 +798,7 @@ namespace Modulo_ControlPresencia
                     return;
 
                 //se elimina el trabajador del perfil
-                Trab.DesasignarPerfilPresencia(MiEntidad.DC, f.Date.AddDays(2).AddSeconds(-1));
+                Trab.DesasignarPerfilPresencia(MiEntidad.DC, f.Date.AddDays(1).AddSeconds(-1));
             }
 
             RellenarListaTrabajadores();

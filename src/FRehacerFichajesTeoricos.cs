@@ -58,8 +58,9 @@ namespace Modulo_ControlPresencia
             }
 
             // A new context for each run means changes tracked by an earlier run are not submitted
-            // again.
+            // again; the earlier one is released.
             _Detener = false;
+            _DC?.Dispose();
             _DC = new BDDataContext();
             DateTime Desde = _FechaDesde.Value.Date;
 
@@ -74,6 +75,8 @@ namespace Modulo_ControlPresencia
             _ProgresoTotal.Value = 0;
 
             _LFin.Visible = false;
+            // The start button stays off while the run lasts, so no second run replaces the context.
+            _BRehacer.Enabled = false;
 
             // Work runs on the UI thread, so DoEvents is what repaints the bars and lets a Stop
             // click set _Detener.
@@ -100,12 +103,15 @@ namespace Modulo_ControlPresencia
                         Trabajador.ActualizarFichajesTeoricosDia(_DC, Dia);
                         _Progreso.Increment(1);
                     }
-                    // Each worker's days are submitted together. Any exception for a worker is
-                    // swallowed, and the run moves on to the next one.
+                    // Each worker's days are submitted together. An error is shown and ends the run,
+                    // since its changes stay pending in the context.
                     _DC.SubmitChanges();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    PGMessageBox.Error(ex.Message);
+                    _BRehacer.Enabled = true;
+                    return;
                 }
                 finally
                 {
@@ -115,6 +121,7 @@ namespace Modulo_ControlPresencia
             }
 
             // This is shown after cancelling as well as after a full run.
+            _BRehacer.Enabled = true;
             _LFin.Visible = true;
         }
 
@@ -147,6 +154,7 @@ namespace Modulo_ControlPresencia
             {
                 components.Dispose();
             }
+            if (disposing) _DC?.Dispose();
             base.Dispose(disposing);
         }
 

@@ -62,6 +62,25 @@ namespace Pruebas
             Con(d => { perfil = perfil ?? Campos(d)["IDPerfil"]?.Valor; return true; }, p => true, () => Ejecutar<Accion_AsociarPerfilPresencia>(2));
             Assert.Equal("General", (perfil as PREA_Perfil)?.Nombre);
             Assert.Equal(1, Leer("SELECT IDPerfil FROM PREA_Perfil_Trabajador WHERE IDTrabajador = 2"));
+            Assert.Throws<PGExcepcion_ElementoNoEncontrado>(() => Ejecutar<Accion_AsociarPerfilPresencia>(999));
+        }
+
+        [Fact]
+        public void QuitarElPerfilYElGrupoPorLaAccionTerminaLaAsignacionElDiaConfirmadoYQuitaElGrupo()
+        {
+            TRA_Trabajador luis = null;
+            var mensajes = Con(d =>
+            {
+                var gc = Campos(d);
+                if (gc["Fecha"] != null) { gc["Fecha"].Valor = DateTime.Today; return true; }
+                luis = ((PREA_Grupo)gc["IDGrupo"].Valor).PREA_Grupo_Trabajadors.Single(g => g.IDTrabajador == 2).TRA_Trabajador;
+                gc["IDPerfil"].Valor = null; gc["IDGrupo"].Valor = null;
+                return true;
+            }, p => true, () => Ejecutar<Accion_AsociarPerfilPresencia>(2));
+            // The licence refuses to store it; what would be stored is what the person confirmed.
+            Assert.Contains(mensajes, m => m.StartsWith("Se ha excedido"));
+            Assert.Equal(DateTime.Today.AddDays(1).AddSeconds(-1), luis.PREA_HistoricoPerfilTrabajadors.Single().FechaFin);
+            Assert.Null(luis.PREA_Grupo_Trabajador);
         }
 
         [Fact]
@@ -71,6 +90,7 @@ namespace Pruebas
             AlAbrir<PGVisorInformes>(visor => { filas = visor.Resultados; visor.Close(); });
             Ejecutar<Accion_HistoricoAsociacionPerfilPresencia>(1);
             Assert.Equal("General", filas.Rows.Cast<DataRow>().Single()["Perfil"]);
+            Assert.Throws<PGExcepcion_ElementoNoEncontrado>(() => Ejecutar<Accion_HistoricoAsociacionPerfilPresencia>(999));
         }
 
         [Fact]
@@ -86,7 +106,14 @@ namespace Pruebas
             Assert.Equal(-1, Leer("SELECT IDTipoJornada FROM PREA_DiasCalendario WHERE IDCalendario = 4 AND Fecha = @p0", dia));
 
             bool soloLectura = false;
-            Con(d => { soloLectura = Buscar<PACalendarioPresencia>((Control)d.Control).SoloLectura; return false; }, p => true, () => Ejecutar<Accion_CalendarioTrabajador>(3));
+            Con(d =>
+            {
+                var calendario = Buscar<PACalendarioPresencia>((Control)d.Control);
+                soloLectura = calendario.SoloLectura;
+                // Without a profile, the profile view alone shows no days.
+                Lanzar(calendario, "MostrarCalendarioTrabajadorModificado", false);
+                return false;
+            }, p => true, () => Ejecutar<Accion_CalendarioTrabajador>(3));
             Assert.True(soloLectura);
             Assert.Equal(0L, Leer("SELECT COUNT(*) FROM PREA_Perfil_Trabajador WHERE IDTrabajador = 3"));
             Assert.Single(Con(d => true, p => true, () => Ejecutar<Accion_CalendarioTrabajador>(999)));
@@ -186,6 +213,7 @@ namespace Pruebas
                 dc.PREA_FichajeTeoricos.DeleteAllOnSubmit(dc.PREA_FichajeTeoricos.Where(f => f.IDTrabajador == 2 && f.Fecha >= hoy).ToList());
                 dc.SubmitChanges();
             }
+            bool? activoDurante = null;
             Con(d =>
             {
                 if (d.Control is ListaEntidades lista)
@@ -198,9 +226,16 @@ namespace Pruebas
                 var rehacer = (FRehacerFichajesTeoricos)d.Control;
                 Pulsar(Buscar<ComponentFactory.Krypton.Toolkit.KryptonButton>(rehacer, "_BTrabajadores"));
                 Buscar<ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker>(rehacer).Value = hoy;
-                Pulsar(Buscar<ComponentFactory.Krypton.Toolkit.KryptonButton>(rehacer, "_BRehacer"));
+                var boton = Buscar<ComponentFactory.Krypton.Toolkit.KryptonButton>(rehacer, "_BRehacer");
+                // While the run lasts, the start button cannot be pressed again.
+                var reloj = new Timer { Interval = 1 };
+                reloj.Tick += (s, e) => { reloj.Stop(); activoDurante = boton.Enabled; };
+                reloj.Start();
+                Pulsar(boton);
+                Assert.True(boton.Enabled);
                 return true;
             }, p => true, () => Ejecutar<Accion_RehacerFichajesTeoricos>(1));
+            Assert.False(activoDurante);
             var laborables = (long)Leer("SELECT COUNT(*) FROM PREA_DiasCalendario WHERE IDCalendario = 2 AND Fecha >= @p0", hoy);
             Assert.Equal(laborables * 2, Leer("SELECT COUNT(*) FROM PREA_FichajeTeorico WHERE IDTrabajador = 2 AND Fecha >= @p0", hoy));
         }
@@ -267,6 +302,7 @@ namespace Pruebas
                         return true;
                 }
             }, p => true, () => Ejecutar<Accion_CambioTurnos>(1));
+            Assert.Single(Con(d => true, p => true, () => Ejecutar<Accion_CambioTurnos>(999)));
             Assert.Equal(DBNull.Value, Leer("SELECT IDTipoJornada FROM PREA_DiasCalendario WHERE IDCalendario = 4 AND Fecha = @p0", x));
             Assert.Equal(1, Leer("SELECT IDTipoJornada FROM PREA_DiasCalendario WHERE IDCalendario = 5 AND Fecha = @p0", y));
             Assert.Equal(1L, Leer("SELECT COUNT(*) FROM PREA_IntercambioTurno WHERE IDTrabajador = 1 AND IDTrabajadorCambio = 2"));

@@ -83,14 +83,10 @@ namespace BD
             if (calendario == null) PREA_Calendarios.Add(new PREA_Calendario { Descripcion = "Calendario de " + NombreCompleto });
         }
 
-        /// <summary>
-        /// Ends the current assignment and removes the link to the profile. The callers pass the end of the day after the
-        /// last valid day (and tell the person the end of the last valid day), so the assignment ends one day earlier.
-        /// </summary>
+        /// <summary>Ends the current assignment at the limit (the last second of the last valid day) and removes the link to the profile.</summary>
         public void DesasignarPerfilPresencia(BDDataContext dc, DateTime limite)
         {
-            var hasta = limite.AddDays(-1);
-            foreach (var h in PREA_HistoricoPerfilTrabajadors.Where(h => h.FechaFin == null || h.FechaFin > hasta).ToList()) h.FechaFin = hasta;
+            foreach (var h in PREA_HistoricoPerfilTrabajadors.Where(h => h.FechaFin == null || h.FechaFin > limite).ToList()) h.FechaFin = limite;
             var enlace = PREA_Perfil_Trabajador;
             if (enlace != null) { dc.PREA_Perfil_Trabajadors.DeleteOnSubmit(enlace); PREA_Perfil_Trabajador = null; }
         }
