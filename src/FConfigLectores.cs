@@ -298,6 +298,7 @@ namespace Modulo_ControlPresencia
             {
                 PGMessageBox.Avisar(Properties.Resources.FVirdiConfig_NoSeHaDetectadoNingpnLectorDeHuellaConectadoAl_Etc);
                 _Cerrojo = false;
+                lector.FinalizarLibreriaLector();
                 return;
             }
 
@@ -840,7 +841,8 @@ namespace Modulo_ControlPresencia
 
             if (this.Persona.ZK_ProfaceX_Personas.First().UsaPalma == false)
             {
-                DC.ZK_ProfaceX_Biometrics.DeleteAllOnSubmit(DC.ZK_ProfaceX_Biometrics.Where(x => x.IDPersona == Persona.ID));
+                // The face templates (type 9) stay while the face is still used.
+                DC.ZK_ProfaceX_Biometrics.DeleteAllOnSubmit(DC.ZK_ProfaceX_Biometrics.Where(x => x.IDPersona == Persona.ID && x.Tipo != "9"));
             }            
         }
 

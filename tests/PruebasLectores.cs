@@ -31,8 +31,10 @@ namespace Pruebas
         [Fact]
         public void LosAjustesDeCadaLectorSeGuardanYSeVenAlVolverAAbrir()
         {
+            Leer("INSERT INTO ZK_ProfaceX_Biometric (IDPersona, Tipo, Plantilla) VALUES (@p0, '9', 'cara'), (@p0, '8', 'palma')", 1);
             Lectores(1, f =>
             {
+                Pagina(f, "_GCZKTecoProfaceX")["UsaPalma"].Valor = false;
                 Pagina(f, "_GCKimaldi")["FichaConHuella"].Valor = 0;
                 Pagina(f, "_GCVirdi")["FichajeConPIN"].Valor = true;
                 var zk = Pagina(f, "_GCZKTeco");
@@ -45,6 +47,8 @@ namespace Pruebas
             Assert.Equal(true, Leer("SELECT FichajeConPIN FROM VIR_Persona WHERE IDPersona = 1"));
             Assert.Equal(139, Leer("SELECT EstiloVerificacion FROM ZK_Persona WHERE IDPersona = 1"));
             Assert.Equal(true, Leer("SELECT EsAdministrador FROM ZK_ProfaceX_Persona WHERE IDPersona = 1"));
+            // Leaving the palm removes the palm templates only; the face ones stay.
+            Assert.Equal("9", Leer("SELECT string_agg(Tipo, ',') FROM ZK_ProfaceX_Biometric WHERE IDPersona = 1"));
             Assert.Equal(1, Leer("SELECT ModoIdentificacion FROM SUP_Persona WHERE IDPersona = 1"));
 
             bool abierto = false;
