@@ -334,8 +334,7 @@ namespace Modulo_ControlPresencia
             else
                 titulo = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_EditandoTipoDeIncidencia;
 
-            // The handler is attached on every opening of the dialog and is not detached here, so
-            // one entity edited several times ends up with several subscriptions.
+            // The handler is attached on every opening of the dialog and detached once it closes.
             t.PropertyChanged += new PropertyChangedEventHandler(t_PropertyChanged);
 
             // Holds the action id as it was before editing; any property change on the entity
@@ -474,6 +473,7 @@ namespace Modulo_ControlPresencia
 
             bool res = pgdm.Mostrar(titulo, "", gc);
             pgdm.Dispose();
+            t.PropertyChanged -= t_PropertyChanged;
 
             return res;
         }

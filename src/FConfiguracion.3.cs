@@ -45,8 +45,8 @@ namespace Modulo_ControlPresencia
             {
                 try
                 {
-                    // Module 11000 holds this module's configuration; any failure while writing is
-                    // silently ignored and the code size is left unchanged.
+                    // Module 11000 holds this module's configuration; a failure while writing is
+                    // shown and the code size is left unchanged.
                     PGT_Modulo pgt_Modulo = this._DC.PGT_Modulos.FirstOrDefault(x => x.ID == 11000);
                     ExtensionBD.EscribirConfiguracion(pgt_Modulo, (PGConfiguracion)(this._GCParametosGlobales.Objeto as ConfiguracionModuloPresencia));
                     // Cached code size is refreshed only after the configuration was written
@@ -55,6 +55,7 @@ namespace Modulo_ControlPresencia
                 }
                 catch
                 {
+                    PGMessageBox.Avisar(global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_ErrorActualizandoLaInformacionEnLaBaseDeDatosC_Etc);
                 }
             }
         }

@@ -232,11 +232,11 @@ namespace Modulo_ControlPresencia
             TipoIncidencia = marca.Marca != null ? marca.Marca.PREA_TipoIncidencia : null;
             Desplazamiento = marca.Marca != null ? marca.Marca.Minutos : 0;
             IdGrupo = marca.IDMiGrupo;
-            MinutosAsignacionPRE = marca.Marca.MinutosAsignacionPRE;
-            MinutosAsignacionPOST = marca.Marca.MinutosAsignacionPOST;
-            TipoHoraPrevioJornada = marca.Marca.IDTipoHoraPrevioJornadaPREA_TipoHora;
-            TipoHoraFueraJornada = marca.Marca.IDTipoHoraFueraJornadaPREA_TipoHora;
-            Automatico =  marca.Marca.Automatico ?? false;
+            MinutosAsignacionPRE = marca.Marca != null ? marca.Marca.MinutosAsignacionPRE : 30;
+            MinutosAsignacionPOST = marca.Marca != null ? marca.Marca.MinutosAsignacionPOST : 30;
+            TipoHoraPrevioJornada = marca.Marca != null ? marca.Marca.IDTipoHoraPrevioJornadaPREA_TipoHora : null;
+            TipoHoraFueraJornada = marca.Marca != null ? marca.Marca.IDTipoHoraFueraJornadaPREA_TipoHora : null;
+            Automatico =  marca.Marca?.Automatico ?? false;
         }
     }
 

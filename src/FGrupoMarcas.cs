@@ -205,6 +205,8 @@ namespace Modulo_ControlPresencia
 				ListaTiposHora = this.ListaTiposHora
 			};
 			CambiosMarca cambiosMarca = new CambiosMarca();
+			// A form opened without a group creates it here, as the GrupoMarcas property does.
+			_GrupoMarcas ??= new CambiosGrupo();
 			// A new mark takes the current group's id so that it passes the group filter once it
 			// is added to the shared list.
 			cambiosMarca.IdGrupo = _GrupoMarcas.Identificador;

@@ -27,8 +27,8 @@ namespace Modulo_ControlPresencia
 				_CambiosMarca.Desplazamiento = (Fecha.Hour * 60) + (Fecha.Minute) + int.Parse(GestorClase["DiasSiguientes"].Valor.ToString()) * 1440;
 				_CambiosMarca.TipoIncidencia = (BD.PREA_TipoIncidencia)GestorClase["tipoIncidencia"].Valor;
 				_CambiosMarca.TipoHora = (BD.PREA_TipoHora)GestorClase["tipoHora"].Valor;
-				_CambiosMarca.MinutosAsignacionPRE = int.Parse(GestorClase["AsignacionPRE"].Valor.ToString());
-				_CambiosMarca.MinutosAsignacionPOST = int.Parse(GestorClase["AsignacionPOST"].Valor.ToString());
+				_CambiosMarca.MinutosAsignacionPRE = MinutosAsignacionPRE;
+				_CambiosMarca.MinutosAsignacionPOST = MinutosAsignacionPOST;
 				_CambiosMarca.TipoHoraPrevioJornada = (BD.PREA_TipoHora)GestorClase["tipoHoraPrevioJornada"].Valor;
 				_CambiosMarca.TipoHoraFueraJornada = (BD.PREA_TipoHora)GestorClase["tipoHoraFueraJornada"].Valor;
 				_CambiosMarca.Automatico = (bool)GestorClase["Automatico"].Valor;

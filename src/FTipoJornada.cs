@@ -129,7 +129,7 @@ namespace Modulo_ControlPresencia
 
 
             // Control de los campos sólo lecuras
-            if (_TipoJornada.TipoJornada.Modificable)
+            if (_TipoJornada == null || _TipoJornada.TipoJornada.Modificable)
             {
                 GestorClase["Nombre"].SoloLectura = false;
                 GestorClase["DiaCompleto"].SoloLectura = false;
@@ -320,19 +320,19 @@ namespace Modulo_ControlPresencia
                 if (dialogo.Mostrar(Resources.FTipoJornada_GestionandoMarcas, "", formulario))
                 {
                     // An alternative may have no marks, but only one such alternative is allowed
-                    // per workday type. The check uses the marks that were loaded, not the pending
-                    // changes, when it decides which other groups are empty.
+                    // per workday type. The check uses the pending changes of groups and marks when
+                    // it decides which other groups are empty.
                     if (!formulario.ListaCambiosMarcas.Any(x => x.IdGrupo == formulario.GrupoMarcas.Identificador))
                     {
                         // Lista de marcas vacía -> Comprobar si otro grupo del mismo tipo de jornada tampoco tiene marcas
-                        if (_ListaGrupos.Any(x => x.IdMiTipoJornada == _TipoJornada.Identificador && x.Identificador != formulario.GrupoMarcas.Identificador && !_ListaMiMarcas.Select(y => y.IDMiGrupo).Contains(x.Identificador)))
+                        if (_ListaCambiosGrupos.Any(x => x.IdTipoJornada == _TipoJornada.Identificador && x.Accion != CambiosMarca.TipoAccion.Eliminar && x.Identificador != formulario.GrupoMarcas.Identificador && !_ListaCambiosMarcas.Any(y => y.IdGrupo == x.Identificador && y.Accion != CambiosMarca.TipoAccion.Eliminar)))
                         {
                             PGMessageBox.Error(Resources.EsteTipoDeJornadaYaTieneOtraAlternativaSinMarcasDefinidas);
                             return;
                         }
                     }
                     else if (formulario.ListaCambiosMarcas.Where(x => x.IdGrupo == formulario.GrupoMarcas.Identificador).Count(x => x.Accion != CambiosMarca.TipoAccion.Eliminar) == 0 &&
-                             _ListaGrupos.Any(x => x.IdMiTipoJornada == _TipoJornada.Identificador && x.Identificador != formulario.GrupoMarcas.Identificador && !_ListaMiMarcas.Select(y => y.IDMiGrupo).Contains(x.Identificador)))
+                             _ListaCambiosGrupos.Any(x => x.IdTipoJornada == _TipoJornada.Identificador && x.Accion != CambiosMarca.TipoAccion.Eliminar && x.Identificador != formulario.GrupoMarcas.Identificador && !_ListaCambiosMarcas.Any(y => y.IdGrupo == x.Identificador && y.Accion != CambiosMarca.TipoAccion.Eliminar)))
                     {
                         // Todas las marcas del grupo se eliminan y otro grupo del mismo tipo de jornada tampoco tiene marcas
                         PGMessageBox.Error(Resources.EsteTipoDeJornadaYaTieneOtraAlternativaSinMarcasDefinidas);
@@ -384,15 +384,15 @@ namespace Modulo_ControlPresencia
 
                     // Lista de marcas vacía -> Comprobar si otro grupo del mismo tipo de jornada tampoco tiene marcas
                     if (formulario.ListaCambiosMarcas.Count(x => x.IdGrupo == formulario.GrupoMarcas.Identificador) == 0 &&
-                        _ListaGrupos.Any(x => x.IdMiTipoJornada == _TipoJornada.Identificador && !_ListaMiMarcas.Select(y => y.IDMiGrupo).Contains(x.Identificador)))
+                        _ListaCambiosGrupos.Any(x => x.IdTipoJornada == _TipoJornada.Identificador && x.Accion != CambiosMarca.TipoAccion.Eliminar && !_ListaCambiosMarcas.Any(y => y.IdGrupo == x.Identificador && y.Accion != CambiosMarca.TipoAccion.Eliminar)))
                     {
                         PGMessageBox.Error(Resources.EsteTipoDeJornadaYaTieneOtraAlternativaSinMarcasDefinidas);
                         return;
                     }
 
                     grupoMarcas = formulario.GrupoMarcas;
-                    // New groups are added only to the change list and not to _ListaGrupos, so the
-                    // empty-alternative checks here and in edit do not see them.
+                    // New groups are added only to the change list and not to _ListaGrupos; the
+                    // empty-alternative checks here and in edit read the change list.
                     _ListaCambiosGrupos.Add(grupoMarcas);
                     
                     ActualizarContenidoLista();
