@@ -190,6 +190,7 @@ namespace Modulo_ControlPresencia
             f.DC                            = DC;
             f.EditandoElemento              = true;
             PGDialogoModal pg               = new PGDialogoModal();
+            pg.OnAceptar                   += new PGDialogoModal.Delegate_General(d_OnAceptar);
             bool resul                      = pg.Mostrar(Properties.Resources.FGestionDocumental_EditarLaInformacionDelDocumento, Properties.Resources.FGestionDocumental_ModifiqueElTituloOLaDescripcionDelDocumentoSel_Etc, f);
             if (resul)
             {

@@ -21,6 +21,8 @@ namespace Modulo_ControlPresencia
 	{
         [DllImport("shell32.dll", CharSet = CharSet.Auto)]
         static extern uint ExtractIconEx(string szFileName, int nIconIndex, [Out] IntPtr[] phiconLarge, [Out] IntPtr[] phiconSmall, uint nIcons);
+        [DllImport("user32.dll")]
+        static extern bool DestroyIcon(IntPtr hIcon);
 
         public DOC_Documento Documento
         {
@@ -164,12 +166,17 @@ namespace Modulo_ControlPresencia
                 extension = "." + extension;
             RegistryKey Ext = Registry.ClassesRoot;
             RegistryKey Tipo = Ext.OpenSubKey(extension);
+            if ( Tipo == null )
+                return null;
             Tipo.GetValueNames();
             RegistryKey RutaTipo = Ext.OpenSubKey(Tipo.GetValue("").ToString());
             RegistryKey Curver = null;
             try
             {
-                Curver = Ext.OpenSubKey(RutaTipo.OpenSubKey("CurVer").GetValue("").ToString());
+                // Without a CurVer key the type's own key is used.
+                RegistryKey claveCurVer = RutaTipo.OpenSubKey("CurVer");
+                if ( claveCurVer != null )
+                    Curver = Ext.OpenSubKey(claveCurVer.GetValue("").ToString());
             }
             catch(Exception)
             {
@@ -194,7 +201,10 @@ namespace Modulo_ControlPresencia
                 ExtractIconEx( Icono[ 0 ], Convert.ToInt16( Icono[ nIndice ] ), ptrIcon, ptrIconSmall, 1 );
             else
                 ExtractIconEx(Icono[0], Convert.ToInt16(0), ptrIcon, ptrIconSmall, 1);
-            return Icon.FromHandle(ptrIcon[0]).ToBitmap();
+            Bitmap icono = Icon.FromHandle(ptrIcon[0]).ToBitmap();
+            DestroyIcon(ptrIcon[0]);
+            DestroyIcon(ptrIconSmall[0]);
+            return icono;
         }
 
 		private void _PanelAdjunto_BotonExtra1Pulsado(object sender)
@@ -225,6 +235,7 @@ namespace Modulo_ControlPresencia
 						fs.Write(bytes, 0, bytes.Length);
 						fs.Close();
 						System.Diagnostics.Process p = System.Diagnostics.Process.Start(nom);
+						p.EnableRaisingEvents = true;
 						p.Exited += p_Exited;
 					}
 				}

@@ -113,11 +113,11 @@ namespace Modulo_ControlPresencia
                 return;
             }
 
-            // Nearest expected punch of the same incident type at or before the date, and nearest
-            // at or after. A punch at exactly the same time matches both, so it can be listed
-            // twice.
-            FichajeTeorico teoricoAnterior = _FichajesTeoricos.Where(x => x.Fecha <= fecha && x.TipoIncidencia.Identificador == idTipoIncidencia).OrderByDescending(x => x.Fecha).FirstOrDefault();
-            FichajeTeorico teoricoPosterior = _FichajesTeoricos.Where(x => x.Fecha >= fecha && x.TipoIncidencia.Identificador == idTipoIncidencia).OrderBy(x => x.Fecha).FirstOrDefault();
+            // Nearest expected punch of the same incident type (of any type with 0) at or before
+            // the date, and nearest at or after. A punch at exactly the same time matches both, so
+            // it can be listed twice.
+            FichajeTeorico teoricoAnterior = _FichajesTeoricos.Where(x => x.Fecha <= fecha && (idTipoIncidencia == 0 || x.TipoIncidencia?.Identificador == idTipoIncidencia)).OrderByDescending(x => x.Fecha).FirstOrDefault();
+            FichajeTeorico teoricoPosterior = _FichajesTeoricos.Where(x => x.Fecha >= fecha && (idTipoIncidencia == 0 || x.TipoIncidencia?.Identificador == idTipoIncidencia)).OrderBy(x => x.Fecha).FirstOrDefault();
 
             // The Where filters already keep only matching types, so these checks never clear
             // anything.
@@ -145,17 +145,20 @@ namespace Modulo_ControlPresencia
             }
 
 
-            List<ParCombo> listaValores = teoricos.Select(x => new ParCombo(x.TipoIncidencia.Nombre + " " + Properties.Resources.FGestionFichajeProcesado_ALas + " " + x.Fecha.ToString("dd/MM/yyyy HH:mm"), x.Identificador)).ToList();
+            List<ParCombo> listaValores = teoricos.Select(x => new ParCombo(x.TipoIncidencia?.Nombre + " " + Properties.Resources.FGestionFichajeProcesado_ALas + " " + x.Fecha.ToString("dd/MM/yyyy HH:mm"), x.Identificador)).ToList();
             
             ((CampoCombo)_GestorClase["AsociadoCon"]).DataSource = listaValores;
             ((CampoCombo)_GestorClase["AsociadoCon"]).DisplayMember = "Texto";
             ((CampoCombo)_GestorClase["AsociadoCon"]).ValueMember = "Valor";
 
-            // With 0 the combo keeps its default selection from the new data source, so an
-            // unlinked punch may show the first candidate as selected.
+            // With 0 nothing is selected, so an unlinked punch shows no candidate as chosen.
             if (idFichajeTeorico != 0)
             {
                 _GestorClase["AsociadoCon"].Valor = idFichajeTeorico;
+            }
+            else
+            {
+                _GestorClase["AsociadoCon"].Valor = null;
             }
         }
 

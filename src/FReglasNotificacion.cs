@@ -195,12 +195,13 @@ namespace Modulo_ControlPresencia
 
                 _GCAcciones.OrigenDatos = new OrigenDatos_Objeto(configuracion.GetType(), configuracion);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
 
-                // If reading the configuration fails, the actions panel is left without a source
-                // instead of stopping the form from loading.
-                _GCAcciones.OrigenDatos = null;
+                // If reading the configuration fails, the user is told and the actions panel
+                // starts from an empty configuration instead of stopping the form from loading.
+                PGMessageBox.Avisar(ex.Message);
+                _GCAcciones.OrigenDatos = new OrigenDatos_Objeto(typeof(ConfiguracionAccionesNotificacion), PGObjetoSerializableXML.CrearInstancia("ConfiguracionAccionesNotificacion"));
             }
 
             //Se reinician las ConfiguracionLectura por defecto de GestionCambio Acciones.
@@ -233,9 +234,10 @@ namespace Modulo_ControlPresencia
                 {
                     _GCCondiciones["Trabajador"].Visible = true;
                     _GCCondiciones["Fecha"].Visible = true;
-                    // Choosing the missing clock-in event resets the day to today. This fires the
-                    // date branch below, which reloads the expected clock-ins list.
-                    _GCCondiciones["Fecha"].Valor = DateTime.Now.Date;
+                    // Choosing the missing clock-in event sets the day to that of the rule's
+                    // clock-in, or to today. This fires the date branch below, which reloads the
+                    // expected clock-ins list.
+                    _GCCondiciones["Fecha"].Valor = Regla.PREA_FichajeTeorico?.Fecha.Date ?? DateTime.Now.Date;
                     _GCCondiciones["PREA_FichajeTeorico"].Visible = true;
                     _GCCondiciones["PREA_TipoIncidencia"].Visible = false;
                 }

@@ -611,7 +611,8 @@ namespace Modulo_ControlPresencia {
         void CargarBuscadorJustificantes() {
             _BBuscarJustificantes.Values.Image = PGUtilidades.GenerarBitmapDeImagen(PGNucleo.Properties.Resources.Lupa, new System.Drawing.Size(16, 16));
 
-            List<int> grupos = PermisosPresencia.ListaTrabajadoresPermisoPresencia();
+            // The permitted workers as Load read them, where a failed lookup left an empty list.
+            List<int> grupos = _ListaTrabajadoresPermiso.Select(x => x.IDPersona).ToList();
             string sqlGrupos;
 
             string sql = $"SELECT d.ID, d.Nombre, d.Descripcion, d.FechaSubida, d.IDPersonaAsociada, p1.NombreCompleto as Trabajador"

@@ -180,12 +180,13 @@ namespace Pruebas
         [Fact]
         public void LosDocumentosDelTrabajadorSeCreanEditanYEliminan()
         {
+            string editado = "";
             Func<PGDialogoModal, bool> documentos(Action<FGestionDocumental> accion) => d =>
             {
                 switch (d.Control)
                 {
                     case FGestionDocumental lista: accion(lista); return true;
-                    case FGestionDocumentalEdicion edicion: Buscar<GestorClase>(edicion, "_GC")["Nombre"].Valor = edicion.EditandoElemento ? "Baja médica (revisada)" : "Baja médica"; return true;
+                    case FGestionDocumentalEdicion edicion: Buscar<GestorClase>(edicion, "_GC")["Nombre"].Valor = edicion.EditandoElemento ? editado : "Baja médica"; return true;
                     default: return true;
                 }
             };
@@ -197,6 +198,10 @@ namespace Pruebas
                 var rejilla = Buscar<PGDataGridEnPanel>(l, "_DGVDocumentos");
                 rejilla.CurrentCell = rejilla.Rows.Cast<DataGridViewRow>().First(r => ((DOC_Documento)r.Tag).Nombre.StartsWith("Baja médica")).Cells[1];
             };
+            // An edit without the required name is refused and leaves the document as it was.
+            Con(documentos(l => { seleccionar(l); Lanzar(Buscar<PGControlPanelGestion>(l, "_PanelDocumentos"), "BotonEditarPulsado"); }), p => true, () => Ejecutar<Accion_GestionDocumentos>(1));
+            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM DOC_Documento WHERE Nombre = 'Baja médica'"));
+            editado = "Baja médica (revisada)";
             Con(documentos(l => { seleccionar(l); Lanzar(Buscar<PGControlPanelGestion>(l, "_PanelDocumentos"), "BotonEditarPulsado"); }), p => true, () => Ejecutar<Accion_GestionDocumentos>(1));
             Assert.Equal(1L, Leer("SELECT COUNT(*) FROM DOC_Documento WHERE Nombre = 'Baja médica (revisada)'"));
 

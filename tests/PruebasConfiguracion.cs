@@ -203,6 +203,33 @@ namespace Pruebas
             }
         }
 
+        [Fact]
+        public void UnaReglaDeFichajePendienteSeAbreEnElDiaDeSuFichaje()
+        {
+            PREA_FichajeTeorico fichaje;
+            using (var dc = new BDDataContext())
+            {
+                fichaje = dc.PREA_FichajeTeoricos.Where(f => f.IDTrabajador == 1).OrderBy(f => f.Fecha).First();
+                dc.PREA_ReglaNotificacions.InsertOnSubmit(new PREA_ReglaNotificacion { IDTipoEventoNotificacion = 1, Descripcion = "Entrada de Ana", PREA_FichajeTeorico = fichaje });
+                dc.SubmitChanges();
+            }
+            object fecha = null;
+            IEnumerable<object> ofrecidos = null;
+            EnConfiguracion(d =>
+            {
+                var condiciones = Buscar<GestorClase>((FReglasNotificacion)d.Control, "_GCCondiciones");
+                fecha = condiciones["Fecha"].Valor;
+                ofrecidos = (IEnumerable<object>)((GestorClase.CampoCombo)condiciones["PREA_FichajeTeorico"]).DataSource;
+                return false;
+            }, p => true, v =>
+            {
+                Seleccionar(Buscar<DataGridView>(v, "_DGVNotificaciones"), r => ((PREA_ReglaNotificacion)r).Descripcion == "Entrada de Ana");
+                Lanzar(Buscar<PGControlPanelGestion>(v, "_PanelNotificaciones"), "BotonEditarPulsado");
+            });
+            Assert.Equal(fichaje.Fecha.Date, fecha);
+            Assert.Contains(ofrecidos, f => ((PREA_FichajeTeorico)f).ID == fichaje.ID);
+        }
+
         /// <summary>Answers the day-type editors: a type "Partida" with one group of two marks, 09:00 entry and 13:00 exit.</summary>
         static bool EditoresTipoJornada(PGDialogoModal d, ref int marcas)
         {

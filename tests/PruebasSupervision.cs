@@ -103,7 +103,10 @@ namespace Pruebas
         {
             using (var dc = new BDDataContext())
             {
-                dc.DOC_Documentos.InsertOnSubmit(new DOC_Documento { Nombre = "Parte médico", FechaSubida = DateTime.Now, IDModulo = 11000, PAC_Persona = dc.PAC_Personas.First(p => p.ID == 1) });
+                // Its attachment is a PDF, a type this machine has no icon registered for.
+                var adjunto = new PAC_Imagen();
+                adjunto.EscribirFichero("parte.pdf", new byte[] { 37, 80, 68, 70 });
+                dc.DOC_Documentos.InsertOnSubmit(new DOC_Documento { Nombre = "Parte médico", FechaSubida = DateTime.Now, IDModulo = 11000, PAC_Persona = dc.PAC_Personas.First(p => p.ID == 1), PAC_Imagen = adjunto });
                 dc.SubmitChanges();
             }
             using (var anfitrion = NuevoAnfitrion())
@@ -152,7 +155,13 @@ namespace Pruebas
                             Lanzar(Buscar<PGControlPanelGestion>(informacion, "_PGControlPanelGestion"), "BotonEditarPulsado");
                             return true;
                         case FGestionFichajeProcesado fichaje:
-                            Buscar<GestorClase>(fichaje)["Deshabilitado"].Valor = true;
+                            var campos = Buscar<GestorClase>(fichaje);
+                            // Without an incidence type, the nearest expected punches of any type are offered.
+                            var tipo = campos["TipoIncidencia"].Valor;
+                            campos["TipoIncidencia"].Valor = null;
+                            Assert.NotEmpty((IEnumerable<object>)((GestorClase.CampoCombo)campos["AsociadoCon"]).DataSource);
+                            campos["TipoIncidencia"].Valor = tipo;
+                            campos["Deshabilitado"].Valor = true;
                             return true;
                         default:
                             return true;
