@@ -184,8 +184,8 @@ namespace Modulo_ControlPresencia
 					// The edit dialog receives the same object, so the list entry already holds
 					// the edits; only the action flag has to be set.
 					cambiosMarca = fIncidenciaTipoJornada.CambiosMarca;
-					// An edit always sets Modificar, even for a mark that was added in this
-					// session and is still flagged Insertar.
+					// An edit sets Modificar; a mark added in this session stays Insertar, since
+					// the Accion setter only lets Insertar turn into Eliminar.
 					cambiosMarca.Accion = CambiosMarca.TipoAccion.Modificar;
 					ActualizarContenidoLista();
 				}

@@ -340,8 +340,8 @@ namespace Modulo_ControlPresencia
                     }
 
                     grupoMarcas = formulario.GrupoMarcas;
-                    // An edited group is always flagged as modified, even if it was pending
-                    // insert. The insert action is replaced by modify.
+                    // An edited group is flagged as modified; one pending insert stays an insert,
+                    // since the Accion setter only lets Insertar turn into Eliminar.
                     grupoMarcas.Accion = CambiosMarca.TipoAccion.Modificar;
 
                     ActualizarContenidoLista();
