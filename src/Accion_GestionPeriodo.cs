@@ -272,31 +272,36 @@ namespace Modulo_ControlPresencia
                     trabajadorSinPerfil = true;
                 }
 
-                FGestionPeriodosTrabajados Ventana = new FGestionPeriodosTrabajados();
-
-                Ventana.IdTrabajadores = IdentificadoresResultado;
-                // Day 15 is always valid for any month, so the chosen month and year can never
-                // produce an invalid date; for example month 2 of 2023 gives 15 February 2023.
-                Ventana.FechaMostrada = new DateTime(Agno, Mes, 15);
-                Ventana.Trabajador = ERestriccionTrabajador.TrabajadorActual;
-                Ventana.ConexionDatos = ERestriccionTrabajador.DC;
-                Ventana.SoloLectura = trabajadorSinPerfil;
-
-                PGDialogoModal Dialogo = new PGDialogoModal();
-                Dialogo.Modo = PGDialogoModal.TModo.SoloGuardarCancelar;
-
-                if (Dialogo.Mostrar(Properties.Resources.FGestionIncidencias_FichajesDe + ERestriccionTrabajador.TrabajadorActual.PAC_Persona.NombreCompleto, "", Ventana))
-                    Ventana.GuardarCambios();
-
-                Dialogo.Dispose();
-
-                if (trabajadorSinPerfil)
+                try
                 {
-                    // Remove the borrowed profile after the dialog, saved or not, so the worker is
-                    // left without a profile as before.
-                    ERestriccionTrabajador.DC.PREA_Perfil_Trabajadors.DeleteOnSubmit(ERestriccionTrabajador.TrabajadorActual.PREA_Perfil_Trabajador);
-                    ERestriccionTrabajador.TrabajadorActual.PREA_Perfil_Trabajador = null;
-                    ERestriccionTrabajador.DC.SubmitChanges();
+                    FGestionPeriodosTrabajados Ventana = new FGestionPeriodosTrabajados();
+
+                    Ventana.IdTrabajadores = IdentificadoresResultado;
+                    // Day 15 is always valid for any month, so the chosen month and year can never
+                    // produce an invalid date; for example month 2 of 2023 gives 15 February 2023.
+                    Ventana.FechaMostrada = new DateTime(Agno, Mes, 15);
+                    Ventana.Trabajador = ERestriccionTrabajador.TrabajadorActual;
+                    Ventana.ConexionDatos = ERestriccionTrabajador.DC;
+                    Ventana.SoloLectura = trabajadorSinPerfil;
+
+                    PGDialogoModal Dialogo = new PGDialogoModal();
+                    Dialogo.Modo = PGDialogoModal.TModo.SoloGuardarCancelar;
+
+                    if (Dialogo.Mostrar(Properties.Resources.FGestionIncidencias_FichajesDe + ERestriccionTrabajador.TrabajadorActual.PAC_Persona.NombreCompleto, "", Ventana))
+                        Ventana.GuardarCambios();
+
+                    Dialogo.Dispose();
+                }
+                finally
+                {
+                    if (trabajadorSinPerfil)
+                    {
+                        // Remove the borrowed profile after the dialog, saved, cancelled or failed, so
+                        // the worker is left without a profile as before.
+                        ERestriccionTrabajador.DC.PREA_Perfil_Trabajadors.DeleteOnSubmit(ERestriccionTrabajador.TrabajadorActual.PREA_Perfil_Trabajador);
+                        ERestriccionTrabajador.TrabajadorActual.PREA_Perfil_Trabajador = null;
+                        ERestriccionTrabajador.DC.SubmitChanges();
+                    }
                 }
             }
         }
