@@ -82,7 +82,7 @@ namespace Modulo_ControlPresencia
                 // still learns the worker has no profile.
                 if (trabajador.PerfilPresenciaAsociado == null)
                 {
-                    PGMessageBox.Avisar(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ElTrabajadorNoTieneNingpnPerfilDePresenciaAsoc_Etc 
+                    PGMessageBox.Avisar(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ElTrabajadorNoTieneNingunPerfilDePresenciaAsoc_Etc 
                         + " " + global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ParaPoderModificarSusTurnosDebeAsociarleUnPerf_Etc);
                     return;
                 }

@@ -74,7 +74,7 @@ namespace Modulo_ControlPresencia
             {
                 if (persona.TRA_Trabajador.PerfilPresenciaAsociado == null)
                 {
-                    PGMessageBox.Avisar(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ElTrabajadorNoTieneNingpnPerfilDePresenciaAsoc_Etc + " " + 
+                    PGMessageBox.Avisar(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ElTrabajadorNoTieneNingunPerfilDePresenciaAsoc_Etc + " " + 
                         global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ParaEditarLaInformacionDeConfiguracionDeLosLec_Etc);
                     return;
                 }

@@ -86,7 +86,7 @@ namespace Modulo_ControlPresencia
             {
                 if(this.PerfilActual.EstaEnUso())
                 {
-                    PGMessageBox.Avisar(Properties.Resources.Entidad_PerfilPresencia_ElPerfilIndicadoEstaAsignadoAAlgpnTrabajadorPa_Etc);
+                    PGMessageBox.Avisar(Properties.Resources.Entidad_PerfilPresencia_ElPerfilIndicadoEstaAsignadoAAlgunTrabajadorPa_Etc);
                     return false;
                 }
                 // Deleting and submitting happen right away, outside GuardarBD, so the licence

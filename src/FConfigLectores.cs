@@ -296,7 +296,7 @@ namespace Modulo_ControlPresencia
 
             if (dispositivos.Count == 0)
             {
-                PGMessageBox.Avisar(Properties.Resources.FVirdiConfig_NoSeHaDetectadoNingpnLectorDeHuellaConectadoAl_Etc);
+                PGMessageBox.Avisar(Properties.Resources.FVirdiConfig_NoSeHaDetectadoNingunLectorDeHuellaConectadoAl_Etc);
                 _Cerrojo = false;
                 lector.FinalizarLibreriaLector();
                 return;

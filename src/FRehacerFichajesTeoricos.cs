@@ -66,7 +66,7 @@ namespace Modulo_ControlPresencia
 
             if (_LIDTrabajadores == null || _LIDTrabajadores.Count == 0)
             {
-                PGMessageBox.Avisar(Resources.FRehacerFichajesTeoricos_NoHayNingpnTrabajadorSeleccionado);
+                PGMessageBox.Avisar(Resources.FRehacerFichajesTeoricos_NoHayNingunTrabajadorSeleccionado);
                 return;
             }
 

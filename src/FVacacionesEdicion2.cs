@@ -133,7 +133,7 @@ namespace Modulo_ControlPresencia
                 // Example: 20 days with 22 used asks; 22 passes silently.
                 if (Decimal.Parse(_GCVacaciones["Dias"].Valor.ToString()) < ListaDiasGastados.Count)
                 {
-                    string Mensaje = global::Modulo_ControlPresencia.Properties.Resources.FVacacionesEdicion_EstaIntentandoAsignarUnNpmeroDeDiasDeVacacione_Etc;
+                    string Mensaje = global::Modulo_ControlPresencia.Properties.Resources.FVacacionesEdicion_EstaIntentandoAsignarUnNumeroDeDiasDeVacacione_Etc;
                                         
                     Mensaje = Mensaje + "\n" + global::Modulo_ControlPresencia.Properties.Resources.FVacacionesEdicion_DeseaContinuar;
 

@@ -149,7 +149,7 @@ namespace Pruebas
         [Fact]
         public void UnTrabajadorSinPerfilOSinPermisoSeRechaza()
         {
-            Assert.Equal(new[] { Resources.Acciones_Apartado_ElTrabajadorNoTieneNingpnPerfilDePresenciaAsoc_Etc + " " + Resources.Acciones_Apartado_ParaEditarLaInformacionDeConfiguracionDeLosLec_Etc },
+            Assert.Equal(new[] { Resources.Acciones_Apartado_ElTrabajadorNoTieneNingunPerfilDePresenciaAsoc_Etc + " " + Resources.Acciones_Apartado_ParaEditarLaInformacionDeConfiguracionDeLosLec_Etc },
                 Lectores(3, f => throw new InvalidOperationException("No debe abrirse")));
             PGFContenedorCliente.IContenedorCliente.Sesion.IDUsuario = 1;
             Leer("UPDATE PREA_Grupo_Trabajador SET IDGrupo = @p0 WHERE IDTrabajador = @p1", 2, 2);
