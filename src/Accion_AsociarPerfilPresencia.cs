@@ -159,10 +159,10 @@ namespace Modulo_ControlPresencia
             bool resultado = dialogo.Mostrar(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_GestionDelPerfilDePresenciaDeLaPersona,
                 global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_SeleccioneAquiElPerfilDePresenciaDeLaPersonaSe_Etc, gc);
 
-            PREA_Perfil novoPerfil = null;
+            PREA_Perfil nuevoPerfil = null;
             if(resultado)
             {
-                novoPerfil = gc["IDPerfil"].Valor as PREA_Perfil;
+                nuevoPerfil = gc["IDPerfil"].Valor as PREA_Perfil;
 
                 if (gc["IDGrupo"].Valor != null)
                 {
@@ -182,7 +182,7 @@ namespace Modulo_ControlPresencia
             {
                 // Default effective date is today at midnight if no date is asked for.
                 _FechaCambioPerfil = DateTime.Now.Date;
-                if (novoPerfil == null)
+                if (nuevoPerfil == null)
                 {
                     // Clearing a profile that was never there is a no-op; nothing is saved.
                     if (_IDPerfil.HasValue)
@@ -222,7 +222,7 @@ namespace Modulo_ControlPresencia
                     }
 
                     // The date confirmation is skipped when the same profile is kept.
-                    if (novoPerfil.ID != _IDPerfil && !PGMessageBox.Preguntar(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ElCambioDePerfilTendraLugarEnLaFechaSiguiente + ": " +
+                    if (nuevoPerfil.ID != _IDPerfil && !PGMessageBox.Preguntar(global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_ElCambioDePerfilTendraLugarEnLaFechaSiguiente + ": " +
                         _FechaCambioPerfil.ToString() + "\n" + global::Modulo_ControlPresencia.Properties.Resources.Acciones_Apartado_DeseaContiuar))
                     {
                         return;
@@ -236,7 +236,7 @@ namespace Modulo_ControlPresencia
                     {
                         return;
                     }
-                    trabajador.AsignarPerfilPresencia(bd, novoPerfil, _FechaCambioPerfil.Date);
+                    trabajador.AsignarPerfilPresencia(bd, nuevoPerfil, _FechaCambioPerfil.Date);
                 }
                 
                 // Licence limit for module 11000 is checked before saving; failing it returns

@@ -167,10 +167,7 @@ namespace Modulo_ControlPresencia
             {
                 List<PGNucleo.PGVistaInforme> __Lista = new List<PGNucleo.PGVistaInforme>();
 
-                // This first instance is replaced on the next line before it is used.
                 PGNucleo.PGVistaInforme __VistaInforme = new PGNucleo.PGVistaInforme();
-
-                __VistaInforme = new PGNucleo.PGVistaInforme();
                 __VistaInforme.ConfigBuscador = PAComun.Buscadores.BuscadoresPresencia.PREA_BuscadorFichajesSemanales();
                 __VistaInforme.Nombre = __VistaInforme.ConfigBuscador.Titulo;
                 __VistaInforme.Descripcion = __VistaInforme.ConfigBuscador.Descripcion;

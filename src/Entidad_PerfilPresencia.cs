@@ -138,7 +138,7 @@ namespace Modulo_ControlPresencia
             campo.Etiqueta = Properties.Resources.SedeDeOrigen;
             campo.TextoAyuda = Properties.Resources.SeleccionaLaSedeQueTieneAsociadoElPerfilQueQuieresCopiar;
 
-            (campo as GestorClase.CampoCombo).SetDataSource(this.DC.PREA_Sedes.OrderBy(x => x.Nombre).ToList(), "Nombre", "ID");
+            campo.SetDataSource(this.DC.PREA_Sedes.OrderBy(x => x.Nombre).ToList(), "Nombre", "ID");
             // Preselects the source site. The IDPerfil list is filled only when ValorCambiado
             // fires for IDSedeOrigen.
             campo.Valor = PREA_Sede.EnumTipoSistema.HorarioLibre;
@@ -157,7 +157,7 @@ namespace Modulo_ControlPresencia
             campo.Nombre = "IDSedeDestino";
             campo.Etiqueta = Properties.Resources.SedeDeDestino;
             campo.TextoAyuda = Properties.Resources.SeleccionaLaSedeQueSeAsociaraElNuevoPerfilCreado;
-            (campo as GestorClase.CampoCombo).SetDataSource(this.DC.PREA_Sedes.OrderBy(x => x.Nombre).ToList(), "Nombre", "ID");
+            campo.SetDataSource(this.DC.PREA_Sedes.OrderBy(x => x.Nombre).ToList(), "Nombre", "ID");
             campo.Obligatorio = true;
             gc.Configuracion.Add(campo);
 

@@ -201,7 +201,7 @@ namespace Modulo_ControlPresencia
         /// Quiere actualizar al año siguiente
         /// </summary>
         /// <param name="sender"></param>
-        private void _CalendarioEmpresa_AnyoSiguiente(object sender)
+        private void _CalendarioPresencia_AnyoSiguiente(object sender)
         {
             _CalendarioPresencia.FechaInicio = _CalendarioPresencia.FechaInicio.AddYears(1);
             ActualizarDiasCalendario();
@@ -213,7 +213,7 @@ namespace Modulo_ControlPresencia
         /// Quiere actualizar al año anterior
         /// </summary>
         /// <param name="sender"></param>
-        private void _CalendarioEmpresa_AnyoAnterior(object sender)
+        private void _CalendarioPresencia_AnyoAnterior(object sender)
         {
             _CalendarioPresencia.FechaInicio = _CalendarioPresencia.FechaInicio.AddYears(-1);
             ActualizarDiasCalendario();
@@ -224,7 +224,7 @@ namespace Modulo_ControlPresencia
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="lista"></param>
-        private void _CalendarioEmpresa_AsignacionJornadas(object sender, List<PACalendarioPresencia.Jornada> lista)
+        private void _CalendarioPresencia_AsignacionJornadas(object sender, List<PACalendarioPresencia.Jornada> lista)
         {
             int anyo = _CalendarioPresencia.FechaInicio.Year;
             // Day type id -1 marks a holiday day; only assignments containing it trigger the
@@ -233,7 +233,7 @@ namespace Modulo_ControlPresencia
             if (numeroVacaciones > 0)
             {
                 //Comprobamos que le quedan días de vacaciones
-                decimal horasVacConsumidas = _ListaHorasVacaciones.Where(x => x.Fecha >= new DateTime(anyo, 1, 1) && x.Fecha <= new DateTime(anyo, 12, 31)).Select(x => (decimal)x.MinutosVacaciones / (decimal)x.MinutosTeoricosDia).Sum();
+                decimal horasVacConsumidas = _ListaHorasVacaciones.Where(x => x.Fecha >= new DateTime(anyo, 1, 1) && x.Fecha <= new DateTime(anyo, 12, 31)).Select(x => (decimal)x.MinutosVacaciones / x.MinutosTeoricosDia).Sum();
                 decimal vacacionesDisponibles;
                 try
                 { 
@@ -448,9 +448,9 @@ namespace Modulo_ControlPresencia
             this._CalendarioPresencia.RestaurarJornadas += new PAComun.Controles.PACalendarioPresencia.Delegate_RestaurarJornadas(this._CalendarioPresencia_RestaurarJornadas);
             this._CalendarioPresencia.MostrarCalendarioPerfilModificado += new PAComun.Controles.PACalendarioPresencia.Delegate_MostrarCalendarioPerfilModificado(this._CalendarioPresencia_MostrarCalendarioPerfilModificado);
             this._CalendarioPresencia.IntercambiarJornada += new PAComun.Controles.PACalendarioPresencia.Delegate_IntercambiarJornada(this._CalendarioPresencia_IntercambiarJornada);
-            this._CalendarioPresencia.AnyoSiguiente += new PAComun.Controles.PACalendarioPresencia.Delegate_AnyoSiguiente(this._CalendarioEmpresa_AnyoSiguiente);
-            this._CalendarioPresencia.AnyoAnterior += new PAComun.Controles.PACalendarioPresencia.Delegate_AnyoAnterior(this._CalendarioEmpresa_AnyoAnterior);
-            this._CalendarioPresencia.AsignacionJornadas += new PAComun.Controles.PACalendarioPresencia.Delegate_AsignacionJornadas(this._CalendarioEmpresa_AsignacionJornadas);
+            this._CalendarioPresencia.AnyoSiguiente += new PAComun.Controles.PACalendarioPresencia.Delegate_AnyoSiguiente(this._CalendarioPresencia_AnyoSiguiente);
+            this._CalendarioPresencia.AnyoAnterior += new PAComun.Controles.PACalendarioPresencia.Delegate_AnyoAnterior(this._CalendarioPresencia_AnyoAnterior);
+            this._CalendarioPresencia.AsignacionJornadas += new PAComun.Controles.PACalendarioPresencia.Delegate_AsignacionJornadas(this._CalendarioPresencia_AsignacionJornadas);
             // 
             // FCalendario
             // 

@@ -542,19 +542,19 @@ namespace Modulo_ControlPresencia
 
         #region CLCALENDARIO EMPRESA
 
-        private void _CalendarioEmpresa_AnyoSiguiente(object sender)
+        private void _PACalendarioPerfil_AnyoSiguiente(object sender)
         {
             _PACalendarioPerfil.FechaInicio = _PACalendarioPerfil.FechaInicio.AddYears(1);
             ActualizarDiasCalendario();
         }
 
-        private void _CalendarioEmpresa_AnyoAnterior(object sender)
+        private void _PACalendarioPerfil_AnyoAnterior(object sender)
         {
             _PACalendarioPerfil.FechaInicio = _PACalendarioPerfil.FechaInicio.AddYears(-1);
             ActualizarDiasCalendario();
         }
 
-        private void _CalendarioEmpresa_AsignacionFechas(object sender, List<PACalendarioPresencia.Jornada> lista)
+        private void _PACalendarioPerfil_AsignacionFechas(object sender, List<PACalendarioPresencia.Jornada> lista)
         {
             int anyo = _PACalendarioPerfil.FechaInicio.Year;
             // Only days in the selection that carry type -1 are counted against the remaining
@@ -610,7 +610,7 @@ namespace Modulo_ControlPresencia
         #region CALENDARIO SEDE
 
         //Dar prioridad a los días cuya jornada es la del calendario de la sede.
-        private void _PACalendarioSede_DarPrioridadJornada(object sender, List<DateTime> lista)
+        private void _PACalendarioPerfil_DarPrioridadJornada(object sender, List<DateTime> lista)
         {
             ContenedorCliente.ComenzarProgresoAccion("Asignando prioridad: 0/" + lista.Count);
             int progreso = 1;
@@ -648,7 +648,7 @@ namespace Modulo_ControlPresencia
         }
 
         //Se elimina la prioridad de estos días.
-        private void _PACalendarioSede_QuitarPrioridadJornada(object sender, List<DateTime> lista)
+        private void _PACalendarioPerfil_QuitarPrioridadJornada(object sender, List<DateTime> lista)
         {
             ContenedorCliente.ComenzarProgresoAccion("Quitando prioridad: 0/" + lista.Count);
             int progreso = 1;
@@ -678,7 +678,7 @@ namespace Modulo_ControlPresencia
 
         #region CONTROLES DEL PANEL DEL PERFIL
 
-        private void PACalendarioPresencia1_MostrarCalendarioPerfilModificado(object sender, bool mostrar)
+        private void _PACalendarioPerfil_MostrarCalendarioPerfilModificado(object sender, bool mostrar)
         {
             _CalendarioPerfilVisible = mostrar;
             ActualizarDiasCalendario();
@@ -814,15 +814,15 @@ namespace Modulo_ControlPresencia
             if (VentanaSeleccionTrabajadores(out lTrab, out Grupo, out Asignacion, out F))
             {
                 //Para cada trabajador se le asociará el grupo y el perfil
-                List<TRA_Trabajador> lTTabbb = DC.TRA_Trabajadors.Where(x => lTrab.Contains(x.IDPersona)).ToList();
+                List<TRA_Trabajador> lTrabajadores = DC.TRA_Trabajadors.Where(x => lTrab.Contains(x.IDPersona)).ToList();
                 // A single confirmation covers every selected worker that already has another
                 // profile. If it is declined, no one is assigned.
-                TRA_Trabajador conOtroPerfil = lTTabbb.FirstOrDefault(x => x.PREA_Perfil_Trabajador != null && x.PREA_Perfil_Trabajador.IDPerfil != MiEntidad.ID);
+                TRA_Trabajador conOtroPerfil = lTrabajadores.FirstOrDefault(x => x.PREA_Perfil_Trabajador != null && x.PREA_Perfil_Trabajador.IDPerfil != MiEntidad.ID);
                 if (conOtroPerfil != null)
                     if (!PGMessageBox.Preguntar(string.Format(Resources.FEntidad_PerfilPresencia_ElTrabajador0EstaAsociadoAlPerfil1DeseaContinu_Etc, conOtroPerfil.NombreCompleto, conOtroPerfil.PerfilPresenciaAsociado?.Nombre)))
                         return;
 
-                foreach (TRA_Trabajador tr in lTTabbb)
+                foreach (TRA_Trabajador tr in lTrabajadores)
                 {
                     // The profile is only assigned to workers who do not already have it, so
                     // reassigning is a no-op.
@@ -1455,15 +1455,15 @@ namespace Modulo_ControlPresencia
             this._PACalendarioPerfil.PrimerDiaSemana = DayOfWeek.Wednesday;
             this._PACalendarioPerfil.SeleccionMultiple = true;
             this._PACalendarioPerfil.SoloLectura = false;
-            this._PACalendarioPerfil.AsignacionJornadas += new PACalendarioPresencia.Delegate_AsignacionJornadas(this._CalendarioEmpresa_AsignacionFechas);
+            this._PACalendarioPerfil.AsignacionJornadas += new PACalendarioPresencia.Delegate_AsignacionJornadas(this._PACalendarioPerfil_AsignacionFechas);
             this._PACalendarioPerfil.RestaurarJornadas += new PACalendarioPresencia.Delegate_RestaurarJornadas(this._PACalendarioPerfil_RestaurarJornadas);
-            this._PACalendarioPerfil.AnyoAnterior += new PACalendarioPresencia.Delegate_AnyoAnterior(this._CalendarioEmpresa_AnyoAnterior);
-            this._PACalendarioPerfil.AnyoSiguiente += new PACalendarioPresencia.Delegate_AnyoSiguiente(this._CalendarioEmpresa_AnyoSiguiente);
+            this._PACalendarioPerfil.AnyoAnterior += new PACalendarioPresencia.Delegate_AnyoAnterior(this._PACalendarioPerfil_AnyoAnterior);
+            this._PACalendarioPerfil.AnyoSiguiente += new PACalendarioPresencia.Delegate_AnyoSiguiente(this._PACalendarioPerfil_AnyoSiguiente);
             this._PACalendarioPerfil.MostrarCalendarioCentroModificado += new PACalendarioPresencia.Delegate_MostrarCalendarioCentroModificado(this._PACalendarioPerfil_MostrarCalendarioCentroModificado);
             this._PACalendarioPerfil.MostrarCalendarioSedeModificada += new PACalendarioPresencia.Delegate_MostrarCalendarioSedeModificada(this._PACalendarioPerfil_MostrarCalendarioSedeModificada);
-            this._PACalendarioPerfil.MostrarCalendarioPerfilModificado += new PACalendarioPresencia.Delegate_MostrarCalendarioPerfilModificado(this.PACalendarioPresencia1_MostrarCalendarioPerfilModificado);
-            this._PACalendarioPerfil.DarPrioridadJornada += new PACalendarioPresencia.Delegate_DarPrioridadJornada(this._PACalendarioSede_DarPrioridadJornada);
-            this._PACalendarioPerfil.QuitarPrioridadJornada += new PACalendarioPresencia.Delegate_QuitarPrioridadJornada(this._PACalendarioSede_QuitarPrioridadJornada);
+            this._PACalendarioPerfil.MostrarCalendarioPerfilModificado += new PACalendarioPresencia.Delegate_MostrarCalendarioPerfilModificado(this._PACalendarioPerfil_MostrarCalendarioPerfilModificado);
+            this._PACalendarioPerfil.DarPrioridadJornada += new PACalendarioPresencia.Delegate_DarPrioridadJornada(this._PACalendarioPerfil_DarPrioridadJornada);
+            this._PACalendarioPerfil.QuitarPrioridadJornada += new PACalendarioPresencia.Delegate_QuitarPrioridadJornada(this._PACalendarioPerfil_QuitarPrioridadJornada);
             //
             // _PanelTrabajadores
             //

@@ -466,7 +466,7 @@ namespace Modulo_ControlPresencia
             this.Categorias.Add(pgCategoriaVentana4);
             this.Categorias.Add(pgCategoriaVentana5);
             this.Name = "FEntidad_SedePresencia";
-            this.Load += new System.EventHandler(this.FEntidad_PerfilPresencia_Load);
+            this.Load += new System.EventHandler(this.FEntidad_SedePresencia_Load);
             ((System.ComponentModel.ISupportInitialize)(this.PanelCategoria1)).EndInit();
             this.PanelCategoria1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.PanelCategoria2)).EndInit();

@@ -87,17 +87,17 @@ namespace Modulo_ControlPresencia
             return true;
         }
 
-        private void FEntidad_PerfilPresencia_Load(object sender, EventArgs e)
+        private void FEntidad_SedePresencia_Load(object sender, EventArgs e)
         {
             // The vacation types are cached here, in Load. InsertarFilaVacaciones reads this list,
             // so any row filled before Load finds it empty.
             _LTipoVacaciones = DC.PREA_TipoVacaciones.ToList();
 
             _DGVPerfiles.InsertarItem(Resources.FEntidad_SedePresencia_AbrirPerfilDePresencia, Resources.FEntidad_SedePresencia_AbreLaFichaDelPerfilDePresenciaSeleccionado,
-                ContenedorCliente.CrearIconoCompuesto(ContenedorCliente.ClaseDeEntidad("Entidad_PerfilPresencia"), PGTipoIcono.Annadir, new Size(24, 24)), null,
+                ContenedorCliente.CrearIconoCompuesto(ContenedorCliente.ClaseDeEntidad("Entidad_PerfilPresencia"), PGTipoIcono.Anadir, new Size(24, 24)), null,
                 itemAbrirPerfil_Click, ActivarBotonPerfil);
             _DGVTrab.InsertarItem(Resources.FEntidad_PerfilPresencia_AbrirTrabajador, Resources.FEntidad_PerfilPresencia_AbreLaFichaDelTrabajadorSeleccionado,
-                ContenedorCliente.CrearIconoCompuesto(ContenedorCliente.ClaseDeEntidad("Entidad_Trabajador"),PGTipoIcono.Annadir,new Size(24,24)), null,
+                ContenedorCliente.CrearIconoCompuesto(ContenedorCliente.ClaseDeEntidad("Entidad_Trabajador"),PGTipoIcono.Anadir,new Size(24,24)), null,
                 itemAbrirTrabajador_Click, ActivarBotonTrabajador);
         }
 
@@ -383,7 +383,7 @@ namespace Modulo_ControlPresencia
                 decimal vacAnyo; 
                 try{vacAnyo = MiEntidad.SedeActual.BuscarAnyosConVacaciones(DC).First(x=>x.Anyo == año).Dias;}
                 catch { vacAnyo = 0; }
-                if (vacAnyo - (decimal)MiEntidad.SedeActual.BuscarDiasVacacionesGastados(DC,año) < numVacJornada)
+                if (vacAnyo - MiEntidad.SedeActual.BuscarDiasVacacionesGastados(DC,año) < numVacJornada)
                 {
                     if (!PGMessageBox.Preguntar(Resources.FEntidad_PerfilPresencia_SeVanAAsignarMasDiasDeVacacionesDeLosQueQuedan_Etc +"\n"+Resources.FEntidad_PerfilPresencia_DeseaContinuarConLaAsignacion))
                         return;

@@ -24,9 +24,9 @@ namespace Modulo_ControlPresencia
                 if (_Config == null)
                 {
                     ConfiguracionModuloPresencia config =
-                        (ConfiguracionModuloPresencia)(object)PAComun.ExtensionBD.LeerConfiguracion(DC.PGT_Modulos.FirstOrDefault(x => x.ID == 11000));
+                        (ConfiguracionModuloPresencia)DC.PGT_Modulos.FirstOrDefault(x => x.ID == 11000).LeerConfiguracion();
                     if (config == null)
-                        config = (ConfiguracionModuloPresencia)(object)PGObjetoSerializableXML.CrearInstancia("ConfiguracionModuloPresencia");
+                        config = (ConfiguracionModuloPresencia)PGObjetoSerializableXML.CrearInstancia("ConfiguracionModuloPresencia");
                     _Config = config;
                 }
                 return _Config;
@@ -150,10 +150,10 @@ namespace Modulo_ControlPresencia
         {
             if (campo.Nombre == "SeleccionarTurno")
             {
-                PREA_DiasCalendario selecionado = SeleccionarDiaCalendario(TrabajadorOriginal, null);
-                if (selecionado != null)
+                PREA_DiasCalendario seleccionado = SeleccionarDiaCalendario(TrabajadorOriginal, null);
+                if (seleccionado != null)
                 {
-                    TurnoOriginal = selecionado;
+                    TurnoOriginal = seleccionado;
                     RellenarTurnoOriginal(TurnoOriginal);
                 }
             }
@@ -168,10 +168,10 @@ namespace Modulo_ControlPresencia
                 return;
             }
 
-            PREA_DiasCalendario selecionado = SeleccionarDiaCalendario(_GCTurnoIntercambio["Trabajador"].Valor as TRA_Trabajador, null);
-            if (selecionado != null)
+            PREA_DiasCalendario seleccionado = SeleccionarDiaCalendario(_GCTurnoIntercambio["Trabajador"].Valor as TRA_Trabajador, null);
+            if (seleccionado != null)
             {
-                TurnoCambiado = selecionado;
+                TurnoCambiado = seleccionado;
                 RellenarTurnoCambiado(TurnoCambiado);
             }
         }

@@ -140,11 +140,11 @@ namespace Modulo_ControlPresencia
                 // minutes. For example, 240 vacation minutes on a 480-minute day adds 0.5 to the
                 // days used. A day with zero theoretical minutes would throw
                 // DivideByZeroException.
-                decimal diasIguales = _ListaHorasVacacionesTrabajador.Where(x => x.Fecha >= new DateTime(anyo, 1, 1) && x.Fecha <= new DateTime(anyo, 12, 31)).Select(x => (decimal)x.MinutosVacaciones / x.MinutosTeoricosDia).Sum();
-                row.Cells[Col_DiasGastados.Index].Value = string.Format("{0:0.##}", decimal.Round(gastados + diasIguales, 3));
+                decimal diasEquivalentes = _ListaHorasVacacionesTrabajador.Where(x => x.Fecha >= new DateTime(anyo, 1, 1) && x.Fecha <= new DateTime(anyo, 12, 31)).Select(x => (decimal)x.MinutosVacaciones / x.MinutosTeoricosDia).Sum();
+                row.Cells[Col_DiasGastados.Index].Value = string.Format("{0:0.##}", decimal.Round(gastados + diasEquivalentes, 3));
                 // The days left are worked out from the rounded days used, so the two columns
                 // agree. For example, 22 days granted minus 10.5 used shows 11.5.
-                row.Cells[Col_DiasQuedan.Index].Value = string.Format("{0:0.##}", dias - decimal.Round(gastados + diasIguales, 3));
+                row.Cells[Col_DiasQuedan.Index].Value = string.Format("{0:0.##}", dias - decimal.Round(gastados + diasEquivalentes, 3));
             }
             else
             {

@@ -93,7 +93,7 @@ namespace Modulo_ControlPresencia
                     DataGridViewRow R = _DGVVacaciones.Rows[_DGVVacaciones.Rows.Add(1)];
                     R.Cells[0].Value = H.Fecha.ToShortDateString();
                     if (UsaHorasVacaciones)
-                        R.Cells[1].Value = String.Format("{0:0.##}", (Decimal)H.MinutosVacaciones / (Decimal)H.MinutosTeoricosDia);
+                        R.Cells[1].Value = String.Format("{0:0.##}", (Decimal)H.MinutosVacaciones / H.MinutosTeoricosDia);
                 }
             }
         }

@@ -74,7 +74,7 @@ namespace PGNucleo
         public List<int> IdentificadoresResultado { get; set; } = new List<int>();
     }
 
-    public enum PGTipoIcono { Anadir, Annadir = Anadir, Editar, Eliminar, Calendario, Historico, Derecha_Inferior }
+    public enum PGTipoIcono { Anadir, Editar, Eliminar, Calendario, Historico, Derecha_Inferior }
 
     /// <summary>What the host offers the module's windows and actions.</summary>
     public interface PGIContenedorCliente
