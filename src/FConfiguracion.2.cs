@@ -238,8 +238,6 @@ namespace Modulo_ControlPresencia
 
             r.Tag = t;
 
-            int alto = r.Height;
-
             // Añadimos un rectangulo con el color correspondiente
             Bitmap bmp = t.Color.CrearRecuadroColor(45, 45);
             r.Cells["Col_TipoIncidencia1_Color"].Value = bmp;
@@ -399,7 +397,7 @@ namespace Modulo_ControlPresencia
             GestorClase.CampoNumero campoNumero = new GestorClase.CampoNumero(gc["Codigo"]);
             campoNumero.Etiqueta = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_CodigoParaNX941015;
             campoNumero.TextoAyuda = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_CodigoQueHayQueIntroducirEnLosLectoresDeLaGama_Etc;
-            ((GestorClase.CampoTexto)campoNumero).Tamano = _TamCodigo;
+            campoNumero.Tamano = _TamCodigo;
             int iCodigo = gc.Configuracion.IndexOf(gc["Codigo"]);
             gc.Configuracion.Remove(gc["Codigo"]);
 

@@ -48,7 +48,7 @@ namespace Modulo_ControlPresencia
                     // Module 11000 holds this module's configuration; a failure while writing is
                     // shown and the code size is left unchanged.
                     PGT_Modulo pgt_Modulo = this._DC.PGT_Modulos.FirstOrDefault(x => x.ID == 11000);
-                    ExtensionBD.EscribirConfiguracion(pgt_Modulo, (PGConfiguracion)(this._GCParametosGlobales.Objeto as ConfiguracionModuloPresencia));
+                    pgt_Modulo.EscribirConfiguracion(this._GCParametosGlobales.Objeto as ConfiguracionModuloPresencia);
                     // Cached code size is refreshed only after the configuration was written
                     // successfully.
                     this._TamCodigo = (this._GCParametosGlobales.Objeto as ConfiguracionModuloPresencia).TamañoCodigoIncidencia;
@@ -378,10 +378,9 @@ namespace Modulo_ControlPresencia
         private void ActualizarTiposJornadaCalendario()
         {
             List<TipoJornada> l = new List<TipoJornada>();
-            foreach (PREA_TipoJornada tipoJornada1 in _ListaTipoJornada)
+            foreach (PREA_TipoJornada tipoJornada in _ListaTipoJornada)
             {
-                TipoJornada tipoJornada2 = (PAComun.Controles.PACalendarioPresencia.TipoJornada)BD_Calendario.CrearTipoJornadaPresencia(tipoJornada1);
-                l.Add(tipoJornada2);
+                l.Add(BD_Calendario.CrearTipoJornadaPresencia(tipoJornada));
             }
             _CalendarioEmpresa.ListaTipoJornada = l;
         }
@@ -420,25 +419,25 @@ namespace Modulo_ControlPresencia
             int anyo = _CalendarioEmpresa.FechaInicio.Year;
             // Counts the selected days that carry day type -1; these are the days checked against
             // the remaining holiday allowance for the displayed year.
-            int i_finalizar = lista.Count(x => x.ContieneTipoJornada(-1));
+            int numeroVacaciones = lista.Count(x => x.ContieneTipoJornada(-1));
             //Vuelta 0 para comprobar que no se pasa de dias de vacaciones.
-            if (i_finalizar > 0)
+            if (numeroVacaciones > 0)
             {
-                decimal f;
+                decimal vacacionesDisponibles;
                 try
                 {
                     // If the year has no entry in the list, First throws and the allowance falls
                     // back to zero, so any booking of -1 days for that year triggers the warning.
-                    f = BuscarListaAnyosConVacaciones(true).First(x => x.Anyo == anyo).Dias;
+                    vacacionesDisponibles = BuscarListaAnyosConVacaciones(true).First(x => x.Anyo == anyo).Dias;
                 }
                 catch (Exception)
                 {
-                    f = 0;
+                    vacacionesDisponibles = 0;
                 }
                 // Warns only when booked days would exceed the remainder; e.g. 22 allowed, 20
                 // spent, 3 selected gives 2 < 3, so the user is asked, and answering no aborts
                 // before anything is written.
-                if (f - BuscarDiasVacacionesGastados(anyo) < i_finalizar && !PGMessageBox.Preguntar(Resources.FEntidad_PerfilPresencia_SeVanAAsignarMasDiasDeVacacionesDeLosQueQuedan_Etc + "\n" + Resources.FEntidad_PerfilPresencia_DeseaContinuarConLaAsignacion))
+                if (vacacionesDisponibles - BuscarDiasVacacionesGastados(anyo) < numeroVacaciones && !PGMessageBox.Preguntar(Resources.FEntidad_PerfilPresencia_SeVanAAsignarMasDiasDeVacacionesDeLosQueQuedan_Etc + "\n" + Resources.FEntidad_PerfilPresencia_DeseaContinuarConLaAsignacion))
                     return;
             }
             ContenedorCliente.ComenzarProgresoAccion("Asignación de jornadas: 0/" + lista.Count);
@@ -456,7 +455,7 @@ namespace Modulo_ControlPresencia
             ActualizarDiasCalendario();
             // Only when -1 days were booked is the holiday grid row for the displayed year
             // redrawn, so its spent and remaining figures match the new assignments.
-            if (i_finalizar > 0)
+            if (numeroVacaciones > 0)
             {
                 foreach (DataGridViewRow fila in _DGVVacaciones.Rows)
                 {
@@ -468,7 +467,7 @@ namespace Modulo_ControlPresencia
                 }
             }
         }
-        private void _CalendarioEmpresa_AsignacionFechas_DarPrioridadJornada(object sender, List<DateTime> lista)
+        private void _CalendarioEmpresa_DarPrioridadJornada(object sender, List<DateTime> lista)
         {
             
             int i_actual = 1;
@@ -484,8 +483,8 @@ namespace Modulo_ControlPresencia
                     // The company day takes priority: its flag is set to true and the matching day
                     // on every child calendar is set to false below.
                     pd.AplicarATrabajadores = true;
-                    List<PREA_Calendario> l_dc = _CalendarioCentro.BuscarCalendariosHijos(_DC, dt);
-                    foreach (PREA_Calendario c in l_dc)
+                    List<PREA_Calendario> l_calendariosHijos = _CalendarioCentro.BuscarCalendariosHijos(_DC, dt);
+                    foreach (PREA_Calendario c in l_calendariosHijos)
                     {
                         ContenedorCliente.ComenzarProgresoAccion(string.Format("Asignando prioridad: {0}/{1}", i_actual, lista.Count));
                         // The search for child calendars may return the company calendar itself,
@@ -502,7 +501,7 @@ namespace Modulo_ControlPresencia
                             if (c.EsCalendarioTrabajador)
                                 c.TrabajadorAsociado.ActualizarFichajesTeoricosDia(_DC, dt);
                             i_cambiados++;
-                            ContenedorCliente.ActualizarProgresoAccion(i_cambiados * 100 / l_dc.Count, string.Format("Asignando prioridad: {0}/{1}", i_actual, lista.Count));
+                            ContenedorCliente.ActualizarProgresoAccion(i_cambiados * 100 / l_calendariosHijos.Count, string.Format("Asignando prioridad: {0}/{1}", i_actual, lista.Count));
                         }
                     }
                     

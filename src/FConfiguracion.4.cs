@@ -17,22 +17,22 @@ namespace Modulo_ControlPresencia
     {
         /// <summary>
         /// For each chosen date that has a centre calendar day, priority is lifted by setting
-        /// AplicarATrabajADORES to false, and the expected clock-ins of every worker calendar under
+        /// AplicarATrabajadores to false, and the expected clock-ins of every worker calendar under
         /// the centre for that date are recalculated. Dates with no calendar day only move the
         /// progress bar forward.
         /// </summary>
-        private void _CalendarioEmpresa_AsignacionFechas_QuitarPrioridadJornada(object sender, List<DateTime> lista)
+        private void _CalendarioEmpresa_QuitarPrioridadJornada(object sender, List<DateTime> lista)
         {
             ContenedorCliente.ComenzarProgresoAccion("Quitando prioridad: 0/" + lista.Count);
             int rep = 1;
 
             foreach (DateTime dia in lista)
             {
-                var x = _DC.PREA_DiasCalendarios.Where(xx => xx.IDCalendario == _CalendarioCentro.ID && xx.Fecha.Date == dia.Date).FirstOrDefault();
-                if (x != null)
+                var diaCalendario = _DC.PREA_DiasCalendarios.Where(x => x.IDCalendario == _CalendarioCentro.ID && x.Fecha.Date == dia.Date).FirstOrDefault();
+                if (diaCalendario != null)
                 {
-                    x.AplicarATrabajadores = false;
-                    var calTrabs = _CalendarioCentro.BuscarCalendariosHijos(_DC, dia).ToList().Where(xx => xx.EsCalendarioTrabajador);
+                    diaCalendario.AplicarATrabajadores = false;
+                    var calTrabs = _CalendarioCentro.BuscarCalendariosHijos(_DC, dia).ToList().Where(x => x.EsCalendarioTrabajador);
                     foreach (var calTrab in calTrabs)
                     {
                         calTrab.TrabajadorAsociado.ActualizarFichajesTeoricosDia(_DC, dia);
@@ -56,11 +56,11 @@ namespace Modulo_ControlPresencia
         {
             _DGVTiposJornada.Rows.Clear();
             _ListaMiTipoJornada.Clear();
-            foreach (PREA_TipoJornada x in _ListaTipoJornada)
+            foreach (PREA_TipoJornada tipoJornada in _ListaTipoJornada)
             {
-                MiTipoJornada obj = new MiTipoJornada();
-                obj.TipoJornada = x;
-                _ListaMiTipoJornada.Add(obj);
+                MiTipoJornada miTipoJornada = new MiTipoJornada();
+                miTipoJornada.TipoJornada = tipoJornada;
+                _ListaMiTipoJornada.Add(miTipoJornada);
             }
             _ListaMiMarcaTipoJornada.Clear();
             _ListaMisGruposMarcas.Clear();
@@ -167,9 +167,7 @@ namespace Modulo_ControlPresencia
                         // sub-range's own hour type and to minutosOmitidos, which the enclosing
                         // stretch later subtracts.
                         if (!dHH.ContainsKey(tipoHOp)) dHH[tipoHOp] = 0;
-                        var H = dHH[tipoHOp];
-                        H += mm.Marca.Minutos - minutosIniOp;
-                        dHH[tipoHOp] = H;
+                        dHH[tipoHOp] += mm.Marca.Minutos - minutosIniOp;
                         minutosOmitidos += mm.Marca.Minutos - minutosIniOp;
                         string resultadoParcial = string.Format("{0} - {1} {2}\n", MinutosAString(minutosIniOp, true), MinutosAString(mm.Marca.Minutos, true), mm.Marca.PREA_TipoIncidencia.IncidenciaOptativa ? "(" + Resources.FConfiguracion_Opcional + ")" : "");
                         o2 = false;
@@ -187,12 +185,11 @@ namespace Modulo_ControlPresencia
                     else if (mm.Marca.PREA_TipoIncidencia.IDTipoAccion == 3)
                     {
                         if (!dHH.ContainsKey(tipoH)) dHH[tipoH] = 0;
-                        var H = dHH[tipoH];
                         // IDTipoAccion 3 closes the current hour-type stretch and opens a new one
                         // at the same minute, without ending the range. Minutes spent in optional
                         // sub-ranges are taken off so they are not counted twice, e.g. 08:00 to
                         // 12:00 with a 10:00-10:30 optional part adds 240 - 30 = 210 minutes here.
-                        dHH[tipoH] = H + (mm.Marca.Minutos - minutosIni) - minutosOmitidos;
+                        dHH[tipoH] += (mm.Marca.Minutos - minutosIni) - minutosOmitidos;
                         minutosOmitidos = 0;
 
                         tipoH = (int)mm.Marca.IDTipoHora;
@@ -201,11 +198,10 @@ namespace Modulo_ControlPresencia
                     else
                     {
                         if (!dHH.ContainsKey(tipoH)) dHH[tipoH] = 0;
-                        var H = dHH[tipoH];
                         // Any other action closes the whole range opened by the first mark (o1).
                         // The range text uses minutosIniO1, not minutosIni, so a type change in
                         // the middle does not shorten the shown start.
-                        dHH[tipoH] = H + (mm.Marca.Minutos - minutosIni) - minutosOmitidos;
+                        dHH[tipoH] += (mm.Marca.Minutos - minutosIni) - minutosOmitidos;
 
                         resultado += string.Format("{0} - {1} {2}\n", MinutosAString(minutosIniO1, true), MinutosAString(mm.Marca.Minutos, true), mm.Marca.PREA_TipoIncidencia.IncidenciaOptativa ? "(" + Resources.FConfiguracion_Opcional + ")" : "");
                         o1 = false;
@@ -373,7 +369,7 @@ namespace Modulo_ControlPresencia
                 PGLog.LogInfoDebug("Fin del nuevo grupo");
             }
             PGLog.LogInfoDebug("ActualizarInfoGruposMarcas");
-            ActualizarInfoGruposMarcas(mtj, _ListaCambiosMarcas, _ListaCambiosGrupos, false, true, out bool tipoJornadaYaAñadidoALista);
+            ActualizarInfoGruposMarcas(mtj, _ListaCambiosMarcas, _ListaCambiosGrupos, false, true, out _);
             PGLog.LogInfoDebug("Fin de ActualizarInfoGruposMarcas");
             if (!Editar(mtj))
             {
@@ -417,7 +413,7 @@ namespace Modulo_ControlPresencia
             bool resultado = DG.Mostrar(Resources.FConfiguracion_GestionandoUnTipoDeJornada, "", f);
             if (resultado)
             {
-                ActualizarInfoGruposMarcas(tipoJornada, f.ListaCambiosMarcas, f.ListaCambiosGrupos, true, false, out bool tipoJornadaYaAñadidoALista);
+                ActualizarInfoGruposMarcas(tipoJornada, f.ListaCambiosMarcas, f.ListaCambiosGrupos, true, false, out _);
 
                 // The cursor is set to waiting and back to default straight away; no work runs
                 // between the two.
@@ -464,7 +460,7 @@ namespace Modulo_ControlPresencia
             mtj.TipoJornada.Eliminable = true;
             mtj.TipoJornada.Modificable = true;
             _DC.PREA_TipoJornadas.InsertOnSubmit(mtj.TipoJornada);
-            ActualizarInfoGruposMarcas(mtj, lCambiosMarcas, lCambiosGrupos, false, true, out bool tipoJornadaYaAñadidoALista);
+            ActualizarInfoGruposMarcas(mtj, lCambiosMarcas, lCambiosGrupos, false, true, out _);
 
             InsertarFilaTipoJornada(mtj, _DGVTiposJornada.Rows.Add(1));
         }

@@ -239,17 +239,17 @@ namespace Modulo_ControlPresencia
             // Values 1 and 2 are the keys read back below: 1 means all dates, 2 means from the
             // chosen date.
             List<ParCombo> opciones = new List<ParCombo> { new ParCombo(Properties.Resources.AplicarCambiosATodasLasFechas, 1), new ParCombo(Properties.Resources.AplicarCambiosDesdeLaFechaSeleccionada, 2) };
-            GestorClase.CampoRadioButtons campo4 = new GestorClase.CampoRadioButtons("", "Fecha", "", opciones, "Texto", "Valor", false);
-            campo4.MostrarEtiqueta = false;
-            gcVentanaFechaCambios.Configuracion.Add(campo4);
+            GestorClase.CampoRadioButtons campoAplicacion = new GestorClase.CampoRadioButtons("", "Fecha", "", opciones, "Texto", "Valor", false);
+            campoAplicacion.MostrarEtiqueta = false;
+            gcVentanaFechaCambios.Configuracion.Add(campoAplicacion);
 
-            GestorClase.CampoFecha campo3 = new GestorClase.CampoFecha(Properties.Resources.FGestionIncidencias_Fecha, "FechaInicio", Properties.Resources.FechaDesdeLaQueSeAplicaranLosCambios, false);
-            campo3.Obligatorio = true;
-            campo3.SoloLectura = true;
-            campo3.Valor = DateTime.Today;
-            campo3.MostrarCheck = false;
-            campo3.FormatoDateTime = PGFormatoFecha.DiaHoraSinSegundos;
-            gcVentanaFechaCambios.Configuracion.Add(campo3);
+            GestorClase.CampoFecha campoFechaInicio = new GestorClase.CampoFecha(Properties.Resources.FGestionIncidencias_Fecha, "FechaInicio", Properties.Resources.FechaDesdeLaQueSeAplicaranLosCambios, false);
+            campoFechaInicio.Obligatorio = true;
+            campoFechaInicio.SoloLectura = true;
+            campoFechaInicio.Valor = DateTime.Today;
+            campoFechaInicio.MostrarCheck = false;
+            campoFechaInicio.FormatoDateTime = PGFormatoFecha.DiaHoraSinSegundos;
+            gcVentanaFechaCambios.Configuracion.Add(campoFechaInicio);
 
             // Option 2 is preselected, while the date field was made read-only above. The two
             // states match again only after the first value change.

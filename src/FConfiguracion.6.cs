@@ -751,8 +751,8 @@ namespace Modulo_ControlPresencia
             this._CalendarioEmpresa.AsignacionJornadas += new PAComun.Controles.PACalendarioPresencia.Delegate_AsignacionJornadas(this._CalendarioEmpresa_AsignacionFechas);
             this._CalendarioEmpresa.AnyoAnterior += new PAComun.Controles.PACalendarioPresencia.Delegate_AnyoAnterior(this._CalendarioEmpresa_AnyoAnterior);
             this._CalendarioEmpresa.AnyoSiguiente += new PAComun.Controles.PACalendarioPresencia.Delegate_AnyoSiguiente(this._CalendarioEmpresa_AnyoSiguiente);
-            this._CalendarioEmpresa.DarPrioridadJornada += new PAComun.Controles.PACalendarioPresencia.Delegate_DarPrioridadJornada(this._CalendarioEmpresa_AsignacionFechas_DarPrioridadJornada);
-            this._CalendarioEmpresa.QuitarPrioridadJornada += new PAComun.Controles.PACalendarioPresencia.Delegate_QuitarPrioridadJornada(this._CalendarioEmpresa_AsignacionFechas_QuitarPrioridadJornada);
+            this._CalendarioEmpresa.DarPrioridadJornada += new PAComun.Controles.PACalendarioPresencia.Delegate_DarPrioridadJornada(this._CalendarioEmpresa_DarPrioridadJornada);
+            this._CalendarioEmpresa.QuitarPrioridadJornada += new PAComun.Controles.PACalendarioPresencia.Delegate_QuitarPrioridadJornada(this._CalendarioEmpresa_QuitarPrioridadJornada);
             // _PanelTipoJornada
             resources.ApplyResources(this._PanelTipoJornada, "_PanelTipoJornada");
             this._PanelTipoJornada.BackColor = System.Drawing.Color.Transparent;

@@ -225,7 +225,7 @@ namespace Modulo_ControlPresencia
         /// Keeps the MiMarcaTipoJornada identifier so changes can be matched back to the displayed
         /// mark.
         /// </summary>
-        public CambiosMarca(global::Modulo_ControlPresencia.MiMarcaTipoJornada marca)
+        public CambiosMarca(MiMarcaTipoJornada marca)
         {
             Identificador = marca.Identificador;
             TipoHora = marca.Marca != null ? marca.Marca.PREA_TipoHora : null;
@@ -292,7 +292,7 @@ namespace Modulo_ControlPresencia
             };
         }
 
-        public CambiosGrupo(global::Modulo_ControlPresencia.MiGrupo grupo)
+        public CambiosGrupo(MiGrupo grupo)
         {
             Identificador = grupo.Identificador;
             IdTipoJornada = grupo.IdMiTipoJornada;

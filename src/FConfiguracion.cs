@@ -222,10 +222,10 @@ namespace Modulo_ControlPresencia
                     // The configuration is stored on the module row with ID 11000; if that row is
                     // missing or yields no configuration, a fresh instance with default lists is
                     // built below instead.
-                    BD.PGT_Modulo pGT_Modulo = _DC.PGT_Modulos.FirstOrDefault((BD.PGT_Modulo x) => x.ID == 11000);
-                    if (pGT_Modulo != null)
+                    BD.PGT_Modulo modulo = _DC.PGT_Modulos.FirstOrDefault((BD.PGT_Modulo x) => x.ID == 11000);
+                    if (modulo != null)
                     {
-                        _Config = (ConfiguracionModuloPresencia)pGT_Modulo.LeerConfiguracion();
+                        _Config = (ConfiguracionModuloPresencia)modulo.LeerConfiguracion();
                     }
                     if (_Config == null)
                     {
@@ -301,22 +301,22 @@ namespace Modulo_ControlPresencia
             imageList.ImageSize = new Size(15, 15);
             listView1.SmallImageList = imageList;
             listView1.LargeImageList = imageList;
-            using (ColumnHeader value = new ColumnHeader())
+            using (ColumnHeader primeraColumna = new ColumnHeader())
             {
-                listView1.Columns.Add(value);
+                listView1.Columns.Add(primeraColumna);
             }
-            using (ColumnHeader value2 = new ColumnHeader())
+            using (ColumnHeader segundaColumna = new ColumnHeader())
             {
-                listView1.Columns.Add(value2);
+                listView1.Columns.Add(segundaColumna);
             }
-            int num = 0;
+            int indiceImagen = 0;
             // Each image is added in the same order as its item, so ImageIndex stays aligned with
             // the image list: the third day type gets index 2 and the third colour square.
             foreach (PREA_TipoJornada item in _ListaTipoJornada)
             {
                 ListViewItem listViewItem = new ListViewItem();
                 imageList.Images.Add(item.Color.CrearRecuadroColor(15, 15));
-                listViewItem.ImageIndex = num++;
+                listViewItem.ImageIndex = indiceImagen++;
                 listViewItem.Tag = item;
                 listViewItem.Text = item.Nombre + " (" + item.Codigo + ")";
                 listView1.Items.Add(listViewItem);
@@ -373,36 +373,36 @@ namespace Modulo_ControlPresencia
         /// </summary>
         public void Validar()
         {
-            foreach (PREA_TipoIncidencia item in _ListaTipoIncidencia)
+            foreach (PREA_TipoIncidencia tipoIncidencia in _ListaTipoIncidencia)
             {
-                if (_ListaTipoIncidencia.Exists((PREA_TipoIncidencia x) => x != item && x.Nombre.ToUpper() == item.Nombre.ToUpper()))
+                if (_ListaTipoIncidencia.Exists((PREA_TipoIncidencia x) => x != tipoIncidencia && x.Nombre.ToUpper() == tipoIncidencia.Nombre.ToUpper()))
                 {
-                    throw new Exception(global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_YaExisteUnTipoDeIncidenciaConEseNombre + ": " + item.Nombre);
+                    throw new Exception(global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_YaExisteUnTipoDeIncidenciaConEseNombre + ": " + tipoIncidencia.Nombre);
                 }
             }
-            foreach (PREA_TipoIncidencia item2 in _ListaTipoIncidencia)
+            foreach (PREA_TipoIncidencia tipoIncidencia in _ListaTipoIncidencia)
             {
                 // A null code is allowed; any code that is set must have exactly _TamCodigo
                 // characters (2 by default).
-                if (item2.Codigo != null && item2.Codigo.Length != _TamCodigo)
+                if (tipoIncidencia.Codigo != null && tipoIncidencia.Codigo.Length != _TamCodigo)
                 {
                     throw new Exception(global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_ExistenTiposDeIncidenciaCuyoCodigoNoTieneLaLon_Etc + ": " + _TamCodigo);
                 }
             }
-            foreach (PREA_TipoIncidencia item3 in _ListaTipoIncidencia)
+            foreach (PREA_TipoIncidencia tipoIncidencia in _ListaTipoIncidencia)
             {
                 // Null codes never count as duplicates of each other, so several incident types
                 // may have no code.
-                if (_ListaTipoIncidencia.Exists((PREA_TipoIncidencia x) => x != item3 && item3.Codigo != null && x.Codigo == item3.Codigo))
+                if (_ListaTipoIncidencia.Exists((PREA_TipoIncidencia x) => x != tipoIncidencia && tipoIncidencia.Codigo != null && x.Codigo == tipoIncidencia.Codigo))
                 {
-                    throw new Exception(global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_ExistenVariosTiposDeIncidenciaConElMismoCodigo + item3.Codigo);
+                    throw new Exception(global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_ExistenVariosTiposDeIncidenciaConElMismoCodigo + tipoIncidencia.Codigo);
                 }
             }
-            foreach (PREA_TipoHora item4 in _ListaTipoHora)
+            foreach (PREA_TipoHora tipoHora in _ListaTipoHora)
             {
-                if (_ListaTipoHora.Exists((PREA_TipoHora x) => x != item4 && x.Nombre.ToUpper() == item4.Nombre.ToUpper()))
+                if (_ListaTipoHora.Exists((PREA_TipoHora x) => x != tipoHora && x.Nombre.ToUpper() == tipoHora.Nombre.ToUpper()))
                 {
-                    throw new Exception(global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_ExistenVariosTiposDeHoraConElMismoNombre + item4.Nombre);
+                    throw new Exception(global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_ExistenVariosTiposDeHoraConElMismoNombre + tipoHora.Nombre);
                 }
             }
             (_GCParametosGlobales.Objeto as ConfiguracionModuloPresencia).Validar();
@@ -456,12 +456,12 @@ namespace Modulo_ControlPresencia
         {
             if (_DGVVacaciones.CurrentRow != null)
             {
-                PREA_VacacionesCentro pREA_VacacionesCentro = _DGVVacaciones.CurrentRow.Tag as PREA_VacacionesCentro;
-                if (MostrarVentanaVacaciones($"{(global::Modulo_ControlPresencia.Properties.Resources.FEntidad_PerfilPresencia_EditandoVacacionesDelAno)}{pREA_VacacionesCentro.Anyo}", nuevo: false, pREA_VacacionesCentro))
+                PREA_VacacionesCentro vacaciones = _DGVVacaciones.CurrentRow.Tag as PREA_VacacionesCentro;
+                if (MostrarVentanaVacaciones($"{(global::Modulo_ControlPresencia.Properties.Resources.FEntidad_PerfilPresencia_EditandoVacacionesDelAno)}{vacaciones.Anyo}", nuevo: false, vacaciones))
                 {
                     // The row is redrawn in place, so its index and Tag stay tied to the same
                     // entity.
-                    InsertarFilaVacaciones(_DGVVacaciones.CurrentRow.Index, pREA_VacacionesCentro);
+                    InsertarFilaVacaciones(_DGVVacaciones.CurrentRow.Index, vacaciones);
                 }
             }
         }
@@ -471,16 +471,16 @@ namespace Modulo_ControlPresencia
             // Starts at last year so that, with no rows, a new entry defaults to the current year;
             // for example, in 2024 with rows for 2023 and 2025 the result is 2025 and the new
             // entry gets 2026.
-            int num = DateTime.Now.Year - 1;
+            int maximo = DateTime.Now.Year - 1;
             foreach (DataGridViewRow row in _DGVVacaciones.Rows)
             {
-                PREA_VacacionesCentro pREA_VacacionesCentro = row.Tag as PREA_VacacionesCentro;
-                if (num < pREA_VacacionesCentro.Anyo)
+                PREA_VacacionesCentro vacaciones = row.Tag as PREA_VacacionesCentro;
+                if (maximo < vacaciones.Anyo)
                 {
-                    num = pREA_VacacionesCentro.Anyo;
+                    maximo = vacaciones.Anyo;
                 }
             }
-            return num;
+            return maximo;
         }
 
         /// <summary>
@@ -516,15 +516,15 @@ namespace Modulo_ControlPresencia
 
         private void _PanelVacaciones_BotonNuevoPulsado(object sender)
         {
-            PREA_VacacionesCentro pREA_VacacionesCentro = new PREA_VacacionesCentro();
-            pREA_VacacionesCentro.Anyo = BuscarMaximoAño() + 1;
-            pREA_VacacionesCentro.Dias = decimal.One;
-            if (MostrarVentanaVacaciones(global::Modulo_ControlPresencia.Properties.Resources.FEntidad_PerfilPresencia_CreandoVacaciones, nuevo: true, pREA_VacacionesCentro))
+            PREA_VacacionesCentro vacaciones = new PREA_VacacionesCentro();
+            vacaciones.Anyo = BuscarMaximoAño() + 1;
+            vacaciones.Dias = decimal.One;
+            if (MostrarVentanaVacaciones(global::Modulo_ControlPresencia.Properties.Resources.FEntidad_PerfilPresencia_CreandoVacaciones, nuevo: true, vacaciones))
             {
                 // The entity is queued for insert only after the dialog is accepted, so a
                 // cancelled dialog leaves nothing pending.
-                _DC.PREA_VacacionesCentros.InsertOnSubmit(pREA_VacacionesCentro);
-                InsertarFilaVacaciones(_DGVVacaciones.Rows.Add(), pREA_VacacionesCentro);
+                _DC.PREA_VacacionesCentros.InsertOnSubmit(vacaciones);
+                InsertarFilaVacaciones(_DGVVacaciones.Rows.Add(), vacaciones);
             }
         }
 
@@ -532,12 +532,12 @@ namespace Modulo_ControlPresencia
         {
             if (_DGVVacaciones.CurrentRow != null)
             {
-                PREA_VacacionesCentro pREA_VacacionesCentro = _DGVVacaciones.CurrentRow.Tag as PREA_VacacionesCentro;
+                PREA_VacacionesCentro vacaciones = _DGVVacaciones.CurrentRow.Tag as PREA_VacacionesCentro;
                 if (PGMessageBox.Preguntar(global::Modulo_ControlPresencia.Properties.Resources.FEntidad_PerfilPresencia_EstaSeguroDeQueDeseaContinuarYEliminarEstaEntr_Etc, global::Modulo_ControlPresencia.Properties.Resources.FEntidad_PerfilPresencia_GestionDeVacaciones))
                 {
                     // The delete is only queued; it takes effect in the database when Guardar
                     // submits.
-                    _DC.PREA_VacacionesCentros.DeleteOnSubmit(pREA_VacacionesCentro);
+                    _DC.PREA_VacacionesCentros.DeleteOnSubmit(vacaciones);
                     _DGVVacaciones.Rows.Remove(_DGVVacaciones.CurrentRow);
                 }
             }
@@ -549,9 +549,7 @@ namespace Modulo_ControlPresencia
             fVacacionesEdicion.NuevaEntradaVacaciones = nuevo;
             fVacacionesEdicion.Dias = vac.Dias;
             fVacacionesEdicion.Anyo = vac.Anyo;
-            int iDTipoVacaciones;
-            iDTipoVacaciones = (vac.IDTipoVacaciones ?? (-2));
-            fVacacionesEdicion.IDTipoVacaciones = iDTipoVacaciones;
+            fVacacionesEdicion.IDTipoVacaciones = vac.IDTipoVacaciones ?? -2;
             fVacacionesEdicion.UsaHorasVacaciones = Configuracion.HorasVacaciones;
             fVacacionesEdicion.ListaHorasVacacionesTrabajador = new List<HorasVacaciones>();
             // The editor receives the years already present, including the row being edited, so it
@@ -566,20 +564,20 @@ namespace Modulo_ControlPresencia
                 fVacacionesEdicion.ListaDiasGastados = BuscarListaDiasVacacionesGastados(vac.Anyo);
             }
             fVacacionesEdicion.EscribirDatosEnControles();
-            PGDialogoModal pGDialogoModal = new PGDialogoModal();
+            PGDialogoModal dialogo = new PGDialogoModal();
             // Accept is blocked until the editor validates its own fields; values are copied back
             // to the entity only after acceptance, so cancelling leaves the entity unchanged.
-            pGDialogoModal.OnAceptar += dialogoReglaFichaje_OnAceptar;
-            bool num = pGDialogoModal.Mostrar(titulo, "", fVacacionesEdicion);
-            if (num)
+            dialogo.OnAceptar += dialogoReglaFichaje_OnAceptar;
+            bool aceptado = dialogo.Mostrar(titulo, "", fVacacionesEdicion);
+            if (aceptado)
             {
                 fVacacionesEdicion.LeerDatosDeControles();
                 vac.Anyo = fVacacionesEdicion.Anyo;
                 vac.Dias = fVacacionesEdicion.Dias;
                 vac.IDTipoVacaciones = fVacacionesEdicion.IDTipoVacaciones;
             }
-            pGDialogoModal.Dispose();
-            return num;
+            dialogo.Dispose();
+            return aceptado;
         }
 
         private bool dialogoReglaFichaje_OnAceptar(object sender)
@@ -599,19 +597,19 @@ namespace Modulo_ControlPresencia
             // first one. Missing counters are created here with code "C_" plus the hour-type code,
             // for example "C_HE" for "HE", and are inserted when changes are saved. ToList takes a
             // snapshot before the counter collections are changed.
-            foreach (PREA_TipoHora item in _ListaTipoHora.Where((PREA_TipoHora x) => x.PREA_Contadors.Count == 0).ToList())
+            foreach (PREA_TipoHora tipoHora in _ListaTipoHora.Where((PREA_TipoHora x) => x.PREA_Contadors.Count == 0).ToList())
             {
-                PREA_Contador pREA_Contador = new PREA_Contador();
-                pREA_Contador.Nombre = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_Contador + " " + item.Nombre;
-                pREA_Contador.Descripcion = item.Descripcion;
-                pREA_Contador.Codigo = "C_" + item.Codigo;
-                pREA_Contador.Posicion = null;
-                item.PREA_Contadors.Add(pREA_Contador);
+                PREA_Contador contador = new PREA_Contador();
+                contador.Nombre = global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_Contador + " " + tipoHora.Nombre;
+                contador.Descripcion = tipoHora.Descripcion;
+                contador.Codigo = "C_" + tipoHora.Codigo;
+                contador.Posicion = null;
+                tipoHora.PREA_Contadors.Add(contador);
             }
             _DGVTipoHora.Rows.Clear();
-            foreach (PREA_TipoHora item2 in _ListaTipoHora)
+            foreach (PREA_TipoHora tipoHora in _ListaTipoHora)
             {
-                InsertarFilaTipoHora(_DGVTipoHora.Rows.Add(), item2);
+                InsertarFilaTipoHora(_DGVTipoHora.Rows.Add(), tipoHora);
             }
         }
 
@@ -620,22 +618,22 @@ namespace Modulo_ControlPresencia
             DataGridViewRow dataGridViewRow = _DGVTipoHora.Rows[fila];
             dataGridViewRow.Tag = t;
 
-            PGTextoCompuesto pGTextoCompuesto = new PGTextoCompuesto();
-            pGTextoCompuesto.Titulo = t.Nombre + "  (" + t.Codigo + ")";
+            PGTextoCompuesto texto = new PGTextoCompuesto();
+            texto.Titulo = t.Nombre + "  (" + t.Codigo + ")";
             if (string.IsNullOrEmpty(t.Descripcion)) {                
-                pGTextoCompuesto.Descripcion = "";
+                texto.Descripcion = "";
             } else {
-                pGTextoCompuesto.Descripcion = t.Descripcion;
+                texto.Descripcion = t.Descripcion;
             }
 
-            pGTextoCompuesto.AñadirApartado("", global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_FactorDeCorreccion, t.FactorCorreccion.ToString());
+            texto.AñadirApartado("", global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_FactorDeCorreccion, t.FactorCorreccion.ToString());
 
             // Only the first linked counter is shown; an hour type with no counters would fail
             // here, which the step in CargarListaTiposHora prevents.
-            pGTextoCompuesto.AñadirApartado("", global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_ContadorAsociado, t.PREA_Contadors.First().Nombre + "(" + t.PREA_Contadors.First().Codigo + ")");
-            dataGridViewRow.Cells["Col_TipoHora_Info"].Value = pGTextoCompuesto;
-            Bitmap value = t.Color.CrearRecuadroColor(45, 45);
-            dataGridViewRow.Cells["Col_TipoHora_Color"].Value = value;
+            texto.AñadirApartado("", global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_ContadorAsociado, t.PREA_Contadors.First().Nombre + "(" + t.PREA_Contadors.First().Codigo + ")");
+            dataGridViewRow.Cells["Col_TipoHora_Info"].Value = texto;
+            Bitmap recuadroColor = t.Color.CrearRecuadroColor(45, 45);
+            dataGridViewRow.Cells["Col_TipoHora_Color"].Value = recuadroColor;
         }
 
         private void _PanelTipoHora_BotonEditarPulsado(object sender)

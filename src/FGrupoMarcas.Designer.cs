@@ -210,7 +210,7 @@ namespace Modulo_ControlPresencia
 			this.BackColor = System.Drawing.Color.White;
 			this.Controls.Add(this.pgFlowLayoutPanel1);
 			this.Name = "FGrupoMarcas";
-			this.Load += new System.EventHandler(this.FMiGrupo_Load);
+			this.Load += new System.EventHandler(this.FGrupoMarcas_Load);
 			this.pgFlowLayoutPanel1.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.GestorClase)).EndInit();
 			this._PanelMarcas.ResumeLayout(false);

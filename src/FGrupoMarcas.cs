@@ -101,16 +101,16 @@ namespace Modulo_ControlPresencia
 				{
 					int indice = _CtrlListaMarcas.Rows.Add();
 					string textoExtra = "";
-					int zoneHour = cambiosMarca.Desplazamiento;
+					int desplazamiento = cambiosMarca.Desplazamiento;
 					// Desplazamiento is minutes from the start of the day; values of a day or more
 					// show a day suffix, e.g. 1530 shows as "01:30 (+1)".
-					if (zoneHour >= 60 * 24)
+					if (desplazamiento >= 60 * 24)
 					{
-						textoExtra = "(+" + (zoneHour / (60 * 24)).ToString() + ")";
-						zoneHour %= 60 * 24;
+						textoExtra = "(+" + (desplazamiento / (60 * 24)).ToString() + ")";
+						desplazamiento %= 60 * 24;
 					}
 					_CtrlListaMarcas.Rows[indice].Tag = cambiosMarca;
-					_CtrlListaMarcas.Rows[indice].Cells[0].Value = string.Format("{0:D2}:{1:D2} {2}", zoneHour / 60, zoneHour % 60, textoExtra);
+					_CtrlListaMarcas.Rows[indice].Cells[0].Value = string.Format("{0:D2}:{1:D2} {2}", desplazamiento / 60, desplazamiento % 60, textoExtra);
 					_CtrlListaMarcas.Rows[indice].Cells[1].Value = cambiosMarca.TipoIncidencia.Nombre;
 					if (cambiosMarca.TipoHora != null)
 					{
@@ -170,7 +170,7 @@ namespace Modulo_ControlPresencia
 				return;
 			}
 			CambiosMarca cambiosMarca = (CambiosMarca)_CtrlListaMarcas.CurrentRow.Tag;
-			FMarcasTipoJornada fIncidenciaTipoJornada = new FMarcasTipoJornada
+			FMarcasTipoJornada fMarcaTipoJornada = new FMarcasTipoJornada
 			{
 				ListaTiposIncidencias = this.ListaTiposIncidencias,
 				ListaTiposHora = this.ListaTiposHora,
@@ -179,11 +179,11 @@ namespace Modulo_ControlPresencia
 			using (PGDialogoModal dialogo = new PGDialogoModal())
 			{
 				dialogo.OnAceptar += OnPulsadoAceptarGestionandoMarcaTipoJornada;
-				if (dialogo.Mostrar(Properties.Resources.FTipoJornada_GestionandoMarcas, "", fIncidenciaTipoJornada))
+				if (dialogo.Mostrar(Properties.Resources.FTipoJornada_GestionandoMarcas, "", fMarcaTipoJornada))
 				{
 					// The edit dialog receives the same object, so the list entry already holds
 					// the edits; only the action flag has to be set.
-					cambiosMarca = fIncidenciaTipoJornada.CambiosMarca;
+					cambiosMarca = fMarcaTipoJornada.CambiosMarca;
 					// An edit sets Modificar; a mark added in this session stays Insertar, since
 					// the Accion setter only lets Insertar turn into Eliminar.
 					cambiosMarca.Accion = CambiosMarca.TipoAccion.Modificar;
@@ -233,8 +233,8 @@ namespace Modulo_ControlPresencia
 		{
 			// Validation for both the new-mark and edit dialogs; returning false keeps the dialog
 			// open.
-			FMarcasTipoJornada fIncidencia = (sender as PGDialogoModal).Control as FMarcasTipoJornada;
-			PREA_TipoIncidencia incidencia = fIncidencia.TipoIncidencia;
+			FMarcasTipoJornada fMarcaTipoJornada = (sender as PGDialogoModal).Control as FMarcasTipoJornada;
+			PREA_TipoIncidencia incidencia = fMarcaTipoJornada.TipoIncidencia;
 			// Validamos:
 			if (incidencia == null)
 			{
@@ -243,18 +243,18 @@ namespace Modulo_ControlPresencia
 			}
 			// Incidents whose action id is 4 may have no hour type; every other incident needs
 			// one.
-			if (incidencia.PREA_TipoAccion.ID != 4 && fIncidencia.TipoHora == null)
+			if (incidencia.PREA_TipoAccion.ID != 4 && fMarcaTipoJornada.TipoHora == null)
 			{
 				PGMessageBox.Error(Properties.Resources.FTipoJornada_SeleccionaUnTipoDeHora);
 				return false;
 			}
-			if (fIncidencia.MinutosAsignacionPRE < 0 || fIncidencia.MinutosAsignacionPOST < 0)
+			if (fMarcaTipoJornada.MinutosAsignacionPRE < 0 || fMarcaTipoJornada.MinutosAsignacionPOST < 0)
 			{
 				PGMessageBox.Error(Properties.Resources.FTipoJornada_LosMinutosDeAsignacionDebenSerPositivos);
 				return false;
 			}
 			// Together with the check above, both assignment windows must be at least one minute.
-			if (fIncidencia.MinutosAsignacionPRE == 0 || fIncidencia.MinutosAsignacionPOST == 0)
+			if (fMarcaTipoJornada.MinutosAsignacionPRE == 0 || fMarcaTipoJornada.MinutosAsignacionPOST == 0)
 			{
 				PGMessageBox.Error(Properties.Resources.FTipoJornada_LosMinutosDeAsignacionNoPuedeSerCero);
 				return false;
@@ -267,7 +267,7 @@ namespace Modulo_ControlPresencia
 		/// </summary>
 		/// <param name="sender">Objeto que ha lanzado el evento.</param>
 		/// <param name="e">Parámetros del evento.</param>
-		private void FMiGrupo_Load(object sender, EventArgs e)
+		private void FGrupoMarcas_Load(object sender, EventArgs e)
 		{
 			ActualizarContenido();
 		}

@@ -57,7 +57,7 @@ namespace Modulo_ControlPresencia
         #region Metodos publicos
 
         /// <summary>
-        /// Atualiza los datos de la regla a guardar con la informacion recibida del usuario en los controles
+        /// Actualiza los datos de la regla a guardar con la informacion recibida del usuario en los controles
         /// </summary>
         public void LeerDatosDeControles()
         {
@@ -73,7 +73,7 @@ namespace Modulo_ControlPresencia
                 {
                     // The action configuration is written to the rule only when the user changed
                     // it in the actions panel.
-                    ExtensionBD.EscribirConfiguracion(Regla, _GCAcciones.Objeto as ConfiguracionAccionesNotificacion);
+                    Regla.EscribirConfiguracion(_GCAcciones.Objeto as ConfiguracionAccionesNotificacion);
                 }
                 catch (Exception ex)
                 {
@@ -187,7 +187,7 @@ namespace Modulo_ControlPresencia
             {
                 // A rule with no stored action configuration gets a new, empty one, so the actions
                 // panel always has an object to edit.
-                var configuracion = ExtensionBD.LeerConfiguracion(Regla);
+                var configuracion = Regla.LeerConfiguracion();
                 if (configuracion == null)
                 {
                     configuracion = (ConfiguracionAccionesNotificacion)PGObjetoSerializableXML.CrearInstancia("ConfiguracionAccionesNotificacion");
@@ -349,7 +349,7 @@ namespace Modulo_ControlPresencia
             campoNumero1.Nombre = "ID";
             campoNumero1.SeparacionVertical = 3;
             campoNumero1.Tag = null;
-            ((CampoTexto)campoNumero1).ValorInicial = null;
+            campoNumero1.ValorInicial = null;
             campoNumero1.Visible = false;
             campoCombo1.DisplayMember = "";
             campoCombo1.EnOrigenDatos = true;
