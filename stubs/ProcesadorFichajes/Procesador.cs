@@ -124,7 +124,7 @@ namespace ProcesadorFichajesLib
     }
 }
 
-// Namespaces the module imports (FConfiguracion.7.cs) and uses nothing from.
+// Namespaces the module imports (FConfiguracion.ClasesAuxiliares.cs) and uses nothing from.
 namespace ProcesadorFichajesLib.Config { class _Espacio { } }
 namespace ProcesadorFichajesLib.Datos { class _Espacio { } }
 
