@@ -632,8 +632,8 @@ namespace Modulo_ControlPresencia
             using BDDataContext DC = new BDDataContext();
             // The user passes only when the session worker belongs to at least one responsibility
             // group; an empty list means no rights at all and stops the action.
-            List<PREA_ControlPresencia_GrupoResponsabilidad> tmp = PermisosPresencia.DaListaGruposResponsabilidad(DC, PermisosPresencia.DaTrabajadorSesion(DC, null));
-            if (tmp.Count == 0)
+            List<PREA_ControlPresencia_GrupoResponsabilidad> gruposResponsabilidad = PermisosPresencia.DaListaGruposResponsabilidad(DC, PermisosPresencia.DaTrabajadorSesion(DC, null));
+            if (gruposResponsabilidad.Count == 0)
             {
                 PGMessageBox.Avisar(Properties.Resources.Acciones_Apartado_ElUsuarioQueHaAbiertoSesionNoTienePermisosSobr_Etc);
                 return;

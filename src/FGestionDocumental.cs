@@ -39,7 +39,7 @@ namespace Modulo_ControlPresencia
             td.Titulo     = d.Nombre;
             td.Descripcion= d.Descripcion;
             fr.Cells["Col_Documento"].Value = td;
-            string tama = "(" + Properties.Resources.FGestionDocumental_SinAdjunto + ")";
+            string textoTamano = "(" + Properties.Resources.FGestionDocumental_SinAdjunto + ")";
             PAC_Imagen imgDoc = d.PAC_Imagen;
             if (imgDoc != null)
             {
@@ -48,14 +48,14 @@ namespace Modulo_ControlPresencia
                 int tamano = imgDoc.Imagen.Length;
                 if (tamano < 1024)
                 {
-                    tama = string.Format("{0} bytes", tamano);
+                    textoTamano = string.Format("{0} bytes", tamano);
                 }
                 else
                 {
-                    tama = string.Format("{0} KB", tamano / 1024);
+                    textoTamano = string.Format("{0} KB", tamano / 1024);
                 }
             }            
-            fr.Cells["Col_Tamano"].Value    = tama;
+            fr.Cells["Col_Tamano"].Value    = textoTamano;
             fr.Cells["Col_Fecha"].Value     = d.FechaSubida.ToString();
             // When no responsible person is set, the row shows the administrator text from
             // resources.
@@ -103,10 +103,10 @@ namespace Modulo_ControlPresencia
                 d.PAC_Persona             = Trabajador.PAC_Persona;
                 // The responsible person is the worker tied to the current session; if there is
                 // none it stays empty and the row shows the administrator text.
-                BD.TRA_Trabajador tRA_Trabajador = PermisosPresencia.DaTrabajadorSesion(DC, null);
-                if (tRA_Trabajador != null)
+                BD.TRA_Trabajador trabajadorSesion = PermisosPresencia.DaTrabajadorSesion(DC, null);
+                if (trabajadorSesion != null)
                 {
-                    d.IDPersonaResponsablePAC_Persona = tRA_Trabajador.PAC_Persona;
+                    d.IDPersonaResponsablePAC_Persona = trabajadorSesion.PAC_Persona;
                 }
                 d.IDModulo                = IDModulo;
             }
@@ -223,9 +223,9 @@ namespace Modulo_ControlPresencia
             f.Documento                     = d;
             // The edit form is only used to open the document's attached file and is disposed
             // straight after.
-            using (FGestionDocumentalEdicion ws=f)
+            using (f)
             {
-                ws.MostrarFicheroDocumento(d);
+                f.MostrarFicheroDocumento(d);
             }
         }
         #endregion

@@ -99,8 +99,8 @@ namespace Modulo_ControlPresencia
         {
             InitializeComponent();
 
-            ((Campo)_GestorClase["TipoIncidencia"]).ValorCambiado += OnValorCambiadoTipoIncidencia;
-            ((Campo)_GestorClase["Deshabilitado"]).ValorCambiado += OnCambiarEstadoDeshabilitado;
+            _GestorClase["TipoIncidencia"].ValorCambiado += OnValorCambiadoTipoIncidencia;
+            _GestorClase["Deshabilitado"].ValorCambiado += OnCambiarEstadoDeshabilitado;
             ((CampoBoton)_GestorClase["EliminarFichaje"]).Click += OnPulsadoEliminar;
         }
 

@@ -198,8 +198,8 @@ namespace Modulo_ControlPresencia
             // _FechaDesde
             // 
             this._FechaDesde.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            resources.ApplyResources(this._FechaDesde, "L");
-            this._FechaDesde.Name = "L";
+            resources.ApplyResources(this._FechaDesde, "_FechaDesde");
+            this._FechaDesde.Name = "_FechaDesde";
             // 
             // kryptonLabel1
             // 

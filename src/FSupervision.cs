@@ -242,8 +242,8 @@ namespace Modulo_ControlPresencia {
         /// </summary>
         void BuscarFichajes() {
             if(!_ControlBusquedaErrores.GestorClase.ValidarCampos()) {
-                PGMessageBox.Error(Properties.Resources.FSupervision_LosParametrosDeBpsquedaNoSonCorrectos,
-                    Properties.Resources.FSupervision_ConfiguracionDeBpsquedaNoValida);
+                PGMessageBox.Error(Properties.Resources.FSupervision_LosParametrosDeBusquedaNoSonCorrectos,
+                    Properties.Resources.FSupervision_ConfiguracionDeBusquedaNoValida);
                 return;
             }
 
@@ -484,7 +484,7 @@ namespace Modulo_ControlPresencia {
         /// </summary>
         void BuscarFichajesTH() {
             if(!_ControlBusquedaFichajesTH.GestorClase.ValidarCampos()) {
-                PGMessageBox.Error(Properties.Resources.FSupervision_LosParametrosDeBpsquedaNoSonCorrectos, Properties.Resources.FSupervision_ConfiguracionDeBpsquedaNoValida);
+                PGMessageBox.Error(Properties.Resources.FSupervision_LosParametrosDeBusquedaNoSonCorrectos, Properties.Resources.FSupervision_ConfiguracionDeBusquedaNoValida);
                 return;
             }
 
@@ -612,8 +612,8 @@ namespace Modulo_ControlPresencia {
             _BBuscarJustificantes.Values.Image = PGUtilidades.GenerarBitmapDeImagen(PGNucleo.Properties.Resources.Lupa, new System.Drawing.Size(16, 16));
 
             // The permitted workers as Load read them, where a failed lookup left an empty list.
-            List<int> grupos = _ListaTrabajadoresPermiso.Select(x => x.IDPersona).ToList();
-            string sqlGrupos;
+            List<int> trabajadores = _ListaTrabajadoresPermiso.Select(x => x.IDPersona).ToList();
+            string sqlTrabajadores;
 
             string sql = $"SELECT d.ID, d.Nombre, d.Descripcion, d.FechaSubida, d.IDPersonaAsociada, p1.NombreCompleto as Trabajador"
                          + $", d.IDPersonaResponsable, "
@@ -627,29 +627,29 @@ namespace Modulo_ControlPresencia {
 
             // When the user has no permitted workers, the list falls back to the worker linked to
             // the current session user, so that only that person's own documents are listed.
-            if(grupos.Count == 0) {
+            if(trabajadores.Count == 0) {
                 TRA_Trabajador trabajadorActivo = _DC.TRA_Trabajadors.FirstOrDefault(x => (x.IDUsuario == ContenedorCliente.Sesion.IDUsuario));
 
                 if(trabajadorActivo != null) {
-                    grupos.Add(trabajadorActivo.IDPersona);
+                    trabajadores.Add(trabajadorActivo.IDPersona);
                 }
             }
 
             // Joins the ids with commas. For example, 4, 9 and 12 give "AND IDPersonaAsociada IN
             // (4,9,12)".
-            sqlGrupos = "AND IDPersonaAsociada IN (";
-            string strGrupos = "";
-            foreach(int idGrupo in grupos) {
-                if(!string.IsNullOrEmpty(strGrupos)) {
-                    strGrupos += ",";
+            sqlTrabajadores = "AND IDPersonaAsociada IN (";
+            string strTrabajadores = "";
+            foreach(int idTrabajador in trabajadores) {
+                if(!string.IsNullOrEmpty(strTrabajadores)) {
+                    strTrabajadores += ",";
                 }
-                strGrupos += idGrupo.ToString();
+                strTrabajadores += idTrabajador.ToString();
             }
             // With no permitted worker at all, NULL keeps the SQL valid and matches no document.
-            sqlGrupos += strGrupos.Length == 0 ? "NULL" : strGrupos;
-            sqlGrupos += ")";
+            sqlTrabajadores += strTrabajadores.Length == 0 ? "NULL" : strTrabajadores;
+            sqlTrabajadores += ")";
 
-            sql += sqlGrupos;
+            sql += sqlTrabajadores;
 
             _BuscadorJustificantes = new PGConfigBuscadorSQL(sql);
             _BuscadorJustificantes.CampoID = "ID";
@@ -675,8 +675,8 @@ namespace Modulo_ControlPresencia {
             // The default range runs from the first day of the current month to the first day of
             // the next month. For example, on 14 May it covers 1 May to 1 June. The range is
             // required, so a search always has dates.
-            DateTime ahora = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
-            PGRangoFecha pgrango = new PGRangoFecha(ahora, ahora.AddMonths(1));
+            DateTime inicioMes = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            PGRangoFecha pgrango = new PGRangoFecha(inicioMes, inicioMes.AddMonths(1));
             rangoFecha.Valor = pgrango;
             rangoFecha.Obligatorio = true;
             rangoFecha.Formato = PGFormatoFecha.ddMMyyyy;
@@ -720,8 +720,8 @@ namespace Modulo_ControlPresencia {
         /// </summary>
         void BuscarJustificantes() {
             if(!_ControlBusquedaJustificantes.GestorClase.ValidarCampos()) {
-                PGMessageBox.Error(Properties.Resources.FSupervision_LosParametrosDeBpsquedaNoSonCorrectos,
-                    Properties.Resources.FSupervision_ConfiguracionDeBpsquedaNoValida);
+                PGMessageBox.Error(Properties.Resources.FSupervision_LosParametrosDeBusquedaNoSonCorrectos,
+                    Properties.Resources.FSupervision_ConfiguracionDeBusquedaNoValida);
                 return;
             }
 

@@ -12,30 +12,30 @@ namespace Modulo_ControlPresencia
         }
         public BD.DOC_Documento Documento { get; set; }
 
-        BD.PLA_Zona z;
+        BD.PLA_Zona zona;
         private void _VisorPlano_Load(object sender, EventArgs e)
         {
             _VisorPlano.TituloVisor = Documento.Nombre;
 
-            z = new BD.PLA_Zona();
-            z.ID = -1;
-            z.Nombre = Documento.Nombre;
-            z.PAC_Imagen = Documento.PAC_Imagen;
-            _VisorPlano.Iniciar(new List<BD.PLA_Zona>() { z });
+            zona = new BD.PLA_Zona();
+            zona.ID = -1;
+            zona.Nombre = Documento.Nombre;
+            zona.PAC_Imagen = Documento.PAC_Imagen;
+            _VisorPlano.Iniciar(new List<BD.PLA_Zona>() { zona });
 
             _VisorPlano.ControlEscena.Escena.ModoSeleccion = PGNucleo.SCN.SCNEscena.TipoModoSeleccionObjetos.SoloVisualizar;
 
-            _VisorPlano.MostrarPlano(z);
+            _VisorPlano.MostrarPlano(zona);
         }
 
         private void VisorImagenes_FormClosing(object sender, FormClosingEventArgs e)
         {
-            z.PAC_Imagen = null;
+            zona.PAC_Imagen = null;
         }
 
         private void VisorImagenes_FormClosed(object sender, FormClosedEventArgs e)
         {
-            z.PAC_Imagen = null;
+            zona.PAC_Imagen = null;
         }
     }
 }

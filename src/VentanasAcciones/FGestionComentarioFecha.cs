@@ -88,7 +88,7 @@ namespace Modulo_ControlPresencia.VentanasAcciones
 			components = new System.ComponentModel.Container();
 			PGNucleo.GestorClase.CampoTexto campoTexto = new PGNucleo.GestorClase.CampoTexto();
 			PGNucleo.GestorClase.CampoTexto campoTexto2 = new PGNucleo.GestorClase.CampoTexto();
-			System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(global::Modulo_ControlPresencia.VentanasAcciones.FGestionComentarioFecha));
+			System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(FGestionComentarioFecha));
 			kryptonManager = new ComponentFactory.Krypton.Toolkit.KryptonManager(components);
 			_Paleta = new ComponentFactory.Krypton.Toolkit.KryptonPalette(components);
 			kryptonPanel = new ComponentFactory.Krypton.Toolkit.KryptonPanel();

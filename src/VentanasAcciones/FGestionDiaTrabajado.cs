@@ -69,10 +69,8 @@ namespace Modulo_ControlPresencia.VentanasAcciones
 
             if (procesado.Teorico != null)
             {
-                // The expected time is read by casting Teorico to FichajeReal, so a Teorico of any
-                // other type throws here. TipoIncidencia must also be non-null when Teorico is
-                // set.
-                txt.Titulo = string.Format(Properties.Resources.FGestionDiaTrabajado_FichajePor + " {0} " + Properties.Resources.FGestionDiaTrabajado_EsperadoALas + " {1} ", procesado.TipoIncidencia.Nombre, ((FichajeReal)procesado.Teorico).Fecha.ToString("dd/MM/yyyy HH:mm"));
+                // TipoIncidencia must be non-null when Teorico is set.
+                txt.Titulo = string.Format(Properties.Resources.FGestionDiaTrabajado_FichajePor + " {0} " + Properties.Resources.FGestionDiaTrabajado_EsperadoALas + " {1} ", procesado.TipoIncidencia.Nombre, procesado.Teorico.Fecha.ToString("dd/MM/yyyy HH:mm"));
             }
             else
             {

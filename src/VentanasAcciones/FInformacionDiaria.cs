@@ -149,7 +149,7 @@ namespace Modulo_ControlPresencia.VentanasAcciones
                                                 + " {0} " + global::Modulo_ControlPresencia.Properties.Resources.FGestionDiaTrabajado_EsperadoALas
                                                 + " {1} ",
                                                 procesado.TipoIncidencia.Nombre,
-                                                ((FichajeReal)procesado.Teorico).Fecha.ToString("dd/MM/yyyy HH:mm"));
+                                                procesado.Teorico.Fecha.ToString("dd/MM/yyyy HH:mm"));
             }
             else
             {
@@ -280,12 +280,12 @@ namespace Modulo_ControlPresencia.VentanasAcciones
             List<FichajeProcesado> Procesados = _FGestionPeriodosTrabajados.GetFichajesProcesadosByFechaReferencia(_FechaPulsada);
             // Both lists are fetched by _FechaPulsada, the reference date of the dialog, not by
             // Fecha.
-            List <PeriodoTrabajado> Pendientes = _FGestionPeriodosTrabajados.GetPeriodosByFechaReferencia(_FechaPulsada);
+            List <PeriodoTrabajado> Periodos = _FGestionPeriodosTrabajados.GetPeriodosByFechaReferencia(_FechaPulsada);
 
             // The backing fields are assigned instead of the properties, so each grid is redrawn
             // once, by the explicit calls below.
             _FichajesProcesados = Procesados;
-            _PeriodosTrabajados = Pendientes;
+            _PeriodosTrabajados = Periodos;
             this.ActualizarInterfaz(_FichajesProcesados);
             this.ActualizarInterfaz(_PeriodosTrabajados);
         }
@@ -367,11 +367,11 @@ namespace Modulo_ControlPresencia.VentanasAcciones
             // The order follows the processed list, and entries with no theoretical clock-in are
             // skipped.
             List<FichajeTeorico> Teoricos = new List<FichajeTeorico>();
-            foreach (FichajeProcesado Periodo in procesados)
+            foreach (FichajeProcesado Procesado in procesados)
             {
-                if (Periodo.Teorico != null)
+                if (Procesado.Teorico != null)
                 {
-                    Teoricos.Add(Periodo.Teorico);
+                    Teoricos.Add(Procesado.Teorico);
                 }
             }
             return Teoricos;
