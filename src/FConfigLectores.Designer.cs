@@ -50,7 +50,7 @@ namespace Modulo_ControlPresencia
             PGNucleo.GestorClase.CampoCheck campoCheck15 = new PGNucleo.GestorClase.CampoCheck();
             PGNucleo.GestorClase.CampoEtiqueta campoEtiqueta7 = new PGNucleo.GestorClase.CampoEtiqueta();
             PGNucleo.GestorClase.CampoEtiqueta campoEtiqueta8 = new PGNucleo.GestorClase.CampoEtiqueta();
-            this._KNTarifas = new ComponentFactory.Krypton.Navigator.KryptonNavigator();
+            this._KNLectores = new ComponentFactory.Krypton.Navigator.KryptonNavigator();
             this._PaginaKimaldi = new ComponentFactory.Krypton.Navigator.KryptonPage();
             this._PaginaVirdi = new ComponentFactory.Krypton.Navigator.KryptonPage();
             this._PaginaZKTecoProfaceX = new ComponentFactory.Krypton.Navigator.KryptonPage();
@@ -70,8 +70,8 @@ namespace Modulo_ControlPresencia
             this.dataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this._GCZKTeco = new PGNucleo.GestorClase();
             this._GCXPass2 = new PGNucleo.GestorClase();
-            ((System.ComponentModel.ISupportInitialize)(this._KNTarifas)).BeginInit();
-            this._KNTarifas.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this._KNLectores)).BeginInit();
+            this._KNLectores.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this._PaginaKimaldi)).BeginInit();
             this._PaginaKimaldi.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this._PaginaVirdi)).BeginInit();
@@ -95,22 +95,22 @@ namespace Modulo_ControlPresencia
             ((System.ComponentModel.ISupportInitialize)(this._GCXPass2)).BeginInit();
             this.SuspendLayout();
             // 
-            // _KNTarifas
+            // _KNLectores
             // 
-            resources.ApplyResources(this._KNTarifas, "_KNTarifas");
-            this._KNTarifas.Bar.ItemOrientation = ComponentFactory.Krypton.Toolkit.ButtonOrientation.FixedTop;
-            this._KNTarifas.Bar.ItemSizing = ComponentFactory.Krypton.Navigator.BarItemSizing.SameWidthAndHeight;
-            this._KNTarifas.Button.ButtonDisplayLogic = ComponentFactory.Krypton.Navigator.ButtonDisplayLogic.None;
-            this._KNTarifas.Button.CloseButtonDisplay = ComponentFactory.Krypton.Navigator.ButtonDisplay.Hide;
-            this._KNTarifas.Name = "_KNTarifas";
-            this._KNTarifas.Pages.AddRange(new ComponentFactory.Krypton.Navigator.KryptonPage[] {
+            resources.ApplyResources(this._KNLectores, "_KNLectores");
+            this._KNLectores.Bar.ItemOrientation = ComponentFactory.Krypton.Toolkit.ButtonOrientation.FixedTop;
+            this._KNLectores.Bar.ItemSizing = ComponentFactory.Krypton.Navigator.BarItemSizing.SameWidthAndHeight;
+            this._KNLectores.Button.ButtonDisplayLogic = ComponentFactory.Krypton.Navigator.ButtonDisplayLogic.None;
+            this._KNLectores.Button.CloseButtonDisplay = ComponentFactory.Krypton.Navigator.ButtonDisplay.Hide;
+            this._KNLectores.Name = "_KNLectores";
+            this._KNLectores.Pages.AddRange(new ComponentFactory.Krypton.Navigator.KryptonPage[] {
             this._PaginaKimaldi,
             this._PaginaVirdi,
             this._PaginaZKTecoProfaceX,
             this._PaginaZKTeco,
             this._PaginaXPass2});
-            this._KNTarifas.Panel.PanelBackStyle = (ComponentFactory.Krypton.Toolkit.PaletteBackStyle)2;
-            this._KNTarifas.SelectedIndex = 4;
+            this._KNLectores.Panel.PanelBackStyle = (ComponentFactory.Krypton.Toolkit.PaletteBackStyle)2;
+            this._KNLectores.SelectedIndex = 4;
             // 
             // _PaginaKimaldi
             // 
@@ -166,7 +166,7 @@ namespace Modulo_ControlPresencia
             // 
             // kryptonPanel1
             // 
-            this.kryptonPanel1.Controls.Add(this._KNTarifas);
+            this.kryptonPanel1.Controls.Add(this._KNLectores);
             resources.ApplyResources(this.kryptonPanel1, "kryptonPanel1");
             this.kryptonPanel1.Name = "kryptonPanel1";
             this.kryptonPanel1.StateCommon.Color1 = System.Drawing.Color.Transparent;
@@ -605,8 +605,8 @@ namespace Modulo_ControlPresencia
             this.Controls.Add(this.kryptonPanel1);
             this.Name = "FConfigLectores";
             this.Load += new System.EventHandler(this.FConfigLectores_Load);
-            ((System.ComponentModel.ISupportInitialize)(this._KNTarifas)).EndInit();
-            this._KNTarifas.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this._KNLectores)).EndInit();
+            this._KNLectores.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this._PaginaKimaldi)).EndInit();
             this._PaginaKimaldi.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this._PaginaVirdi)).EndInit();
@@ -634,7 +634,7 @@ namespace Modulo_ControlPresencia
 
         #endregion
 
-        private ComponentFactory.Krypton.Navigator.KryptonNavigator _KNTarifas;
+        private ComponentFactory.Krypton.Navigator.KryptonNavigator _KNLectores;
         private ComponentFactory.Krypton.Navigator.KryptonPage _PaginaKimaldi;
         private ComponentFactory.Krypton.Navigator.KryptonPage _PaginaVirdi;
         private PGNucleo.PGControlPanelGestion _ListaHuellas;

@@ -155,7 +155,7 @@ namespace Modulo_ControlPresencia
 
             if ((bool)_GCVirdi["FichajeConTarjeta"].Valor)
             {
-                if (this.Persona.REC_Recursos.Where((x => x.IDTipoRecurso == -2 || x.IDTipoRecurso == -78)).Count() == 0)
+                if (this.Persona.REC_Recursos.Where((x => x.IDTipoRecurso == (int)PGA.EnumREC_TipoRecurso.TarjetaRFID || x.IDTipoRecurso == (int)PGA.EnumREC_TipoRecurso.TarjetaVirdi)).Count() == 0)
                 {
                     PGMessageBox.Avisar(Properties.Resources.FVirdiConfig_NoPuedeActivarLaOpcionFicharConTarjetaRFIDPorq_Etc);
                     return false;
@@ -557,7 +557,7 @@ namespace Modulo_ControlPresencia
 
             if ((bool)_GCZKTeco["FichajeConTarjeta"].Valor)
             {
-                if (this.Persona.REC_Recursos.Where((x => x.IDTipoRecurso == -2)).Count() == 0)
+                if (this.Persona.REC_Recursos.Where((x => x.IDTipoRecurso == (int)PGA.EnumREC_TipoRecurso.TarjetaRFID)).Count() == 0)
                 {
                     PGMessageBox.Avisar(Properties.Resources.FVirdiConfig_NoPuedeActivarLaOpcionFicharConTarjetaRFIDPorq_Etc);
                     return false;
@@ -782,7 +782,7 @@ namespace Modulo_ControlPresencia
                     break;
 
                 case 0:
-                    if (this.Persona.REC_Recursos.Where((x => x.IDTipoRecurso == -2)).Count() == 0)
+                    if (this.Persona.REC_Recursos.Where((x => x.IDTipoRecurso == (int)PGA.EnumREC_TipoRecurso.TarjetaRFID)).Count() == 0)
                     {
                         PGMessageBox.Avisar(Properties.Resources.FVirdiConfig_NoPuedeActivarLaOpcionFicharConTarjetaRFIDPorq_Etc);
                         return false;
@@ -815,7 +815,7 @@ namespace Modulo_ControlPresencia
                 profaceX.EsAdministrador = false;
                 profaceX.UsaCara = true;
                 profaceX.UsaPalma = true;
-                profaceX.UsaPassword = (Boolean?)true;
+                profaceX.UsaPassword = true;
 
                 DC.ZK_ProfaceX_Personas.InsertOnSubmit(profaceX);
             }
@@ -901,7 +901,7 @@ namespace Modulo_ControlPresencia
         {
             _GCXPass2.LeerDatosDeControles();
 
-            var modoIdentificacion = (int?)Persona.SUP_Persona.ModoIdentificacion;
+            var modoIdentificacion = Persona.SUP_Persona.ModoIdentificacion;
             if (modoIdentificacion == -1)
             {
                 this.DC.SUP_Personas.DeleteOnSubmit(Persona.SUP_Persona);
@@ -909,17 +909,17 @@ namespace Modulo_ControlPresencia
             }
         }
 
-        bool PoseeTarjetaYPinRegistrado()
+        bool FaltaTarjetaOPinRegistrado()
         {
-            var tipoRecursoTarjeta = -2;
+            var tipoRecursoTarjeta = (int)PGA.EnumREC_TipoRecurso.TarjetaRFID;
             return
                 Persona.PIN == null ||
                 this.Persona.REC_Recursos.Where((x => x.IDTipoRecurso == tipoRecursoTarjeta)).Count() == 0;
         }
 
-        bool PoseeTarjetaRegistrada()
+        bool FaltaTarjetaRegistrada()
         {
-            var tipoRecursoTarjeta = -2;
+            var tipoRecursoTarjeta = (int)PGA.EnumREC_TipoRecurso.TarjetaRFID;
             return
                  this.Persona.REC_Recursos.Where((x => x.IDTipoRecurso == tipoRecursoTarjeta)).Count() == 0;
         }
@@ -930,7 +930,7 @@ namespace Modulo_ControlPresencia
             switch (modoConfigurado)
             {
                 case 0:
-                    if (PoseeTarjetaRegistrada())
+                    if (FaltaTarjetaRegistrada())
                     {
                         PGMessageBox.Avisar(Properties.Resources.FVirdiConfig_NoPuedeActivarLaOpcionFicharConTarjetaRFIDPorq_Etc);
                         return false;
@@ -938,7 +938,7 @@ namespace Modulo_ControlPresencia
                     break;
 
                 case 1:
-                    if (PoseeTarjetaYPinRegistrado())
+                    if (FaltaTarjetaOPinRegistrado())
                     {
                         PGMessageBox.Avisar(Properties.Resources.Acciones_Apartado_ParaPoderFicharConHuellaElUsuarioDebeTenerConf_Etc);
                         return false;

@@ -21,9 +21,9 @@ namespace Modulo_ControlPresencia.VentanasAcciones
         /// </summary>
         internal ZK_Huella HuellaRegistrada { get; private set; }
 
-        public FZKTecoLeerHuella(ZK_Persona zKPersona)
+        public FZKTecoLeerHuella(ZK_Persona persona)
         {
-            ZKPersona= zKPersona;
+            ZKPersona= persona;
             InitializeComponent();
 
             Configurar();
@@ -99,14 +99,14 @@ namespace Modulo_ControlPresencia.VentanasAcciones
         {
            
             // A new server and connection are built for every registration.
-            ZKServidor zKServidor = new ZKServidor();
+            ZKServidor servidor = new ZKServidor();
 
-            ZKDispositivo zKDispositivo = new ZKDispositivo(zKServidor, lector.DireccionIP);
-            zKServidor.AddDispositivo(zKDispositivo);
-            zKServidor.ConectarDispositivo(zKDispositivo);
+            ZKDispositivo dispositivo = new ZKDispositivo(servidor, lector.DireccionIP);
+            servidor.AddDispositivo(dispositivo);
+            servidor.ConectarDispositivo(dispositivo);
 
             // The person id goes as text; null means no print was captured.
-            var huella = zKDispositivo.RegistrarHuella(ZKPersona.IDPersona.ToString(), (int)dedo);
+            var huella = dispositivo.RegistrarHuella(ZKPersona.IDPersona.ToString(), (int)dedo);
             if (huella != null)
             {
                 return new ZK_Huella()
@@ -126,7 +126,7 @@ namespace Modulo_ControlPresencia.VentanasAcciones
             {
                 _GCConfig.LeerDatosDeControles();
 
-                Cursor pCursor = Cursor;
+                Cursor cursorAnterior = Cursor;
 
                 try
                 {
@@ -160,7 +160,7 @@ namespace Modulo_ControlPresencia.VentanasAcciones
                 }
                 finally
                 {
-                    Cursor= pCursor;
+                    Cursor= cursorAnterior;
                 }
             }
         }
