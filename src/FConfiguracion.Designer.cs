@@ -75,7 +75,7 @@ namespace Modulo_ControlPresencia
             this.Col_TipoIncidencia1_Codigo = new ComponentFactory.Krypton.Toolkit.KryptonDataGridViewTextBoxColumn();
             this.Col_TipoIncidencia1_CodigoVirdi = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Col_TipoIncidencia1_CodigoZKTeco = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this._GCParametosGlobales = new PGNucleo.GestorClase();
+            this._GCParametrosGlobales = new PGNucleo.GestorClase();
             this._MenuGrupos = new ComponentFactory.Krypton.Toolkit.KryptonContextMenu();
             this._PanelNotificaciones = new PGNucleo.PGControlPanelGestion();
             this._DGVNotificaciones = new PGNucleo.Controles.PGDataGridEnPanel();
@@ -153,7 +153,7 @@ namespace Modulo_ControlPresencia
             ((System.ComponentModel.ISupportInitialize)(this._DGVTipoIncidencia_2)).BeginInit();
             this._PanelIncidencia.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this._DGVTipoIncidencia)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this._GCParametosGlobales)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this._GCParametrosGlobales)).BeginInit();
             this._PanelNotificaciones.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this._DGVNotificaciones)).BeginInit();
             this._PanelTurnos.SuspendLayout();
@@ -182,7 +182,7 @@ namespace Modulo_ControlPresencia
             // PanelCategoria4
             this.PanelCategoria4.Controls.Add(this._PGPanelTipoHora);
             // PanelCategoria5
-            this.PanelCategoria5.Controls.Add(this._GCParametosGlobales);
+            this.PanelCategoria5.Controls.Add(this._GCParametrosGlobales);
             // PanelCategoria6
             this.PanelCategoria6.Controls.Add(this._PanelIncidencia);
             // PanelCategoria7
@@ -596,18 +596,18 @@ namespace Modulo_ControlPresencia
             resources.ApplyResources(this.Col_TipoIncidencia1_CodigoZKTeco, "Col_TipoIncidencia1_CodigoZKTeco");
             this.Col_TipoIncidencia1_CodigoZKTeco.Name = "Col_TipoIncidencia1_CodigoZKTeco";
             this.Col_TipoIncidencia1_CodigoZKTeco.ReadOnly = true;
-            // _GCParametosGlobales
-            resources.ApplyResources(this._GCParametosGlobales, "_GCParametosGlobales");
-            this._GCParametosGlobales.AutoValidate = System.Windows.Forms.AutoValidate.Disable;
-            this._GCParametosGlobales.BackColor = System.Drawing.Color.Transparent;
-            this._GCParametosGlobales.ImagenCabecera = null;
-            this._GCParametosGlobales.MostrarCabecera = true;
-            this._GCParametosGlobales.MostrarColumnaChecks = false;
-            this._GCParametosGlobales.Name = "_GCParametosGlobales";
-            this._GCParametosGlobales.OrigenDatos = null;
-            this._GCParametosGlobales.SeparacionCabecera = 13;
-            this._GCParametosGlobales.SeparacionVertical = 3;
-            this._GCParametosGlobales.SoloLectura = false;
+            // _GCParametrosGlobales
+            resources.ApplyResources(this._GCParametrosGlobales, "_GCParametrosGlobales");
+            this._GCParametrosGlobales.AutoValidate = System.Windows.Forms.AutoValidate.Disable;
+            this._GCParametrosGlobales.BackColor = System.Drawing.Color.Transparent;
+            this._GCParametrosGlobales.ImagenCabecera = null;
+            this._GCParametrosGlobales.MostrarCabecera = true;
+            this._GCParametrosGlobales.MostrarColumnaChecks = false;
+            this._GCParametrosGlobales.Name = "_GCParametrosGlobales";
+            this._GCParametrosGlobales.OrigenDatos = null;
+            this._GCParametrosGlobales.SeparacionCabecera = 13;
+            this._GCParametrosGlobales.SeparacionVertical = 3;
+            this._GCParametrosGlobales.SoloLectura = false;
             // _PanelNotificaciones
             resources.ApplyResources(this._PanelNotificaciones, "_PanelNotificaciones");
             this._PanelNotificaciones.BackColor = System.Drawing.Color.Transparent;
@@ -1114,7 +1114,7 @@ namespace Modulo_ControlPresencia
             ((System.ComponentModel.ISupportInitialize)(this._DGVTipoIncidencia_2)).EndInit();
             this._PanelIncidencia.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this._DGVTipoIncidencia)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this._GCParametosGlobales)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this._GCParametrosGlobales)).EndInit();
             this._PanelNotificaciones.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this._DGVNotificaciones)).EndInit();
             this._PanelTurnos.ResumeLayout(false);

@@ -24,34 +24,34 @@ namespace Modulo_ControlPresencia
             PGLog.LogInfoDebug("***Creando gestor clase");
             // Binds the grid to the current module configuration; repainting stays suspended while
             // defaults are regenerated and values written, then is turned back on.
-            _GCParametosGlobales.OrigenDatos = new PGNucleo.GestorClase.OrigenDatos_Objeto(typeof(ConfiguracionModuloPresencia), Configuracion);
-            _GCParametosGlobales.SuspenderRepintado = true;
+            _GCParametrosGlobales.OrigenDatos = new PGNucleo.GestorClase.OrigenDatos_Objeto(typeof(ConfiguracionModuloPresencia), Configuracion);
+            _GCParametrosGlobales.SuspenderRepintado = true;
             PGLog.LogInfoDebug("***Regenerando configuración por defecto");
-            _GCParametosGlobales.RegenerarConfiguracionDefecto();
+            _GCParametrosGlobales.RegenerarConfiguracionDefecto();
 
             PGLog.LogInfoDebug("***Inicializando configuraición");
-            _Config.InicializarConfiguracion(_GCParametosGlobales);
+            _Config.InicializarConfiguracion(_GCParametrosGlobales);
             PGLog.LogInfoDebug("***Escribiendo datos en el control");
-            _GCParametosGlobales.EscribirDatosEnControles();
+            _GCParametrosGlobales.EscribirDatosEnControles();
             PGLog.LogInfoDebug("***Suspender repintado a false");
-            _GCParametosGlobales.SuspenderRepintado = false;
+            _GCParametrosGlobales.SuspenderRepintado = false;
         }
 
         private void LeerParámetrosGlobales()
         {
-            _GCParametosGlobales.LeerDatosDeControles();
+            _GCParametrosGlobales.LeerDatosDeControles();
             // Only writes to the database when the user changed a value.
-            if (_GCParametosGlobales.DatosModificados)
+            if (_GCParametrosGlobales.DatosModificados)
             {
                 try
                 {
                     // Module 11000 holds this module's configuration; a failure while writing is
                     // shown and the code size is left unchanged.
                     PGT_Modulo pgt_Modulo = this._DC.PGT_Modulos.FirstOrDefault(x => x.ID == 11000);
-                    pgt_Modulo.EscribirConfiguracion(this._GCParametosGlobales.Objeto as ConfiguracionModuloPresencia);
+                    pgt_Modulo.EscribirConfiguracion(this._GCParametrosGlobales.Objeto as ConfiguracionModuloPresencia);
                     // Cached code size is refreshed only after the configuration was written
                     // successfully.
-                    this._TamCodigo = (this._GCParametosGlobales.Objeto as ConfiguracionModuloPresencia).TamañoCodigoIncidencia;
+                    this._TamCodigo = (this._GCParametrosGlobales.Objeto as ConfiguracionModuloPresencia).TamañoCodigoIncidencia;
                 }
                 catch
                 {

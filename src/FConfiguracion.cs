@@ -97,7 +97,7 @@ namespace Modulo_ControlPresencia
 
         private List<PREA_TipoVacacione> _ListaTipoVacaciones = new List<PREA_TipoVacacione>();
 
-        private GestorClase _GCParametosGlobales;
+        private GestorClase _GCParametrosGlobales;
 
         private int _TamCodigo = 2;
 
@@ -405,7 +405,7 @@ namespace Modulo_ControlPresencia
                     throw new Exception(global::Modulo_ControlPresencia.Properties.Resources.FConfiguracion_ExistenVariosTiposDeHoraConElMismoNombre + tipoHora.Nombre);
                 }
             }
-            (_GCParametosGlobales.Objeto as ConfiguracionModuloPresencia).Validar();
+            (_GCParametrosGlobales.Objeto as ConfiguracionModuloPresencia).Validar();
         }
 
         private void CargarVacaciones()

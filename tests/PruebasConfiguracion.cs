@@ -109,10 +109,10 @@ namespace Pruebas
         [Fact]
         public void UnParametroGlobalCambiadoSeGuardaEnElModulo()
         {
-            EnConfiguracion(d => true, p => true, v => Buscar<GestorClase>(v, "_GCParametosGlobales")["LimiteAñosAsignacion"].Valor = 2);
+            EnConfiguracion(d => true, p => true, v => Buscar<GestorClase>(v, "_GCParametrosGlobales")["LimiteAñosAsignacion"].Valor = 2);
             using (var dc = new BDDataContext())
                 Assert.Equal(2, ((ConfiguracionModuloPresencia)dc.PGT_Modulos.First(m => m.ID == 11000).LeerConfiguracion()).LimiteAñosAsignacion);
-            EnConfiguracion(d => true, p => true, v => Assert.Equal(2, Buscar<GestorClase>(v, "_GCParametosGlobales")["LimiteAñosAsignacion"].Valor));
+            EnConfiguracion(d => true, p => true, v => Assert.Equal(2, Buscar<GestorClase>(v, "_GCParametrosGlobales")["LimiteAñosAsignacion"].Valor));
         }
 
         [Fact]
