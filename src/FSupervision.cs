@@ -334,13 +334,13 @@ namespace Modulo_ControlPresencia {
             KCMI.Tag = tag;
             KCMI.Image = PGNucleo.PGUtilidades.GenerarBitmapDeImagen(imagen, new System.Drawing.Size(32, 32));
             KCMI.ImageTransparentColor = System.Drawing.Color.Empty;
-            KCMI.StateNormal.ItemTextStandard.LongText.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            KCMI.StateNormal.ItemTextStandard.LongText.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             KCMI.StateNormal.ItemTextStandard.LongText.TextH = ComponentFactory.Krypton.Toolkit.PaletteRelativeAlign.Near;
-            KCMI.StateNormal.ItemTextStandard.ShortText.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            KCMI.StateNormal.ItemTextStandard.ShortText.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             KCMI.StateNormal.ItemTextStandard.ShortText.TextV = ComponentFactory.Krypton.Toolkit.PaletteRelativeAlign.Near;
-            KCMI.StateDisabled.ItemTextStandard.LongText.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            KCMI.StateDisabled.ItemTextStandard.LongText.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             KCMI.StateDisabled.ItemTextStandard.LongText.TextH = ComponentFactory.Krypton.Toolkit.PaletteRelativeAlign.Near;
-            KCMI.StateDisabled.ItemTextStandard.ShortText.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            KCMI.StateDisabled.ItemTextStandard.ShortText.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             KCMI.StateDisabled.ItemTextStandard.ShortText.TextV = ComponentFactory.Krypton.Toolkit.PaletteRelativeAlign.Near;
             KCMI.ExtraText = PGUtilidades.CrearParrafo(descripcion, 40);
 
