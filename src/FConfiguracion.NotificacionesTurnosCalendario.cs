@@ -185,12 +185,12 @@ namespace Modulo_ControlPresencia
                 l_tipoEvento.Add(regla.PREA_TipoEventoNotificacion);
             // Types 1 (clocking) and 2 (incident) are always offered, even if a rule already uses
             // them, since several rules of those types are allowed.
-            PREA_TipoEventoNotificacion t_evento1 = _DC.PREA_TipoEventoNotificacions.FirstOrDefault(x => x.ID == 1);
-            if (t_evento1 != null && !l_tipoEvento.Contains(t_evento1))
-                l_tipoEvento.Add(t_evento1);
-            t_evento1 = _DC.PREA_TipoEventoNotificacions.FirstOrDefault(x => x.ID == 2);
-            if (t_evento1 != null && !l_tipoEvento.Contains(t_evento1))
-                l_tipoEvento.Add(t_evento1);
+            PREA_TipoEventoNotificacion t_evento = _DC.PREA_TipoEventoNotificacions.FirstOrDefault(x => x.ID == 1);
+            if (t_evento != null && !l_tipoEvento.Contains(t_evento))
+                l_tipoEvento.Add(t_evento);
+            t_evento = _DC.PREA_TipoEventoNotificacions.FirstOrDefault(x => x.ID == 2);
+            if (t_evento != null && !l_tipoEvento.Contains(t_evento))
+                l_tipoEvento.Add(t_evento);
             FReglasNotificacion Contenedor = new FReglasNotificacion();
             Contenedor.Regla = regla;
             Contenedor.ListaEventos = l_tipoEvento;
